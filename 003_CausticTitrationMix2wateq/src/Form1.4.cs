@@ -1,0 +1,300 @@
+using System.Windows.Forms;
+
+namespace CausticTitrationMix2wateq
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Copies each saved "value" string into its control as text, with no parsing or range
+        /// check here. No key is checked before it is read, so the loaded set must contain every
+        /// key used below. A text change raises that control's TextChanged event, so any such
+        /// handler runs while later fields still hold their old text.
+        /// </summary>
+        private void AssignValuesToTextBoxes()
+        {
+            // TextBox
+            txtFlowGPM.Text = DataItems["designFlow"]["value"];
+            // The mix fraction is shown exactly as saved. Its pairing with mixFracB is not
+            // enforced here.
+            txtMixFracA.Text = DataItems["mixFracA"]["value"];
+            txtTempC.Text = DataItems["tempC"]["value"];
+            txtSpCond.Text = DataItems["specificConductance"]["value"];
+            txtDO.Text = DataItems["dissolvedOxygen"]["value"];
+            txtpH.Text = DataItems["pH"]["value"];
+            txtAcidity.Text = DataItems["acidity"]["value"];
+            txtNetAcid.Text = DataItems["netAcidity"]["value"];
+            txtAlk.Text = DataItems["alkalinity"]["value"];
+            txtTIC.Text = DataItems["totalInorganicCarbon"]["value"];
+            txtTICcalc.Text = DataItems["totalInorganicCarbonCalc"]["value"];
+            txtFe.Text = DataItems["totalIron"]["value"];
+            txtFe2.Text = DataItems["ferrousIron"]["value"];
+            txtFe2calc.Text = DataItems["ferrousIronCalc"]["value"];
+            txtAl.Text = DataItems["aluminum"]["value"];
+            txtMn.Text = DataItems["manganese"]["value"];
+            txtSO4.Text = DataItems["sulfate"]["value"];
+            txtCl.Text = DataItems["chloride"]["value"];
+            txtCa.Text = DataItems["calcium"]["value"];
+            txtMg.Text = DataItems["magnesium"]["value"];
+            txtNa.Text = DataItems["sodium"]["value"];
+            txtK.Text = DataItems["potassium"]["value"];
+            txtSi.Text = DataItems["silicon"]["value"];
+            txtNO3N.Text = DataItems["nitrate"]["value"];
+            txtDOC.Text = DataItems["dissolvedOrganicCarbon"]["value"];
+            txtHumate.Text = DataItems["Humate"]["value"];
+            txtTDS.Text = DataItems["totalDissolvedSolids"]["value"];
+            // H2O2calc and sulfide are read for water A only. The water B block below has no
+            // counterpart keys.
+            txtH2O2calc.Text = DataItems["H2O2calc"]["value"];
+            txtSndi.Text = DataItems["sulfide"]["value"];
+
+            // Water B mirrors the water A fields under the same names with a "B" suffix. Its flow
+            // key is "typicalFlowB", not "designFlowB". Mix fractions A and B are loaded
+            // separately, and nothing here makes them add up to one.
+            txtFlowGPMB.Text = DataItems["typicalFlowB"]["value"];
+            txtMixFracB.Text = DataItems["mixFracB"]["value"];
+            txtTempCB.Text = DataItems["tempCB"]["value"];
+            txtSpCondB.Text = DataItems["specificConductanceB"]["value"];
+            txtDOB.Text = DataItems["dissolvedOxygenB"]["value"];
+            txtpHB.Text = DataItems["pHB"]["value"];
+            txtAcidityB.Text = DataItems["acidityB"]["value"];
+            txtNetAcidB.Text = DataItems["netAcidityB"]["value"];
+            txtAlkB.Text = DataItems["alkalinityB"]["value"];
+            txtTICB.Text = DataItems["totalInorganicCarbonB"]["value"];
+            txtTICcalcB.Text = DataItems["totalInorganicCarbonCalcB"]["value"];
+            txtFeB.Text = DataItems["totalIronB"]["value"];
+            txtFe2B.Text = DataItems["ferrousIronB"]["value"];
+            txtFe2calcB.Text = DataItems["ferrousIronCalcB"]["value"];
+            txtAlB.Text = DataItems["aluminumB"]["value"];
+            txtMnB.Text = DataItems["manganeseB"]["value"];
+            txtSO4B.Text = DataItems["sulfateB"]["value"];
+            txtClB.Text = DataItems["chlorideB"]["value"];
+            txtCaB.Text = DataItems["calciumB"]["value"];
+            txtMgB.Text = DataItems["magnesiumB"]["value"];
+            txtNaB.Text = DataItems["sodiumB"]["value"];
+            txtKB.Text = DataItems["potassiumB"]["value"];
+            txtSiB.Text = DataItems["siliconB"]["value"];
+            txtNO3NB.Text = DataItems["nitrateB"]["value"];
+            txtDOCB.Text = DataItems["dissolvedOrganicCarbonB"]["value"];
+            txtHumateB.Text = DataItems["HumateB"]["value"];
+            txtTDSB.Text = DataItems["totalDissolvedSolidsB"]["value"];
+
+            // Rate factors are single values, one per factor, not one per time step.
+            txtfactorko.Text = DataItems["factorko"]["value"];
+            txtfactorkc1.Text = DataItems["factorkc1"]["value"];
+            txtfactorH.Text = DataItems["factorH"]["value"];
+            txtfactorFeHOM.Text = DataItems["factorFeHOM"]["value"];
+            txtfactorFeNO3.Text = DataItems["factorFeNO3"]["value"];
+            txtfactorFeHET.Text = DataItems["factorFeHET"]["value"];
+            txtfactorMnHOM.Text = DataItems["factorMnHOM"]["value"];
+            txtfactorMnHFO.Text = DataItems["factorMnHFO"]["value"];
+            txtfactorMnHMO.Text = DataItems["factorMnHMO"]["value"];
+            txtfactorSHFO.Text = DataItems["factorSHFO"]["value"];
+            txtfactorFeIIMnOx.Text = DataItems["factorFeIIMnOx"]["value"];
+            txtfactorSOC.Text = DataItems["factorSOC"]["value"];
+            txtfactorDOC.Text = DataItems["factorDOC"]["value"];
+            txtfactorbact.Text = DataItems["factorbact"]["value"];
+            // mpnbact and EXPcc sit in the factor block but do not follow its "factor" key prefix.
+            txtmpnbact.Text = DataItems["mpnbact"]["value"];
+            txtEXPcc.Text = DataItems["EXPcc"]["value"];
+
+            // There are twelve time entries, Time0 to Time11, but each per-step row below runs
+            // from 1 to 11. So Time0 has no matching Hours, kc or other step value.
+            txtTime0.Text = DataItems["Time0"]["value"];
+            txtTime1.Text = DataItems["Time1"]["value"];
+            txtTime2.Text = DataItems["Time2"]["value"];
+            txtTime3.Text = DataItems["Time3"]["value"];
+            txtTime4.Text = DataItems["Time4"]["value"];
+            txtTime5.Text = DataItems["Time5"]["value"];
+            txtTime6.Text = DataItems["Time6"]["value"];
+            txtTime7.Text = DataItems["Time7"]["value"];
+            txtTime8.Text = DataItems["Time8"]["value"];
+            txtTime9.Text = DataItems["Time9"]["value"];
+            txtTime10.Text = DataItems["Time10"]["value"];
+            txtTime11.Text = DataItems["Time11"]["value"];
+
+            // Each per-step key is the row prefix plus the step number, with no separator. For
+            // example, step 10 of "H2O2" becomes "H2O210" and step 1 becomes "H2O21". The two
+            // never collide, but they are easy to misread.
+            txtHours1.Text = DataItems["Hours1"]["value"];
+            txtHours2.Text = DataItems["Hours2"]["value"];
+            txtHours3.Text = DataItems["Hours3"]["value"];
+            txtHours4.Text = DataItems["Hours4"]["value"];
+            txtHours5.Text = DataItems["Hours5"]["value"];
+            txtHours6.Text = DataItems["Hours6"]["value"];
+            txtHours7.Text = DataItems["Hours7"]["value"];
+            txtHours8.Text = DataItems["Hours8"]["value"];
+            txtHours9.Text = DataItems["Hours9"]["value"];
+            txtHours10.Text = DataItems["Hours10"]["value"];
+            txtHours11.Text = DataItems["Hours11"]["value"];
+
+            txtkc1.Text = DataItems["kc1"]["value"];
+            txtkc2.Text = DataItems["kc2"]["value"];
+            txtkc3.Text = DataItems["kc3"]["value"];
+            txtkc4.Text = DataItems["kc4"]["value"];
+            txtkc5.Text = DataItems["kc5"]["value"];
+            txtkc6.Text = DataItems["kc6"]["value"];
+            txtkc7.Text = DataItems["kc7"]["value"];
+            txtkc8.Text = DataItems["kc8"]["value"];
+            txtkc9.Text = DataItems["kc9"]["value"];
+            txtkc10.Text = DataItems["kc10"]["value"];
+            txtkc11.Text = DataItems["kc11"]["value"];
+
+            txtSAcc1.Text = DataItems["SAcc1"]["value"];
+            txtSAcc2.Text = DataItems["SAcc2"]["value"];
+            txtSAcc3.Text = DataItems["SAcc3"]["value"];
+            txtSAcc4.Text = DataItems["SAcc4"]["value"];
+            txtSAcc5.Text = DataItems["SAcc5"]["value"];
+            txtSAcc6.Text = DataItems["SAcc6"]["value"];
+            txtSAcc7.Text = DataItems["SAcc7"]["value"];
+            txtSAcc8.Text = DataItems["SAcc8"]["value"];
+            txtSAcc9.Text = DataItems["SAcc9"]["value"];
+            txtSAcc10.Text = DataItems["SAcc10"]["value"];
+            txtSAcc11.Text = DataItems["SAcc11"]["value"];
+
+            txtMM0cc1.Text = DataItems["MM0cc1"]["value"];
+            txtMM0cc2.Text = DataItems["MM0cc2"]["value"];
+            txtMM0cc3.Text = DataItems["MM0cc3"]["value"];
+            txtMM0cc4.Text = DataItems["MM0cc4"]["value"];
+            txtMM0cc5.Text = DataItems["MM0cc5"]["value"];
+            txtMM0cc6.Text = DataItems["MM0cc6"]["value"];
+            txtMM0cc7.Text = DataItems["MM0cc7"]["value"];
+            txtMM0cc8.Text = DataItems["MM0cc8"]["value"];
+            txtMM0cc9.Text = DataItems["MM0cc9"]["value"];
+            txtMM0cc10.Text = DataItems["MM0cc10"]["value"];
+            txtMM0cc11.Text = DataItems["MM0cc11"]["value"];
+
+            txtMSOC1.Text = DataItems["MSOC1"]["value"];
+            txtMSOC2.Text = DataItems["MSOC2"]["value"];
+            txtMSOC3.Text = DataItems["MSOC3"]["value"];
+            txtMSOC4.Text = DataItems["MSOC4"]["value"];
+            txtMSOC5.Text = DataItems["MSOC5"]["value"];
+            txtMSOC6.Text = DataItems["MSOC6"]["value"];
+            txtMSOC7.Text = DataItems["MSOC7"]["value"];
+            txtMSOC8.Text = DataItems["MSOC8"]["value"];
+            txtMSOC9.Text = DataItems["MSOC9"]["value"];
+            txtMSOC10.Text = DataItems["MSOC10"]["value"];
+            txtMSOC11.Text = DataItems["MSOC11"]["value"];
+
+            txtTemp1.Text = DataItems["Temp1"]["value"];
+            txtTemp2.Text = DataItems["Temp2"]["value"];
+            txtTemp3.Text = DataItems["Temp3"]["value"];
+            txtTemp4.Text = DataItems["Temp4"]["value"];
+            txtTemp5.Text = DataItems["Temp5"]["value"];
+            txtTemp6.Text = DataItems["Temp6"]["value"];
+            txtTemp7.Text = DataItems["Temp7"]["value"];
+            txtTemp8.Text = DataItems["Temp8"]["value"];
+            txtTemp9.Text = DataItems["Temp9"]["value"];
+            txtTemp10.Text = DataItems["Temp10"]["value"];
+            txtTemp11.Text = DataItems["Temp11"]["value"];
+
+            txtSSolid1.Text = DataItems["SSolid1"]["value"];
+            txtSSolid2.Text = DataItems["SSolid2"]["value"];
+            txtSSolid3.Text = DataItems["SSolid3"]["value"];
+            txtSSolid4.Text = DataItems["SSolid4"]["value"];
+            txtSSolid5.Text = DataItems["SSolid5"]["value"];
+            txtSSolid6.Text = DataItems["SSolid6"]["value"];
+            txtSSolid7.Text = DataItems["SSolid7"]["value"];
+            txtSSolid8.Text = DataItems["SSolid8"]["value"];
+            txtSSolid9.Text = DataItems["SSolid9"]["value"];
+            txtSSolid10.Text = DataItems["SSolid10"]["value"];
+            txtSSolid11.Text = DataItems["SSolid11"]["value"];
+
+            txtFePC1.Text = DataItems["FePC1"]["value"];
+            txtFePC2.Text = DataItems["FePC2"]["value"];
+            txtFePC3.Text = DataItems["FePC3"]["value"];
+            txtFePC4.Text = DataItems["FePC4"]["value"];
+            txtFePC5.Text = DataItems["FePC5"]["value"];
+            txtFePC6.Text = DataItems["FePC6"]["value"];
+            txtFePC7.Text = DataItems["FePC7"]["value"];
+            txtFePC8.Text = DataItems["FePC8"]["value"];
+            txtFePC9.Text = DataItems["FePC9"]["value"];
+            txtFePC10.Text = DataItems["FePC10"]["value"];
+            txtFePC11.Text = DataItems["FePC11"]["value"];
+
+            txtMnPC1.Text = DataItems["MnPC1"]["value"];
+            txtMnPC2.Text = DataItems["MnPC2"]["value"];
+            txtMnPC3.Text = DataItems["MnPC3"]["value"];
+            txtMnPC4.Text = DataItems["MnPC4"]["value"];
+            txtMnPC5.Text = DataItems["MnPC5"]["value"];
+            txtMnPC6.Text = DataItems["MnPC6"]["value"];
+            txtMnPC7.Text = DataItems["MnPC7"]["value"];
+            txtMnPC8.Text = DataItems["MnPC8"]["value"];
+            txtMnPC9.Text = DataItems["MnPC9"]["value"];
+            txtMnPC10.Text = DataItems["MnPC10"]["value"];
+            txtMnPC11.Text = DataItems["MnPC11"]["value"];
+
+            txtAlPC1.Text = DataItems["AlPC1"]["value"];
+            txtAlPC2.Text = DataItems["AlPC2"]["value"];
+            txtAlPC3.Text = DataItems["AlPC3"]["value"];
+            txtAlPC4.Text = DataItems["AlPC4"]["value"];
+            txtAlPC5.Text = DataItems["AlPC5"]["value"];
+            txtAlPC6.Text = DataItems["AlPC6"]["value"];
+            txtAlPC7.Text = DataItems["AlPC7"]["value"];
+            txtAlPC8.Text = DataItems["AlPC8"]["value"];
+            txtAlPC9.Text = DataItems["AlPC9"]["value"];
+            txtAlPC10.Text = DataItems["AlPC10"]["value"];
+            txtAlPC11.Text = DataItems["AlPC11"]["value"];
+
+            txtH2O21.Text = DataItems["H2O21"]["value"];
+            txtH2O22.Text = DataItems["H2O22"]["value"];
+            txtH2O23.Text = DataItems["H2O23"]["value"];
+            txtH2O24.Text = DataItems["H2O24"]["value"];
+            txtH2O25.Text = DataItems["H2O25"]["value"];
+            txtH2O26.Text = DataItems["H2O26"]["value"];
+            txtH2O27.Text = DataItems["H2O27"]["value"];
+            txtH2O28.Text = DataItems["H2O28"]["value"];
+            txtH2O29.Text = DataItems["H2O29"]["value"];
+            txtH2O210.Text = DataItems["H2O210"]["value"];
+            txtH2O211.Text = DataItems["H2O211"]["value"];
+
+            // The descriptions are free text labels for steps 1 to 11 and are copied unchanged.
+            txtDescrip1.Text = DataItems["Descrip1"]["value"];
+            txtDescrip2.Text = DataItems["Descrip2"]["value"];
+            txtDescrip3.Text = DataItems["Descrip3"]["value"];
+            txtDescrip4.Text = DataItems["Descrip4"]["value"];
+            txtDescrip5.Text = DataItems["Descrip5"]["value"];
+            txtDescrip6.Text = DataItems["Descrip6"]["value"];
+            txtDescrip7.Text = DataItems["Descrip7"]["value"];
+            txtDescrip8.Text = DataItems["Descrip8"]["value"];
+            txtDescrip9.Text = DataItems["Descrip9"]["value"];
+            txtDescrip10.Text = DataItems["Descrip10"]["value"];
+            txtDescrip11.Text = DataItems["Descrip11"]["value"];
+
+            // ComboBox
+            comboBoxNaOHwtpct.Text = DataItems["NaOHwtpct"]["value"];
+            // kco2 is a single value, while LogPco2 below has one entry per step, 1 to 11.
+            comboBoxkco2.Text = DataItems["kco2"]["value"];
+            // These keys use "LogPco2" while the controls use "LgPco2". The key prefix must stay
+            // as written.
+            comboBoxLgPco21.Text = DataItems["LogPco21"]["value"];
+            comboBoxLgPco22.Text = DataItems["LogPco22"]["value"];
+            comboBoxLgPco23.Text = DataItems["LogPco23"]["value"];
+            comboBoxLgPco24.Text = DataItems["LogPco24"]["value"];
+            comboBoxLgPco25.Text = DataItems["LogPco25"]["value"];
+            comboBoxLgPco26.Text = DataItems["LogPco26"]["value"];
+            comboBoxLgPco27.Text = DataItems["LogPco27"]["value"];
+            comboBoxLgPco28.Text = DataItems["LogPco28"]["value"];
+            comboBoxLgPco29.Text = DataItems["LogPco29"]["value"];
+            comboBoxLgPco210.Text = DataItems["LogPco210"]["value"];
+            comboBoxLgPco211.Text = DataItems["LogPco211"]["value"];
+
+            // The six saturation-index settings are single values, not per step.
+            comboBoxSIcceq.Text = DataItems["SIcceq"]["value"];
+            comboBoxSIsideq.Text = DataItems["SIsideq"]["value"];
+            comboBoxSIFeOH3.Text = DataItems["SIFeOH3"]["value"];
+            // The key casing ("SISchwert", "SIBasalum") differs from the control names and must
+            // match the saved keys as written.
+            comboBoxSIschwert.Text = DataItems["SISchwert"]["value"];
+            comboBoxSIAlOH3.Text = DataItems["SIAlOH3"]["value"];
+            comboBoxSIbasalum.Text = DataItems["SIBasalum"]["value"];
+            
+            // The fixed-pH row has five entries, not eleven, so it does not line up with the time
+            // steps.
+            txtFixpH1.Text = DataItems["FixpH1"]["value"];
+            txtFixpH2.Text = DataItems["FixpH2"]["value"];
+            txtFixpH3.Text = DataItems["FixpH3"]["value"];
+            txtFixpH4.Text = DataItems["FixpH4"]["value"];
+            txtFixpH5.Text = DataItems["FixpH5"]["value"];
+        }
+    }
+}
