@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using CausticTitrationMix;
 
 namespace CausticTitrationMix2wateq
 {

@@ -57,6 +57,28 @@ namespace IPhreeqcCOM
         [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object GetNthSelectedOutputUserNumberList();
+        [DispId(2)]
+        int RowCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        string ErrorFileName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(4)]
+        bool ErrorFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(7)]
+        bool SelectedOutputFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(10)]
+        bool OutputFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(11)]
+        string OutputFileName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(12)]
+        bool OutputStringOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
+
+    /// <summary>
+    /// The coclass interface: `new Object()` creates an ObjectClass.
+    /// </summary>
+    [ComImport, Guid("38C710BB-E052-4A85-BABE-F22F8FD48ADB"), CoClass(typeof(ObjectClass))]
+    public interface Object : IPhreeqcCOM, _IPhreeqcEvents_Event
+    {
     }
 
     /// <summary>
@@ -110,6 +132,20 @@ namespace IPhreeqcCOM
         [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public extern virtual object GetNthSelectedOutputUserNumberList();
+        [DispId(2)]
+        public extern virtual int RowCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public extern virtual string ErrorFileName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(4)]
+        public extern virtual bool ErrorFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(7)]
+        public extern virtual bool SelectedOutputFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(10)]
+        public extern virtual bool OutputFileOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(11)]
+        public extern virtual string OutputFileName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(12)]
+        public extern virtual bool OutputStringOn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void add_Callback(_IPhreeqcEvents_CallbackEventHandler handler);
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -296,10 +332,30 @@ namespace IPhreeqcCOM
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
 
         #endregion
+
+        ~_IPhreeqcEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        // The finalizer body: detaches every sink and releases the connection point.
+        private void Cleanup()
+        {
+            if (this.m_ConnectionPoint != null)
+            {
+                foreach (_IPhreeqcEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+        }
     }
 }
