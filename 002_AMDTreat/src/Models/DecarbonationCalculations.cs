@@ -129,7 +129,7 @@ namespace AMDTreat.Models
         {
             // Steady-state CSTR mass balance; the transfer coefficient is per second and retention
             // time in minutes, hence * 60.
-            return (CalcInitialH2CO3Concentration + gasTransferCoefficient * CalcCO2Sat) / (1 + gasTransferCoefficient * retentionTime * 60);
+            return (CalcInitialH2CO3Concentration + gasTransferCoefficient * retentionTime * 60 * CalcCO2Sat) / (1 + gasTransferCoefficient * retentionTime * 60);
         }
 
         public static double CalcFinalH2CO3ConcentrationPlugFlow(double atmOfH2CO3, double gasTransferCoefficient, double retentionTime, double CalcInitialH2CO3Concentration)

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using AMDTreat.Models;
+using Xunit;
+
+// The cost modules' and financial-assurance tools' calculations.
+public class ModuleCalculationTests
+{
+    [Fact]
+    public void SodaAshBagsPerYearFromAcidityAndFlow()
+    {
+        double moles = SodaAshCalculations.CalcMolesAcidityPerYear(100, 100);
+        double lbs = SodaAshCalculations.CalclbsNa2CO3PerYear(SodaAshCalculations.CalcGramsNa2CO3PerYear(moles));
+        double bags = SodaAshCalculations.CalcSodaAsh50LbsBagsPerYear(SodaAshCalculations.CalcAnnualAmountOfSodaAshStoichiometricMethod(lbs, 100, 100));
+        Assert.Equal(198939.6, moles, 1);
+        Assert.Equal(928.92, bags, 2);
+    }
+
+    [Fact]
+    public void HydrogenPeroxideContainmentAndRefill()
+    {
+        Assert.Equal(110, HydrogenPeroxideCalculations.CalcSecondaryVolume(100), 6);
+        Assert.Equal(16, HydrogenPeroxideCalculations.CalcPeroxideTankRefillFrequency(1000, 50), 6);
+    }
+
+    [Fact]
+    public void PermanganateDosePerMilligramManganese()
+    {
+        Assert.Equal(1.9177, PermanganateCalculations.CalcKMnO4Dose(1, 0), 4);
+    }
+
+    [Fact]
+    public void PolymerMakeDownWater()
+    {
+        Assert.Equal(238.81, PolymerCalculations.CalcMakeDownWaterQuantity(10, 0.5, 8.34, 10), 2);
+    }
+
+    [Fact]
+    public void LimeProductsAnnualChemicalCost()
+    {
+        Assert.Equal(15000m, LimeProductsCalculations.CalcAnnualCostChemical(100, 150m));
+    }
+
+    [Fact]
+    public void DecarbonationEquilibriumConstantsAndRemoval()
+    {
+        Assert.Equal(-6.352, DecarbonationCalculations.CalcLogK1(25), 3);
+        Assert.Equal(-10.329, DecarbonationCalculations.CalcLogK2(25), 3);
+        Assert.Equal(75, DecarbonationCalculations.CalcPercentCO2Removed(1, 0.25), 6);
+    }
+
+    [Fact]
+    public void DecarbonationCstrFollowsTheSteadyStateMassBalance()
+    {
+        // C = (C0 + kLa·t·Csat) / (1 + kLa·t), kLa per second, t in minutes: kLa·t = 6.
+        Assert.Equal(1.09e-3 / 7, DecarbonationCalculations.CalcFinalH2CO3ConcentrationCSTR(1e-3, 0.01, 1.5e-5, 10), 9);
+        // Water already at saturation loses nothing.
+        Assert.Equal(1e-3, DecarbonationCalculations.CalcFinalH2CO3ConcentrationCSTR(1e-3, 0.01, 1e-3, 10), 12);
+    }
+
+    [Fact]
+    public void LaborAnnualCost()
+    {
+        // (2 + 1) h per visit × $25 × 2 visits a week × 52 weeks.
+        Assert.Equal(7800m, LaborCalculations.CalcAnnualCost(2, 1, 25m, 2));
+    }
+
+    [Fact]
+    public void LimestoneBedLayerVolume()
+    {
+        Assert.Equal(663.56, LimestoneBedCalculations.CalcLayerVolume(100, 50, 3, 2), 2);
+    }
+
+    [Fact]
+    public void RecapitalizationCostOverTheCalculationPeriod()
+    {
+        Assert.Equal(2283.68, (double)SodaAshCalculations.CalcRecapitalizationCost(75, 5, 3, 15, 1000m, 100), 2);
+    }
+
+    [Fact]
+    public void PayoutScheduleAddsTheInflatedReplacementInItsYear()
+    {
+        var pump = new RecapMaterial { Name = "Pump", LifeCycle = 6, MaterialCostDefault = 10000m, PercentReplacement = 100, Installation = 1m, IsSelected = true };
+        var schedule = PATrustFundCalculations.BuildPayoutSchedule(20, 3, 8, 1000000m, 50000m, new List<RecapMaterial> { pump });
+        Assert.Equal(21, schedule.Count);
+        // 60,000 × 1.03^6: the base payout and the pump both inflated six years.
+        Assert.Equal(71643.14, (double)schedule[6].TrustPayoutSchedule, 2);
+    }
+
+    [Fact]
+    public void BondRatioAndVolatilityIndex()
+    {
+        Assert.Equal(40, PABondTrustFundCalculations.CalcBondRatio(60), 6);
+        Assert.Equal(1.12, PABondTrustFundCalculations.CalcInvestmentVolatilityIndex(60, 40), 6);
+    }
+}
