@@ -101,7 +101,7 @@ namespace CausticTitrationMix2wateq
             grdDisplay.Columns.Add("SIsideritecolumn", "si_Siderite");
             grdDisplay.Columns.Add("SIfeoh2acolumn", "si_Fe(OH)2a");
             grdDisplay.Columns.Add("SIfeoh3acolumn", "si_Fe(OH)3a");
-            grdDisplay.Columns.Add("SIschwertcolumn", "si_Schwert1.5");
+            grdDisplay.Columns.Add("SIschwertcolumn", "si_Schwert1.75");
             grdDisplay.Columns.Add("SIaloh3acolumn", "si_Al(OH)3a");
             grdDisplay.Columns.Add("SIboehmitecolumn", "si_Boehmite");
             grdDisplay.Columns.Add("SIbasaluminitecolumn", "si_Hydbasaluminite");
