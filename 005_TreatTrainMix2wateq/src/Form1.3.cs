@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using TECO;
 using System.Xml.Linq;
 
 namespace TreatTrainMix2wateq

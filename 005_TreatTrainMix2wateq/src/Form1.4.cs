@@ -403,10 +403,7 @@ namespace TreatTrainMix2wateq
             // Saturation-index settings for rare earth and phosphate phases.
             comboBoxSIREEOH3.Text = DataItems["SIREEOH3"]["value"];
             comboBoxSIREECO3.Text = DataItems["SIREECO3"]["value"];
-            // comboBoxSIMnPO4 is filled here from "SIREEPO4" and is assigned again from "SIMnPO4"
-            // at the end of the method. Whichever assignment runs last decides what the box shows,
-            // so reordering these lines changes the displayed value.
-            comboBoxSIMnPO4.Text = DataItems["SIREEPO4"]["value"];
+            comboBoxSIREEPO4.Text = DataItems["SIREEPO4"]["value"];
             comboBoxSIREEOXL.Text = DataItems["SIREEOXL"]["value"];
             comboBoxSIFePO4.Text = DataItems["SIFePO4"]["value"];
             comboBoxSIAlPO4.Text = DataItems["SIAlPO4"]["value"];

@@ -387,7 +387,7 @@ namespace TreatTrainMix2wateq {
 
             this.DataItems["SIREEOH3"]["value"] = this.comboBoxSIREEOH3.Text;
             this.DataItems["SIREECO3"]["value"] = this.comboBoxSIREECO3.Text;
-            this.DataItems["SIREEPO4"]["value"] = this.comboBoxSIMnPO4.Text;
+            this.DataItems["SIREEPO4"]["value"] = this.comboBoxSIREEPO4.Text;
             this.DataItems["SIREEOXL"]["value"] = this.comboBoxSIREEOXL.Text;
 
             this.DataItems["SIFePO4"]["value"] = this.comboBoxSIFePO4.Text;

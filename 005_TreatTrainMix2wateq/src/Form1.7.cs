@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using Utilities = RunThermoDOTnet.Utilities;
 using System.Xml.XPath;
 
 
