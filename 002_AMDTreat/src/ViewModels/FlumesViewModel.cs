@@ -1,4 +1,3 @@
-using GongSolutions.Wpf.DragDrop.Utilities;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 using System.Xml.Linq;

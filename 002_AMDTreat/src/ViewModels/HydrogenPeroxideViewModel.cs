@@ -3,7 +3,6 @@ using AMDTreat.Models;
 using AMDTreat.Properties;
 using AMDTreat.Utilities;
 using AMDTreat.Views;
-using GongSolutions.Wpf.DragDrop;
 using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Collections.Generic;

@@ -47,7 +47,6 @@ namespace AMDTreat.ViewModels
         // Silo System Backing Fields
         #region Silo System Backing Fields
 
-        private string _siloSystemNameEstimated;
         private double _siloSystemQuantityEstimated;
         private double _siloSystemWeightEstimated;
         private decimal _siloSystemUnitCostEstimated;

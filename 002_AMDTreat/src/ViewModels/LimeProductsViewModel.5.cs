@@ -14,15 +14,12 @@ using System.Xml.Linq;
 using AMDTreat.Commands;
 using AMDTreat.Models;
 using AMDTreat.Properties;
-using AMDTreat.Screens;
 using AMDTreat.Utilities;
 using AMDTreat.Views;
 
-using ControlzEx.Theming;
 
 using ExcelDataReader;
 
-using GongSolutions.Wpf.DragDrop;
 
 using Microsoft.Win32;
 

@@ -5,19 +5,15 @@ using System.Linq;
 using System.Windows;
 
 using ExcelDataReader;
-using GongSolutions.Wpf.DragDrop;
-using GongSolutions.Wpf.DragDrop.Utilities;
 
 using MahApps.Metro;
 using MahApps.Metro.Controls.Dialogs;
-using MahApps.Metro.IconPacks;
 
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Windows.Input;
 
 using AMDTreat.Commands;
-using AMDTreat.DragDropUtils;
 using AMDTreat.Models;
 using AMDTreat.Views;
 using System.Windows.Markup.Localizer;
@@ -477,12 +473,12 @@ namespace AMDTreat.ViewModels
         }
 
         /// <summary>
-        /// The first member, OptionCustom, is the default value of the field.
+        /// The first member, OptionUserSpecified, is the default value of the field.
         /// </summary>
         public enum RadioButtonsSiloSystemOptionsEnum
         {
-            OptionCustom,
-            OptionSystemSelected
+            OptionUserSpecified,
+            OptionEstimated
         }
 
         private RadioButtonsSiloSystemOptionsEnum _siloSystemOptionsProperty;
@@ -632,57 +628,33 @@ namespace AMDTreat.ViewModels
             }
         }
 
-        private decimal _siloSystem60TonLimeProductsUnitCost;
 
-        private decimal _siloSystem60TonHydratedLimeUnitCost;
 
-        private double _siloSystem60TonFoundationArea;
 
-        private double _siloSystem60TonDiameter;
 
-        private double _siloSystem60TonConcreteThickness;
 
-        private double _siloSystem60TonConcreteVolume;
         #endregion
 
         #region silo 90
-        private string _siloSystem90TonName;
 
-        private double _siloSystem90TonQuantity;
 
-        private double _siloSystem90TonWeight;
 
-        private decimal _siloSystem90TonLimeProductsUnitCost;
 
-        private decimal _siloSystem90TonHydratedLimeUnitCost;
 
-        private double _siloSystem90TonFoundationArea;
 
-        private double _siloSystem90TonDiameter;
 
-        private double _siloSystem90TonConcreteThickness;
 
-        private double _siloSystem90TonConcreteVolume;
         #endregion
 
         #region silo 120
-        private string _siloSystem120TonName;
 
-        private double _siloSystem120TonQuantity;
 
-        private double _siloSystem120TonWeight;
 
-        private decimal _siloSystem120TonLimeProductsUnitCost;
 
-        private decimal _siloSystem120TonHydratedLimeUnitCost;
 
-        private double _siloSystem120TonFoundationArea;
 
-        private double _siloSystem120TonDiameter;
 
-        private double _siloSystem120TonConcreteThickness;
 
-        private double _siloSystem120TonConcreteVolume;
         #endregion
 
         #region silo Estimated
@@ -693,130 +665,70 @@ namespace AMDTreat.ViewModels
         /// </summary>
         private string _siloSystemNameEstimated;
         
-        private double _siloSystemQuantityEstimated;
 
-        private double _siloSystemWeightEstimated;
 
-        private decimal _siloSystemUnitCostEstimated;
 
-        private double _siloSystemFoundationAreaEstimated;
 
-        private double _siloSystemDiameterEstimated;
 
-        private double _siloSystemConcreteThicknessEstimated;
 
-        private double _siloSystemConcreteVolumeEstimated;
         #endregion
 
         #region silo User-Specified
-        private string _siloSystemNameUserSpecified;
 
-        private double _siloSystemQuantityUserSpecified;
 
-        private double _siloSystemWeightUserSpecified;
 
-        private decimal _siloSystemUnitCostUserSpecified;
 
-        private double _siloSystemFoundationAreaUserSpecified;
 
-        private double _siloSystemDiameterUserSpecified;
 
-        private double _siloSystemConcreteThicknessUserSpecified;
 
-        private double _siloSystemConcreteVolumeUserSpecified;
         #endregion
 
         #region silo Actual
-        private string _siloSystemName;
 
-        private double _siloSystemQuantity;
 
-        private double _siloSystemWeight;
 
-        private double _calcSiloQuantity;
 
-        private decimal _siloSystemUnitCost;
 
-        private double _siloSystemFoundationArea;
 
-        private double _siloSystemDiameter;
 
-        private double _siloSystemConcreteThickness;
 
-        private double _siloSystemConcreteVolume;
         #endregion
 
-        private decimal _electricRateCost;
 
-        private double _dustCollectorBlowerTime;
 
-        private double _dustCollectorBlowerPowerRequirement;
 
-        private double _binActivatorPowerRequirement;
 
-        private double _binActivatorCycleFrequency;
 
-        private double _binActivatorDaysPerYear;
 
-        private double _screwFeederPowerRequirement;
 
-        private double _screwFeederHoursPerDay;
 
-        private double _screwFeederDaysPerYear;
 
-        private double _slurryMixerPowerRequirement;
 
-        private double _slurryPumpPowerRequirement;
 
-        private double _slurryMixerAndPumpHoursPerDay;
 
-        private double _slurryMixerAndPumpDaysPerYear;
 
-        private bool _isSiloExhaustFan;
 
-        private double _slurryPumpExhaustFanPowerRequirement;
 
-        private double _slurryPumpExhaustFanHoursPerDay;
 
-        private double _slurryPumpExhaustFanDaysPerYear;
 
-        private bool _isSiloSpaceHeater;
 
-        private double _slurryPumpSpaceHeaterPowerRequirement;
 
-        private double _slurryPumpSpaceHeaterHoursPerDay;
 
-        private double _slurryPumpSpaceHeaterDaysPerYear;
 
-        private decimal _siloPumpUnitCost;
 
-        private decimal _binActivatorUnitCost;
 
-        private decimal _screwFeederUnitCost;
 
-        private decimal _slurryMixerUnitCost;
 
-        private decimal _slurryPumpUnitCost;
 
-        private decimal _siloSpaceHeaterPumpUnitCost;
 
-        private decimal _slurryTankPumpUnitCost;
 
-        private decimal _hardwareSoftwarePumpUnitCost;
 
-        private decimal _slakerPumpUnitCost;
 
-        private decimal _cellularTelemetryService;
 
-        private decimal _calcCellularTelemetryService;
 
-        private bool _isCellularTelemetryEquipment;
 
-        private decimal _cellularTelemetryEquipment;
 
-        private decimal _calcCellularTelemetryEquipment;
 
-        private decimal _foundationConcreteMaterialAndPlacementCost;
 
         /// <summary>
         /// The first member, OptionUserSpecifiedVolume, is the default value of the field.
@@ -827,20 +739,13 @@ namespace AMDTreat.ViewModels
             OptionLoadBearings
         }
 
-        private RadioButtonsFoundationOptionsEnum _foundationOptionsProperty;
 
-        private List<FoundationSiteSoil> _foundationSiteSoils;
 
         #region FoundationSiteSoilLoadBearing
-        private string _foundationSiteSoilLoadBearing1500Name;
 
-        private string _foundationSiteSoilLoadBearing3000Name;
 
-        private string _foundationSiteSoilLoadBearing4500Name;
 
-        private double _foundationSiteSoilLoadBearing1500Quantity;
 
-        private double _foundationSiteSoilLoadBearing3000Quantity;
 
         private double _foundationSiteSoilLoadBearing4500Quantity;
 
@@ -1045,11 +950,11 @@ namespace AMDTreat.ViewModels
         #endregion
         #region CalcOutput --> ANNUAL COST
         /// <summary>
-        /// The default value is the first member, OptionEstimated.
+        /// The default value is the first member, OptionEstimate.
         /// </summary>
         public enum RadioButtonsAnnualCostChemicalOptionsEnum
         {
-            OptionEstimated,
+            OptionEstimate,
             OptionUserSpecified
         }
 
@@ -1062,12 +967,12 @@ namespace AMDTreat.ViewModels
         private decimal _calcAnnualCostChemical;
 
         /// <summary>
-        /// The default value is the first member, OptionUserSpecifiedAmount.
+        /// The default value is the first member, OptionUserSpecified.
         /// </summary>
         public enum RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum
         {
-            OptionUserSpecifiedAmount,
-            OptionMultiplier
+            OptionUserSpecified,
+            OptionCostMultiplier
         }
 
         private RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum _annualCostOperationAndMaintanenceOptionsProperty;
@@ -1081,12 +986,12 @@ namespace AMDTreat.ViewModels
         private decimal _calcAnnualCostOperationAndMaintanence;
 
         /// <summary>
-        /// The default value is the first member, OptionEstimated.
+        /// The default value is the first member, OptionAnnualCostElectricEstimate.
         /// </summary>
         public enum RadioButtonsAnnualCostElectricOptionsEnum
         {
-            OptionEstimated,
-            OptionUserSpecified
+            OptionAnnualCostElectricEstimate,
+            OptionAnnualCostElectricUserSpecified
         }
 
         private RadioButtonsAnnualCostElectricOptionsEnum _annualCostElectricOptionsProperty;
@@ -1189,53 +1094,32 @@ namespace AMDTreat.ViewModels
 
         private decimal _calcRapitalizationCostSlurryTank;
 
-        private decimal _calcRapitalizationCostHardwareSoftware;
 
-        private decimal _calcRapitalizationCostSlaker;
 
-        private decimal _calcRapitalizationCostAnnual;
 
-        private decimal _calcRecapitalizationCostTotal;
         #endregion
 
         #region RecapMaterial
-        private decimal _recapCostData;
         
-        private ObservableCollection<RecapMaterial> _recapMaterials;
 
-        private List<RecapMaterial> _recapMaterials1;
 
-        private List<RecapMaterial> _recapMaterials2;
 
-        private List<RecapMaterial> _recapMaterials3;
 
-        private ObservableCollection<RecapMaterial> _recapMaterials_Data;
         
-        private double _calcUpdateRecapMaterialCostDefault;
 
-        private double _calcUpdateRecapMaterialCostTotal;
 
         private IDialogCoordinator _dialogCoordinator;
         #endregion
         
         #region Dialog
-        private ICommand _showMessageDialogCommandAbout;
 
-        private ICommand _showMessageDialogCommandTbd;
 
-        private ICommand _showMessageDialogCommandWaterQuality;
 
-        private ICommand _showMessageDialogCommandChemicalSolution;
 
-        private ICommand _showMessageDialogCommandChemicalConsumption;
         
-        private ICommand _showMessageDialogCommandEquipment;
 
-        private ICommand _showMessageDialogCommandAnnualCostInput;
 
-        private ICommand _showMessageDialogCommandOtherCapitalItems;
 
-        private ICommand _showMessageDialogCommandOtherAnnualItems;
 
         private ICommand _showMessageDialogCommandSizingSummary;
 
@@ -1274,29 +1158,19 @@ namespace AMDTreat.ViewModels
         /// </summary>
         private IDisposable unsubscriber;
 
-        private string _retentionGroupNameDL;
 
-        private string _retentionGroupNameCCDL;
 
-        private string _retentionGroupNameSiloDL;
 
-        private string _retentionGroupNameVolumeDL;
 
-        private string _retentionGroupNameInstallDL;
 
-        private string _retentionGroupNameChemicalDL;
 
-        private string _retentionGroupNameOandMDL;
 
-        private string _retentionGroupNameElectricDL;
         #endregion
 
         #region Extra
-        private double _dummy;
         #endregion
 
         #region UserSpecifiedClearAndGrub
-        private RecapMaterial _SelectedItems;
 
         private double _userSpecifiedClearAndGrubArea;
 

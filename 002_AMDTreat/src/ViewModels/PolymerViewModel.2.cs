@@ -1,8 +1,5 @@
-using AMDTreat.Common;
 using AMDTreat.Models;
 using AMDTreat.Views;
-using GongSolutions.Wpf.DragDrop;
-using MahApps.Metro.IconPacks;
 using System;
 using System.Windows;
 

@@ -3,12 +3,8 @@ using System.Windows;
 using AMDTreat.Models;
 using AMDTreat.Properties;
 using static AMDTreat.Models.PolymerCalculations;
-using static AMDTreat.Models.RangeValidation;
 using static AMDTreat.Models.SharedCalculations;
-using static AMDTreat.Models.ListStorage;
 using System.Windows.Controls;
-using AMDTreat.ViewModels.UserControls;
-using AMDTreat.Views.UserControls;
 using ExcelDataReader.Log;
 
 

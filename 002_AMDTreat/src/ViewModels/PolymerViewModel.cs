@@ -2,8 +2,6 @@ using AMDTreat.Models;
 using AMDTreat.ViewModels;
 using AMDTreat.Views;
 using ExcelDataReader;
-using GongSolutions.Wpf.DragDrop;
-using MahApps.Metro.Actions;
 using MahApps.Metro.Controls.Dialogs;
 using Microsoft.Win32;
 using System;
@@ -332,24 +330,13 @@ namespace AMDTreat.ViewModels
         private decimal _calcRapitalizationCostOtherItems;
         private double _recapitalizationCostLifeCycleOtherItem;
         private double _recapitalizationCostPercentReplacementOtherItem;
-        private decimal _calcRecapitalizationCostTotal;
 
-        private decimal _recapCostData;
 
-        private ObservableCollection<RecapMaterial> _recapMaterials;
 
-        List<RecapMaterial> _recapMaterials1;
-        List<RecapMaterial> _recapMaterials2;
-        List<RecapMaterial> _recapMaterials3;
 
-        private ObservableCollection<RecapMaterial> _recapMaterials_Data;
 
-        private double _calcUpdateRecapMaterialCostDefault;
-        private double _calcUpdateRecapMaterialCostTotal;
 
-        private RadioButtonsAnnualCostElectricOptionsEnum _annualCostElectricOptionsProperty;
         private decimal _calcAnnualCostElectricEstimated;
-        private decimal _annualCostElectricUserSpecified;
         private decimal _calcAnnualCostElectric;
 
         private decimal _calcOtherAnnualItemsCost;

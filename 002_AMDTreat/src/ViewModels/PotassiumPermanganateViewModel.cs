@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using System.Collections.Specialized;
 using MahApps.Metro.Controls.Dialogs;
 using System.Diagnostics;
-using AMDTreat.Resources.Lang;
 using AMDTreat.ViewModels;
 using AMDTreat.Models;
 using AMDTreat.Commands;

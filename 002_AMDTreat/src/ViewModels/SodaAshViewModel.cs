@@ -907,10 +907,9 @@ namespace AMDTreat.ViewModels
 
         public decimal CalcAnnualCostOperationAndMaintanenceMultiplier
         {
-            // The O&M multiplier is applied to the total capital cost. Example: a multiplier of
-            // 0.05 on 20,000 in capital gives 1,000 per year, assuming the shared formula is a
-            // plain product.
-            get => CausticSodaCalculations.CalcAnnualCostOperationAndMaintanence(AnnualCostOperationAndMaintanenceMultiplier,
+            // The O&M multiplier is a percent of the total capital cost. Example: a multiplier of
+            // 5 on 20,000 in capital gives 1,000 per year.
+            get => LimeProductsCalculations.CalcAnnualCostOperationAndMaintanence(AnnualCostOperationAndMaintanenceMultiplier,
                 CalcTotalCapitalCost);
             set => ChangeAndNotify(ref _calcAnnualCostOperationAndMaintanenceMultiplier, value);
         }
@@ -1085,7 +1084,7 @@ namespace AMDTreat.ViewModels
                 // cycle 1.0, replacement 100.0), and the current year's cost is added on top.
                 // UpdateRecapMaterialCostTotal and RecapMaterialPropertyChanged must keep using
                 // the same arguments, or the row total changes depending on which path ran last.
-                return CausticSodaCalculations.CalcRecapitalizationCost(
+                return SodaAshCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod,
                     RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate,
@@ -1446,14 +1445,14 @@ namespace AMDTreat.ViewModels
             // NameFixed, so renaming that row changes which formula applies.
             if (((RecapMaterial)sender).Name == "Annual O&M")
             {
-                ((RecapMaterial)sender).TotalCost = CausticSodaCalculations.CalcRecapitalizationCost(
+                ((RecapMaterial)sender).TotalCost = SodaAshCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate, ((RecapMaterial)sender).LifeCycle, cost,
                     ((RecapMaterial)sender).PercentReplacement) + cost;
             }
             else
             {
-                ((RecapMaterial)sender).TotalCost = CausticSodaCalculations.CalcRecapitalizationCost(
+                ((RecapMaterial)sender).TotalCost = SodaAshCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate, ((RecapMaterial)sender).LifeCycle, cost,
                     ((RecapMaterial)sender).PercentReplacement);

@@ -1,9 +1,5 @@
-using AMDTreat.Exceptions;
 using AMDTreat.Models;
-using AMDTreat.Processes;
 using AMDTreat.Properties;
-using AMDTreat.Utils;
-using AMDTreat.Utils.JobExecutor;
 using ExcelDataReader;
 using IPhreeqcCOM;
 using Microsoft.Win32;

@@ -14,27 +14,9 @@ namespace AMDTreat.ViewModels
     /// Holds the dose settings and the per-stage results built from the geochemistry model's
     /// output.csv in the workspace folder.
     /// </summary>
-    public class TreatmentMixTrainViewModel : PropertyChangedBase
+    public partial class TreatmentMixTrainViewModel : PropertyChangedBase
     {
-        public double GFW;
         private string workspaceDefault;
-        public string Workspace { get; set; }
-        public double Wtpc35 { get; set; }
-        public double Wtpc50 { get; set; }
-        public double CausticSodaPurity { get; set; }
-        public double CausticSodaMixingEfficiency { get; set; }
-        public double HydratedLimePurity { get; set; }
-        public double HydratedLimeMixingEfficiency { get; set; }
-        public double LimeProductsPurity { get; set; }
-        public double LimeProductsMixingEfficiency { get; set; }
-        public double SodaAshPurity { get; set; }
-        public double SodaAshMixingEfficiency { get; set; }
-        public double LimeSlurryPurity { get; set; }
-        public double LimeSlurryMixingEfficiency { get; set; }
-        public double PercentSolids { get; set; }
-        public double SpecificGavityOfPrecipitatedSolids { get; set; }
-        public ObservableCollection<TreatmentMixItem> MasterTreatmentMixItemList { get; set;}
-        public ObservableCollection<TreatmentMixItemOutput> TreatmentMixItemListOutput { get; set; }
 
         /// <summary>
         /// Persists only the workspace folder path, not the treatment settings.
@@ -127,7 +109,7 @@ namespace AMDTreat.ViewModels
                             // Converts the solids mass from Column39 into a volume using
                             // PercentSolids and the specific gravity. A PercentSolids of 0 gives
                             // infinity here, and this value is not reset.
-                            var totalVolumeOfPrecipitatedSolidsString = totalPrecipitatedSolids / ((PercentSolids / 100) * ((SpecificGavityOfPrecipitatedSolids) / SpecificGavityOfPrecipitatedSolids - (PercentSolids / 100) * (SpecificGavityOfPrecipitatedSolids - 1)) * 8.34 / 3.785 * 453592);
+                            var totalVolumeOfPrecipitatedSolidsString = totalPrecipitatedSolids / ((PercentSolids / 100) * ((SpecificGavityOfPrecipitatedSolids) / (SpecificGavityOfPrecipitatedSolids - (PercentSolids / 100) * (SpecificGavityOfPrecipitatedSolids - 1))) * 8.34 / 3.785 * 453592);
 
                             if (i == 1)
                             {

@@ -3,7 +3,6 @@ using ExcelDataReader;
 using System.Linq;
 using MahApps.Metro.Controls.Dialogs;
 using System.Windows;
-using VELLATOR_Geochemistry_TDS;
 
 namespace AMDTreat.ViewModels
 {

@@ -1,6 +1,5 @@
 using AMDTreat.Models;
 using ExcelDataReader;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using MahApps.Metro.Controls;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,10 +1,5 @@
-using AMDTreat.Business;
-using AMDTreat.Business.DBModels;
-using AMDTreat.Helpers;
 using AMDTreat.Models;
 using AMDTreat.Views;
-using GongSolutions.Wpf.DragDrop;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Collections.Generic;
@@ -839,28 +834,6 @@ namespace AMDTreat.ViewModels
         /// list of available modules.
         /// </summary>
         private double _stepNumber;
-        private string _treatmentModuleNameStep1;
-        private List<GeneralItem> _treatmentModulesStep1;
-        private string _treatmentModuleNameStep2;
-        private List<GeneralItem> _treatmentModulesStep2;
-        private string _treatmentModuleNameStep3;
-        private List<GeneralItem> _treatmentModulesStep3;
-        private string _treatmentModuleNameStep4;
-        private List<GeneralItem> _treatmentModulesStep4;
-        private string _treatmentModuleNameStep5;
-        private List<GeneralItem> _treatmentModulesStep5;
-        private string _treatmentModuleNameStep6;
-        private List<GeneralItem> _treatmentModulesStep6;
-        private string _treatmentModuleNameStep7;
-        private List<GeneralItem> _treatmentModulesStep7;
-        private string _treatmentModuleNameStep8;
-        private List<GeneralItem> _treatmentModulesStep8;
-        private string _treatmentModuleNameStep9;
-        private List<GeneralItem> _treatmentModulesStep9;
-        private string _treatmentModuleNameStep10;
-        private List<GeneralItem> _treatmentModulesStep10;
-        private string _treatmentModuleNameStep11;
-        private List<GeneralItem> _treatmentModulesStep11;
         /// <summary>
         /// Command that recalculates retention times after a step's inputs change.
         /// </summary>

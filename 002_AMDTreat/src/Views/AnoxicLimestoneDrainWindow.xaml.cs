@@ -1,5 +1,4 @@
 using AMDTreat.Models;
-using AMDTreat.Tools;
 using AMDTreat.ViewModels;
 using System.ComponentModel;
 using System.Windows;

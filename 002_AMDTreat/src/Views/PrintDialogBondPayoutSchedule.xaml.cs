@@ -1,5 +1,4 @@
 using MahApps.Metro.Controls;
-using MahApps.Metro.IconPacks;
 using AMDTreat.Models;
 using AMDTreat.ViewModels;
 using System.Windows;

@@ -1,10 +1,8 @@
 using Microsoft.Win32;
-using AMDTreat.Model;
 using AMDTreat.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 using AMDTreat;
-using AMDTreat.Processes;
 using AMDTreat.Views;
 using MahApps.Metro.Controls;
 

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using AMDTreat.ViewModels;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using MahApps.Metro.Controls;
 
 namespace AMDTreat.Views

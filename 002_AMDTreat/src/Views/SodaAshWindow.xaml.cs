@@ -1,4 +1,3 @@
-using AMDTreat.Resources;
 using AMDTreat.ViewModels;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;

@@ -1,15 +1,12 @@
 using AMDTreat.ViewModels;
 using MahApps.Metro.Controls;
-using MahApps.Metro.IconPacks;
 using System.Windows;
 using System.Windows.Controls;
-using ControlzEx;
 using System.Windows.Input;
 using System.Windows.Media.Media3D;
 using System.ComponentModel;
 using AMDTreat.Models;
 using System.Windows.Data;
-using AMDTreat.Services;
 using MahApps.Metro.Controls.Dialogs;
 
 namespace AMDTreat.Views

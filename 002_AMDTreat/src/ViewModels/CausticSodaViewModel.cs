@@ -1,0 +1,11 @@
+using AMDTreat.Models;
+
+namespace AMDTreat.ViewModels
+{
+    public class CausticSodaViewModel : PropertyChangedBase
+    {
+        public string GetCurrentDate { get; set; }
+
+        public bool RecapMaterialGrid2 { get; set; }
+    }
+}
