@@ -176,10 +176,24 @@ namespace AMDTreat.Models
         }
 
         /// <summary>
-        /// Kept in the view models' lists of subscriptions to the main window's shared data.
+        /// Returned by the main window's Subscribe: disposing it removes the observer from those
+        /// the main window sends its shared data to.
         /// </summary>
-        public class Unsubscriber
+        public class Unsubscriber : IDisposable
         {
+            private readonly List<IObserver<SharedData>> _observers;
+            private readonly IObserver<SharedData> _observer;
+
+            public Unsubscriber(List<IObserver<SharedData>> observers, IObserver<SharedData> observer)
+            {
+                _observers = observers;
+                _observer = observer;
+            }
+
+            public void Dispose()
+            {
+                _observers.Remove(_observer);
+            }
         }
     }
 }

@@ -1,0 +1,59 @@
+using MahApps.Metro.Controls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace AMDTreat.Views
+{
+    /// <summary>
+    /// Interaction logic for DecarbonationWindow.xaml
+    /// </summary>
+    public partial class DecarbonationWindow : MetroWindow
+    {
+        public DecarbonationWindow()
+        {
+            InitializeComponent();
+
+            this.Closing += Window_Closing;
+        }
+
+        /// <summary>
+        /// Closing is cancelled and the window hidden, so the main window shows the same instance
+        /// and its entered values again.
+        /// </summary>
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = true;
+            this.Visibility = Visibility.Hidden;
+        }
+
+        private void myGrid_Loaded(object sender, RoutedEventArgs e)
+        {
+            this.myGrid.CommitEdit();
+        }
+
+        /// <summary>
+        /// Commits and leaves any pending row edit so typed values reach the model.
+        /// </summary>
+        private void myGrid_Unloaded(object sender, RoutedEventArgs e)
+        {
+            ((DataGrid)sender).CommitEdit(DataGridEditingUnit.Row, true);
+        }
+
+        /// <summary>
+        /// Editing the last row once its Name is set appends an empty RecapMaterial, so the table
+        /// always has a spare row. The DataContext must be a DecarbonationViewModel.
+        /// </summary>
+        private void myGrid_PreparingCellForEdit(object sender, DataGridPreparingCellForEditEventArgs e)
+        {
+            if (!(sender is DataGrid grid)) return;
+
+            var rowIndex = e.Row.GetIndex();
+            var rowDataCtx = (AMDTreat.Models.RecapMaterial)e.Row.DataContext;
+
+            if (grid.Items.Count - 1 <= rowIndex && rowDataCtx.Name != null)
+            {
+                ((AMDTreat.ViewModels.DecarbonationViewModel)this.DataContext).RecapMaterials.Add(new AMDTreat.Models.RecapMaterial());
+            }
+        }
+    }
+}
