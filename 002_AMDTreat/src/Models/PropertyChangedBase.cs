@@ -124,10 +124,17 @@ namespace AMDTreat.Models
         /// </summary>
         public void AddModuleElementWithRecap(XDocument doc, PropertyChangedBase module, ObservableCollection<RecapMaterial> recap)
         {
+            doc.Root.XPathSelectElement("/module/items/modules").Add(ModuleElement(module, recap));
+        }
+
+        /// <summary>
+        /// The module file layout: every public property as a name/value item, then the recap rows.
+        /// </summary>
+        protected static XElement ModuleElement(PropertyChangedBase module, IEnumerable<RecapMaterial> recap)
+        {
             var items = module.GetType().GetProperties().Select(p => new Item(p.Name, p.GetValue(module))).ToList();
 
-            doc.Root.XPathSelectElement("/module/items/modules").Add(
-                new XElement("module",
+            return new XElement("module",
                     new XElement("items", from item in items
                                           select new XElement("item", new XElement("name", item.Name), new XElement("value", item.Value))),
                     new XElement("RecapMaterials", from x in recap
@@ -144,7 +151,7 @@ namespace AMDTreat.Models
                                                        new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
                                                        new XAttribute("IsInModulePreview", x.IsInModulePreview),
                                                        new XAttribute("UseCustomCost", x.UseCustomCost),
-                                                       new XAttribute("TotalCost", x.TotalCost)))));
+                                                       new XAttribute("TotalCost", x.TotalCost))));
         }
 
         /// <summary>

@@ -291,12 +291,6 @@ namespace AMDTreat.ViewModels
         /// </summary>
         public void SaveCurrentFile()
         {
-            List<Item> properties = new List<Item>();
-            foreach (var p in GetType().GetProperties())
-            {
-                properties.Add(new Item(p.Name, p.GetValue(this)));
-            }
-
             var saveFileDialog = new Microsoft.Win32.SaveFileDialog
             {
                 Filter = "AMD Treat Polymer Module file (*.PolymerModule)|*.PolymerModule",
@@ -305,32 +299,7 @@ namespace AMDTreat.ViewModels
 
             if (saveFileDialog.ShowDialog() == true)
             {
-                var xml = new XDocument(
-                    new XDeclaration("1.0", "utf-8", "yes"),
-                    new XElement("module",
-                        new XElement("items",
-                            from item in properties
-                            select new XElement("item",
-                                new XElement("name", item.Name),
-                                new XElement("value", item.Value))),
-                        new XElement("RecapMaterials",
-                            from x in RecapMaterials
-                            select new XElement("RecapMaterial",
-                                new XAttribute("Name", x.Name ?? ""),
-                                new XAttribute("NameFixed", x.NameFixed ?? ""),
-                                new XAttribute("PercentReplacement", x.PercentReplacement),
-                                new XAttribute("LifeCycle", x.LifeCycle),
-                                new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
-                                new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
-                                new XAttribute("IsNameEnabled", x.IsNameEnabled),
-                                new XAttribute("IsSelected", x.IsSelected),
-                                new XAttribute("Installation", x.Installation),
-                                new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
-                                new XAttribute("IsInModulePreview", x.IsInModulePreview),
-                                new XAttribute("UseCustomCost", x.UseCustomCost),
-                                new XAttribute("TotalCost", x.TotalCost)))));
-
-                xml.Save(saveFileDialog.FileName);
+                new XDocument(new XDeclaration("1.0", "utf-8", "yes"), ModuleElement(this, RecapMaterials)).Save(saveFileDialog.FileName);
             }
 
             IsOpenFlyoutModule = false;
