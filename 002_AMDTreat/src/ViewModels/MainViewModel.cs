@@ -5,6 +5,7 @@ using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -90,6 +91,8 @@ namespace AMDTreat.ViewModels
                 window = CreateWindow(name);
                 _windows[name] = window;
                 Modules.Add(new ModuleItem { ModuleType = window.DataContext.GetType(), ViewModel = window.DataContext });
+                // A module's Open replaces its recap collection: the new one is handed on again.
+                ((PropertyChangedBase)window.DataContext).PropertyChanged += (sender, e) => { if (e.PropertyName == "RecapMaterials") Publish(); };
                 Publish();
             }
 
@@ -164,6 +167,18 @@ namespace AMDTreat.ViewModels
                     return new CAPipeMethodWindow { DataContext = new CAPipeMethodViewModel(dialogCoordinator) };
                 case nameof(IronOxidationViewModel):
                     return new IronOxidationWindow { DataContext = new IronOxidationViewModel(dialogCoordinator) };
+                case nameof(PondsViewModel):
+                    return new PondsWindow { DataContext = new PondsViewModel { ShortName = "Ponds" } };
+                case nameof(BioReactorViewModel):
+                    return new BioReactorWindow { DataContext = new BioReactorViewModel { ShortName = "BioReactor" } };
+                case nameof(AnoxicLimestoneDrainViewModel):
+                    return new AnoxicLimestoneDrainWindow { DataContext = new AnoxicLimestoneDrainViewModel { ShortName = "AnoxicLimestoneDrain" } };
+                case nameof(ConveyanceDitchViewModel):
+                    return new ConveyanceDitchWindow { DataContext = new ConveyanceDitchViewModel { ShortName = "ConveyanceDitch" } };
+                case nameof(ReactionTankViewModel):
+                    return new ReactionTankWindow { DataContext = new ReactionTankViewModel { ShortName = "ReactionTank" } };
+                case nameof(SiteDevelopmentViewModel):
+                    return new SiteDevelopmentWindow { DataContext = new SiteDevelopmentViewModel { ShortName = "SiteDevelopment" } };
                 default:
                     throw new ArgumentException("No window for " + viewModelName, nameof(viewModelName));
             }
@@ -172,7 +187,9 @@ namespace AMDTreat.ViewModels
         /// <summary>
         /// Sends every observer the project's names and the recap rows of the opened treatment
         /// and labor modules. The financial-assurance tools read those rows and send none of their
-        /// own. The one ModuleId makes each send replace the last in the observers' collections.
+        /// own, and group them by the ShortName each row is given here from its module; a row
+        /// added later sends again. The one ModuleId makes each send replace the last in the
+        /// observers' collections.
         /// </summary>
         private void Publish()
         {
@@ -186,8 +203,8 @@ namespace AMDTreat.ViewModels
                     ["SiteName_SharedData"] = SiteName,
                     ["RecapMaterials_SharedData"] = Modules.Select(m => m.ViewModel)
                         .Where(vm => !(vm is PABondViewModel || vm is PABondTrustFundViewModel || vm is PATrustViewModel || vm is PATrustFundViewModel))
-                        .Select(vm => PropertyValue(vm, "RecapMaterials"))
-                        .OfType<ObservableCollection<RecapMaterial>>()
+                        .Select(vm => RecapRows((PropertyChangedBase)vm))
+                        .Where(rows => rows != null)
                         .ToList()
                 }
             };
@@ -197,6 +214,17 @@ namespace AMDTreat.ViewModels
                 observer.OnNext(data);
             }
         }
+
+        private ObservableCollection<RecapMaterial> RecapRows(PropertyChangedBase viewModel)
+        {
+            if (!(PropertyValue(viewModel, "RecapMaterials") is ObservableCollection<RecapMaterial> rows)) return null;
+            foreach (var row in rows) row.ShortName = viewModel.ShortName;
+            rows.CollectionChanged -= RecapRowsChanged;
+            rows.CollectionChanged += RecapRowsChanged;
+            return rows;
+        }
+
+        private void RecapRowsChanged(object sender, NotifyCollectionChangedEventArgs e) => Publish();
 
         /// <summary>
         /// Opens print-all with the project summary: the names and the sums of the opened modules'
@@ -211,7 +239,8 @@ namespace AMDTreat.ViewModels
                 ProjectName = ProjectName,
                 SiteName = SiteName,
                 GetCurrentDate = "Printed on \n" + DateTime.Now.ToString("MM/dd/yyyy"),
-                CapitalCostDataAll = viewModels.Select(vm => PropertyValue(vm, "CapitalCostData")).OfType<decimal>().Sum(),
+                // Lime Products and Polymer keep their capital total under another name.
+                CapitalCostDataAll = viewModels.Select(vm => PropertyValue(vm, "CapitalCostData") ?? PropertyValue(vm, "CalcCapitalCostTotal")).OfType<decimal>().Sum(),
                 AnnualCostDataAll = viewModels.Select(vm => PropertyValue(vm, "AnnualCostData")).OfType<decimal>().Sum(),
                 RecapCostDataAll = viewModels.Select(vm => PropertyValue(vm, "RecapCostData")).OfType<decimal>().Sum(),
                 ClearAndGrubAreaDataTotalPassive = viewModels.Where(vm => ((PropertyChangedBase)vm).ModuleTreatmentType == "Passive")

@@ -1360,11 +1360,11 @@ namespace AMDTreat.Views
                 {
                     // With a single type selected, this block runs only when the selection holds
                     // this exact string.
-                    if (this.currentSelection == "PaBondFund" || this.currentSelection == "All")
+                    if (this.currentSelection == "PaBondTrustFund" || this.currentSelection == "All")
                     {
-                        // The preview's DataContext is passed on as the bond view model. Whichever
-                        // bond module was found last supplies it.
-                        this.printDialogPaBondTrustFund = new PrintDialogPaBondTrustFund((PABondViewModel)this.printWindowPaBondTrustFundPreview.DataContext, null, null);
+                        // The preview's DataContext, a bond or a bond/trust fund view model, is
+                        // passed on. Whichever bond module was found last supplies it.
+                        this.printDialogPaBondTrustFund = new PrintDialogPaBondTrustFund(this.printWindowPaBondTrustFundPreview.DataContext, null, null);
                     }
                 }
 

@@ -24,7 +24,7 @@ namespace AMDTreat.Views
         /// passed the user picks a printer, and a null or blank file name becomes "Pa Bond Fund
         /// Tool".
         /// </summary>
-        public PrintDialogPaBondTrustFund(PABondViewModel viewModel, System.Windows.Controls.PrintDialog printDialog = null, string fileName = null)
+        public PrintDialogPaBondTrustFund(object viewModel, System.Windows.Controls.PrintDialog printDialog = null, string fileName = null)
         {
             InitializeComponent();
 
