@@ -3242,6 +3242,7 @@ namespace AMDTreat.ViewModels
                     select new XElement("RecapMaterial",
                         new XAttribute("Name", x.Name ?? ""),
                         new XAttribute("NameFixed", x.NameFixed ?? ""),
+                        new XAttribute("YearInstalled", x.YearInstalled),
                         new XAttribute("PercentReplacement", x.PercentReplacement),
                         new XAttribute("LifeCycle", x.LifeCycle),
                         new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
