@@ -141,6 +141,7 @@ namespace AMDTreat.Models
                                                    select new XElement("RecapMaterial",
                                                        new XAttribute("Name", x.Name ?? ""),
                                                        new XAttribute("NameFixed", x.NameFixed ?? ""),
+                                                       new XAttribute("YearInstalled", x.YearInstalled),
                                                        new XAttribute("PercentReplacement", x.PercentReplacement),
                                                        new XAttribute("LifeCycle", x.LifeCycle),
                                                        new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
