@@ -2043,6 +2043,8 @@ namespace AMDTreat.ViewModels
 
         public void SyncWithMainUi()
         {
+            // The period and rate setters call this while a file is loaded; the loaded rows stay.
+            if (InOpenFileMode) return;
             // Dummy is an input with the Calc names attached. Giving it a new value makes every
             // computed property re-notify even when no input changed.
             Dummy = random.Next(1000);
@@ -2140,8 +2142,13 @@ namespace AMDTreat.ViewModels
             if (openFileDialog.ShowDialog() == true)
             {
                 XDocument xdoc = XDocument.Load(openFileDialog.FileName);
+                // As in the constructor: the setters assigned during the load leave the rows alone.
+                InOpenFileMode = true;
                 RecapMaterials = new ObservableCollection<RecapMaterial>();
+                RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
                 OpenXmlAndAssignXDocumentValues(ModuleType, xdoc, RecapMaterials);
+                InOpenFileMode = false;
+                CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
             }
         }
         /*

@@ -1368,6 +1368,16 @@ namespace AMDTreat.ViewModels
             }
         }
 
+        /// <summary>
+        /// Sync pulls site 1's rows from the other modules, then rebuilds the payout schedule,
+        /// which FillAllRecapData leaves to its callers.
+        /// </summary>
+        public void SyncWithMainUi()
+        {
+            FillAllRecapData();
+            AllPayoutSchedule = GetPayoutSchedule();
+        }
+
         private string IsRecapItemPresent(ObservableCollection<RecapMaterial> recapMaterials, string nameFixed)
         {
             foreach (var material in recapMaterials)
@@ -3251,6 +3261,7 @@ namespace AMDTreat.ViewModels
             OpenCommand = new RelayCommand(OpenCurrentFile);
             SaveCommand = new RelayCommand(SaveCurrentFile);
             HelpCommand = new RelayCommand(ShowHelp);
+            SyncCommand = new RelayCommand(SyncWithMainUi);
             PropertiesStringList = Helpers.GetNamesOfClassProperties(this);
             // Properties whose names match "Calc" are re-notified after most setters, which keeps
             // the derived displays in step with their inputs.
