@@ -77,6 +77,15 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void BondRecapitalizationAgesAnItemOnlyFromItsInstallYear()
+    {
+        // Life 10 over 30 years at 3 % inflation and 5 % return: Σ 1000·(1.03/1.05)^t.
+        // Installed 2020, analysed 2025: t = 5, 15, 25. No install year: t = 10, 20, 30, as with no analysis year.
+        Assert.Equal(2276.03, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 2020), 2);
+        Assert.Equal(2067.37, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 0), 2);
+    }
+
+    [Fact]
     public void PayoutScheduleAddsTheInflatedReplacementInItsYear()
     {
         var pump = new RecapMaterial { Name = "Pump", LifeCycle = 6, MaterialCostDefault = 10000m, PercentReplacement = 100, Installation = 1m, IsSelected = true };

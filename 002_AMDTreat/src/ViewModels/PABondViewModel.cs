@@ -1331,6 +1331,7 @@ namespace AMDTreat.ViewModels
                                         LifeCycle = material.LifeCycle,
                                         Installation = material.Installation,
                                         PercentReplacement = material.PercentReplacement,
+                                        YearInstalled = material.YearInstalled,
                                         MaterialCostDefault = material.MaterialCostDefault,
                                         UseCustomCost = material.UseCustomCost,
                                         MaterialCostCustom = material.MaterialCostCustom,
