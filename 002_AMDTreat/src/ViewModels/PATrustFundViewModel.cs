@@ -1816,12 +1816,19 @@ namespace AMDTreat.ViewModels
 
                 List<string> listOfItems = XmlHelper.GetElementNames(data, "items", null);
 
-                // Properties are set before the rows are loaded, and setters may run
-                // recalculations on the rows still in RecapMaterials.
+                // As in the constructor, InOpenFileMode keeps setters such as PullAmdTreatData and
+                // the rates from pulling rows while the values are assigned; the file's rows then
+                // go into a new list rather than being appended to the current rows.
+                InOpenFileMode = true;
                 AssignPropertyValues(this.GetType().GetProperties(), listOfItems, data, "items");
 
-                // Loaded rows are appended to the current rows, not replacing them.
+                RecapMaterials = new ObservableCollection<RecapMaterial>();
+                RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
                 OpenPATrustXmlAndAssignXDocumentValues(data, RecapMaterials, "RecapMaterials");
+                InOpenFileMode = false;
+
+                CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
+                AllPayoutSchedule = GetPayoutSchedule();
             }
         }
 

@@ -196,9 +196,9 @@ namespace AMDTreat.ViewModels
             ErrorMessage = "";
             ErrorMessageShort = "";
 
-            Site1RecapMaterials = new ObservableCollection<RecapMaterial>();
+            InitSite1();
             Site1ReviewRecapMaterials = new ObservableCollection<RecapMaterial>();
-            Site2RecapMaterials = new ObservableCollection<RecapMaterial>();
+            InitSite2();
             Site2ReviewRecapMaterials = new ObservableCollection<RecapMaterial>();
 
             #region Opening a Saved Module
@@ -213,9 +213,8 @@ namespace AMDTreat.ViewModels
                 AssignPropertyValues(this.GetType().GetProperties(), elements, xmlDocument,
                     "items");
 
-                // Items are loaded into the collections created above. Those collections have no
-                // CollectionChanged handler yet, so the loaded items trigger no recalculation
-                // until UpdateAllCalculations runs.
+                // Items are loaded into the collections InitSite1 and InitSite2 created above, whose
+                // handlers hook each loaded item and update that site's total.
                 LoadRecapMaterials(xmlDocument, Site1RecapMaterials, "Site1RecapMaterials");
                 LoadRecapMaterials(xmlDocument, Site2RecapMaterials, "Site2RecapMaterials");
             }
@@ -631,7 +630,7 @@ namespace AMDTreat.ViewModels
         public bool ShowSite1
         {
             get => _showSite1;
-            set => ChangeAndNotify(ref _showSite1, value);
+            set { ChangeAndNotify(ref _showSite1, value); UpdatePVRecapitalization(); }
         }
 
         public string Site1Name
@@ -718,7 +717,7 @@ namespace AMDTreat.ViewModels
         public bool ShowSite2
         {
             get => _showSite2;
-            set => ChangeAndNotify(ref _showSite2, value);
+            set { ChangeAndNotify(ref _showSite2, value); UpdatePVRecapitalization(); }
         }
 
         public string Site2Name
@@ -2773,6 +2772,48 @@ namespace AMDTreat.ViewModels
                             new XAttribute("TotalCost", x.TotalCost))));
                 }
 
+                if (Site1RecapMaterials != null && Site1RecapMaterials.Count > 0)
+                {
+                    xelemRoot.Add(new XElement("Site1RecapMaterials",
+                        from x in Site1RecapMaterials
+                        select new XElement("RecapMaterial",
+                            new XAttribute("Name", (x.Name != null) ? x.Name : ""),
+                            new XAttribute("NameFixed", (x.NameFixed != null) ? x.NameFixed : ""),
+                            new XAttribute("YearInstalled", x.YearInstalled),
+                            new XAttribute("PercentReplacement", x.PercentReplacement),
+                            new XAttribute("LifeCycle", x.LifeCycle),
+                            new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
+                            new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
+                            new XAttribute("IsNameEnabled", x.IsNameEnabled),
+                            new XAttribute("IsSelected", x.IsSelected),
+                            new XAttribute("Installation", x.Installation),
+                            new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
+                            new XAttribute("IsInModulePreview", x.IsInModulePreview),
+                            new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalCost", x.TotalCost))));
+                }
+
+                if (Site2RecapMaterials != null && Site2RecapMaterials.Count > 0)
+                {
+                    xelemRoot.Add(new XElement("Site2RecapMaterials",
+                        from x in Site2RecapMaterials
+                        select new XElement("RecapMaterial",
+                            new XAttribute("Name", (x.Name != null) ? x.Name : ""),
+                            new XAttribute("NameFixed", (x.NameFixed != null) ? x.NameFixed : ""),
+                            new XAttribute("YearInstalled", x.YearInstalled),
+                            new XAttribute("PercentReplacement", x.PercentReplacement),
+                            new XAttribute("LifeCycle", x.LifeCycle),
+                            new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
+                            new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
+                            new XAttribute("IsNameEnabled", x.IsNameEnabled),
+                            new XAttribute("IsSelected", x.IsSelected),
+                            new XAttribute("Installation", x.Installation),
+                            new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
+                            new XAttribute("IsInModulePreview", x.IsInModulePreview),
+                            new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalCost", x.TotalCost))));
+                }
+
                 xmlData.Add(xelemRoot);
                 xmlData.Save(saveFileDialog.FileName);
             }
@@ -2851,6 +2892,15 @@ namespace AMDTreat.ViewModels
                 // For recap material collections
                 XDocument root = XDocument.Load(openFileDialog.FileName);
 
+                // The named sites' rows are loaded before the values, so a saved New Review seeds
+                // its review rows from them.
+                Site1RecapMaterials.Clear();
+                Site1ReviewRecapMaterials.Clear();
+                OpenPATrustXmlAndAssignXDocumentValues(root, Site1RecapMaterials, "Site1RecapMaterials");
+                Site2RecapMaterials.Clear();
+                Site2ReviewRecapMaterials.Clear();
+                OpenPATrustXmlAndAssignXDocumentValues(root, Site2RecapMaterials, "Site2RecapMaterials");
+
                 OpenXmlAndAssignValues(openFileDialog.FileName);
 
                 RecapMaterials = new ObservableCollection<RecapMaterial>();
@@ -2882,6 +2932,7 @@ namespace AMDTreat.ViewModels
                 RecapMaterialsGrid3,
                 "RecapMaterialsGrid3");
 
+                UpdateAllCalculations();
                 CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
 
                 // Do this last
