@@ -1507,6 +1507,7 @@ namespace AMDTreat.ViewModels
                         select new XElement("RecapMaterial",
                                         new XAttribute("Name", x.Name == null ? "" : x.Name),
                                         new XAttribute("NameFixed", x.NameFixed == null ? "" : x.NameFixed),
+                                        new XAttribute(nameof(x.YearInstalled), x.YearInstalled),
                                         new XAttribute(nameof(x.PercentReplacement), x.PercentReplacement),
                                         new XAttribute(nameof(x.LifeCycle), x.LifeCycle),
                                         new XAttribute(nameof(x.MaterialCostDefault), x.MaterialCostDefault),
