@@ -27,7 +27,8 @@ namespace AMDTreat.Models
         private decimal _materialCostCustom;
         public decimal MaterialCostCustom { get { return _materialCostCustom; } set { ChangeAndNotify(ref _materialCostCustom, value); } }
 
-        private decimal _installation;
+        // A cost multiplier in the financial-assurance tools' calculations, 1 unless a row says otherwise.
+        private decimal _installation = 1;
         public decimal Installation { get { return _installation; } set { ChangeAndNotify(ref _installation, value); } }
 
         private decimal _totalCost;
