@@ -1853,7 +1853,7 @@ namespace AMDTreat.ViewModels
                         IsInModulePreview = false;
 
                         GetCurrentDate = "Printed on \n" + DateTime.Now.ToString("MM/dd/yyyy");
-
+                        new PrintDialogPaBondTrustFundPreview(this).Show();
                     }
                 });
             }
@@ -1870,6 +1870,7 @@ namespace AMDTreat.ViewModels
                     ExecuteDelegate = x =>
                     {
                         GetCurrentDate = "Printed on \n" + DateTime.Now.ToString("MM/dd/yyyy");
+                        new PrintDialogPaBondTrustFund(this);
                     }
                 });
             }

@@ -18,9 +18,10 @@ namespace AMDTreat.Views
         }
 
         /// <summary>
-        /// Preview window only; it binds the bond view model and prints nothing itself.
+        /// Preview window only; it binds the bond or the bond/trust fund view model and prints
+        /// nothing itself.
         /// </summary>
-        public PrintDialogPaBondTrustFundPreview(PABondViewModel viewModel)
+        public PrintDialogPaBondTrustFundPreview(object viewModel)
         {
             InitializeComponent();
 
