@@ -285,6 +285,8 @@ namespace AMDTreat.ViewModels
             // InitRecapMaterials returns early while a file is being opened, so loaded rows are
             // not replaced.
             InitRecapMaterials();
+            // The new rows are added without a change event, so the total is summed here.
+            CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
         }
         private bool _showSodiumPermanganate;
         public bool ShowSodiumPermanganate
@@ -4277,6 +4279,7 @@ namespace AMDTreat.ViewModels
                                 new XAttribute("Name", x.Name == null ? "" : x.Name),
                                 new XAttribute("NameFixed", x.NameFixed == null ? "" : x.NameFixed),
                                 new XAttribute("PercentReplacement", x.PercentReplacement),
+                                new XAttribute("YearInstalled", x.YearInstalled),
                                 new XAttribute("LifeCycle", x.LifeCycle),
                                 new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
                                 new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
@@ -4315,6 +4318,10 @@ namespace AMDTreat.ViewModels
                 RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
 
                 OpenXmlAndAssignXDocumentValues(ShortName, xmlDocument, RecapMaterials);
+                // The container choices are not in the file; they follow the loaded product.
+                NonBulkTypes = ShowPotassiumPermanganate
+                    ? new List<GeneralItem> { new GeneralItem { Name = "Non-Bulk Container (55 lb Bags/Pails)", Value = 1 }, new GeneralItem { Name = "Bulk Container (330 lb Drums)", Value = 2 } }
+                    : new List<GeneralItem> { new GeneralItem { Name = "Non-Bulk Container (263 gal)", Value = 1 }, new GeneralItem { Name = "Bulk Delivery (~3,500 gal)", Value = 2 } };
             }
 
             // These refresh runs happen even when the dialog is cancelled, which recomputes the

@@ -75,5 +75,16 @@ namespace AMDTreat.Views
                 ((PotassiumPermanganateViewModel)DataContext).RecapMaterials.Add(new RecapMaterial());
             }
         }
+
+        /// <summary>
+        /// Passes the chosen item to the Set…Name command in the combo box's Tag. A product change
+        /// replaces the container list, which clears that combo box's selection: nothing to pass.
+        /// </summary>
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ComboBox comboBox = (ComboBox)sender;
+            if (comboBox.SelectedItem != null)
+                ((ICommand)comboBox.Tag).Execute(comboBox.SelectedItem);
+        }
     }
 }
