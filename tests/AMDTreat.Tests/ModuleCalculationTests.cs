@@ -35,6 +35,17 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void PolymerAnnualChemicalCostFromDoseAndFlow()
+    {
+        // 500 gpm at 1 ppm: 500 × 1e-6 × 60 × 8.34 = 0.2502 lb/h; over 24 × 365 = 8760 h,
+        // 2191.752 lb/yr; at 2.50 per lb, 5479.38 per year.
+        double hourly = PolymerCalculations.CalcPolymerHourlyRequirement(500, 1, 8.34);
+        double annual = PolymerCalculations.CalcPolymerAnnualRequirement(hourly, PolymerCalculations.CalcSystemOperationalTimeAnnualHours(24, 365));
+        Assert.Equal(2191.752, annual, 6);
+        Assert.Equal(5479.38m, PolymerCalculations.CalcPolymerAnnualCost((decimal)annual, 2.50m));
+    }
+
+    [Fact]
     public void LimeProductsAnnualChemicalCost()
     {
         Assert.Equal(15000m, LimeProductsCalculations.CalcAnnualCostChemical(100, 150m));

@@ -95,8 +95,9 @@ namespace AMDTreat.ViewModels
             }
             set
             {
-                // The flags are only worked out here. Ticking IsXLHDPEDayTank or changing the
-                // polymer type later leaves them as they are until this option is set again.
+                // The flags are only worked out here. Ticking IsXLHDPEDayTank later leaves them as
+                // they are until this option is set again; a change of polymer type sets it again
+                // (UpdateEquipmentOptions).
                 IsXLHDPEDayTankEstimate = false;
                 IsXLHDPEDayTankCustom = false;
 
@@ -277,6 +278,9 @@ namespace AMDTreat.ViewModels
                 // The option is stored and announced before InitRecapMaterials runs, so that call
                 // sees the new value.
                 ChangeAndNotify(ref _dryPolymerOptionsEnumProperty, value, nameof(DryPolymerOptionsEnumProperty), CalcPropertiesStringArray);
+
+                // The equipment flags depend on the polymer type and on the flags set above.
+                UpdateEquipmentOptions();
 
                 // Only this option setter calls InitRecapMaterials. The other option setters in
                 // this file do not.

@@ -74,41 +74,309 @@ namespace AMDTreat.ViewModels
             OptionAnnualCostElectricUserSpecified
         }
 
-        // No value of these four is used; they only type unused option fields.
-        public enum RadioButtonsSystemInstallationOptionsEnum { }
-        public enum RadioButtonsAnnualCostChemicalOptionsEnum { }
-        public enum RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum { }
-        public enum RadioButtonsAnnualCostWaterOptionsEnum { }
+        // These four type the option fields of PolymerViewModel.cs; the members are those of the
+        // other cost modules (water follows the electric enum above).
+        public enum RadioButtonsSystemInstallationOptionsEnum
+        {
+            OptionCostMultiplier,
+            OptionUserSpecified
+        }
+
+        public enum RadioButtonsAnnualCostChemicalOptionsEnum
+        {
+            OptionEstimate,
+            OptionUserSpecified
+        }
+
+        public enum RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum
+        {
+            OptionCostMultiplier,
+            OptionUserSpecified
+        }
+
+        public enum RadioButtonsAnnualCostWaterOptionsEnum
+        {
+            OptionAnnualCostWaterEstimate,
+            OptionAnnualCostWaterUserSpecified
+        }
 
         // The setter is private so that loading a module file does not assign the saved value:
         // this property is listed (and saved) before the option setters that call
         // InitRecapMaterials, and a loaded False would let them replace the rows being read.
         public bool InOpenFileMode { get; private set; }
 
-        public decimal CalcAnnualCostChemical
-        {
-            get => _calcAnnualCostChemical;
-            set => ChangeAndNotify(ref _calcAnnualCostChemical, value);
-        }
-        public decimal CalcAnnualCostOperationAndMaintanence
-        {
-            get => _calcAnnualCostOperationAndMaintanence;
-            set => ChangeAndNotify(ref _calcAnnualCostOperationAndMaintanence, value);
-        }
-        public decimal CalcAnnualCostWater
-        {
-            get => _calcAnnualCostWater;
-            set => ChangeAndNotify(ref _calcAnnualCostWater, value);
-        }
+        #region Capital Cost
+        /// <summary>
+        /// Manual make-down system: the day tank estimate is a cost per gallon of day tank (with its
+        /// mixer), times the day tank size; a custom day tank price counts as entered.
+        /// </summary>
         public decimal CalcDryPolymerMakeDownSystemCost
         {
-            get => _calcDryPolymerMakeDownSystemCost;
+            get
+            {
+                if (IsManualDryPolymer)
+                {
+                    return PolymerCalculations.CalcDryPolymerManualMDS(CalcXLHDPEDayTankEstimate, CalcDryPolymerDayTankSize) + CalcXLHDPEDayTankCustom;
+                }
+                return decimal.Zero;
+            }
             set => ChangeAndNotify(ref _calcDryPolymerMakeDownSystemCost, value);
         }
+
+        /// <summary>
+        /// The two diaphragm pumps of the manual system, or the dosing and pump skid of the automatic
+        /// one (its getters check IsAutomaticDryPolymer); both recap rows take their cost from here.
+        /// </summary>
         public decimal CalcMakeDownPolymerDosingAndMixingEquipCost
         {
-            get => _calcMakeDownPolymerDosingAndMixingEquipCost;
+            get
+            {
+                if (IsManualDryPolymer)
+                {
+                    return CalcTwoDiaphragmPumpsEstimate + CalcTwoDiaphragmPumpsCustom;
+                }
+                return CalcPolymerDosingAndDiaphragmPumpSkidEstimate + CalcPolymerDosingAndDiaphragmPumpSkidCustom;
+            }
             set => ChangeAndNotify(ref _calcMakeDownPolymerDosingAndMixingEquipCost, value);
+        }
+
+        /// <summary>
+        /// The equipment of the chosen polymer type and the other capital items. The automatic
+        /// make-down getters do not check IsAutomaticDryPolymer, so it is checked here, as
+        /// InitRecapMaterials does for their rows; the bulk bag feeder counts with super sacks only
+        /// (CalcDryPolymerSuperSacAutomaticMDS).
+        /// </summary>
+        public decimal CalcCapitalSubTotal
+        {
+            get
+            {
+                decimal automaticMakeDown = IsAutomaticDryPolymer ? CalcAutomaticDryPolymerMakeDownEstimate + CalcAutomaticDryPolymerMakeDownCustom : 0;
+
+                return CalcDryPolymerMakeDownSystemCost + CalcMakeDownPolymerDosingAndMixingEquipCost + automaticMakeDown
+                    + (Show1650DryPolymer ? CalcAutomaticBulkBagSackFeeder : 0)
+                    + CalcEmulsionPolymerBlendingSkid
+                    + CalcDiaphragmDosingPumpCost + CalcInlineSSStaticMixersCost
+                    + (ShowPreDilutedPolymer && IsPreDilutedPolymerCustom ? PreDilutedPolymerCustom : 0)
+                    + CalcOtherCapitalItemsCost;
+            }
+            set => ChangeAndNotify(ref _calcCapitalSubTotal, value);
+        }
+
+        public RadioButtonsSystemInstallationOptionsEnum SystemInstallCostOptionsProperty
+        {
+            get => _systemInstallCostOptionsProperty;
+            set => ChangeAndNotify(ref _systemInstallCostOptionsProperty, value, nameof(SystemInstallCostOptionsProperty), CalcPropertiesStringArray);
+        }
+
+        /// <summary>
+        /// Percent of the capital subtotal, e.g. 25.
+        /// </summary>
+        public decimal SystemInstallCostMultiplier
+        {
+            get => _systemInstallCostMultiplier;
+            set => ChangeAndNotify(ref _systemInstallCostMultiplier, value, nameof(SystemInstallCostMultiplier), CalcPropertiesStringArray);
+        }
+
+        public decimal SystemInstallCostUserSpecified
+        {
+            get => _systemInstallCostUserSpecified;
+            set => ChangeAndNotify(ref _systemInstallCostUserSpecified, value, nameof(SystemInstallCostUserSpecified), CalcPropertiesStringArray);
+        }
+
+        public decimal CalcSystemInstallCost
+        {
+            get
+            {
+                switch (SystemInstallCostOptionsProperty)
+                {
+                    case RadioButtonsSystemInstallationOptionsEnum.OptionCostMultiplier:
+                        _calcSystemInstallCost = PolymerCalculations.CalcTotalSystemInstallationCost(SystemInstallCostMultiplier, CalcCapitalSubTotal);
+                        break;
+                    case RadioButtonsSystemInstallationOptionsEnum.OptionUserSpecified:
+                        _calcSystemInstallCost = SystemInstallCostUserSpecified;
+                        break;
+                }
+
+                return _calcSystemInstallCost;
+            }
+            set => ChangeAndNotify(ref _calcSystemInstallCost, value);
+        }
+
+        public decimal CalcCapitalCostTotal
+        {
+            get => CalcCapitalSubTotal + CalcSystemInstallCost;
+            set => ChangeAndNotify(ref _calcCapitalCostTotal, value);
+        }
+        #endregion
+
+        #region Annual Cost
+        public RadioButtonsAnnualCostChemicalOptionsEnum AnnualCostChemicalOptionsProperty
+        {
+            get => _annualCostChemicalOptionsProperty;
+            set => ChangeAndNotify(ref _annualCostChemicalOptionsProperty, value, nameof(AnnualCostChemicalOptionsProperty), CalcPropertiesStringArray);
+        }
+
+        public decimal AnnualCostChemicalUserSpecified
+        {
+            get => _annualCostChemicalUserSpecified;
+            set => ChangeAndNotify(ref _annualCostChemicalUserSpecified, value, nameof(AnnualCostChemicalUserSpecified), CalcPropertiesStringArray);
+        }
+
+        /// <summary>
+        /// Annual polymer mass times the unit price of the chosen product: the annual requirement
+        /// for dry (55 lb bags or super sacks) and emulsion polymer, and for pre-diluted polymer the
+        /// annual mass of the diluted product.
+        /// </summary>
+        public decimal CalcPolymerAnnualCost
+        {
+            get
+            {
+                if (ShowDryPolymer && DryPolymerOptionsProperty == RadioButtonsDryPolymerOptionsEnum.OptionDryPolymer55)
+                {
+                    return PolymerCalculations.CalcPolymerAnnualCost((decimal)CalcPolymerAnnualRequirement, UnitPriceOfDryPolymer55lbs);
+                }
+                else if (ShowDryPolymer && DryPolymerOptionsProperty == RadioButtonsDryPolymerOptionsEnum.OptionDryPolymer1650)
+                {
+                    return PolymerCalculations.CalcPolymerAnnualCost((decimal)CalcPolymerAnnualRequirement, UnitPriceOfDryPolymer1650lbs);
+                }
+                else if (ShowEmulsionPolymer)
+                {
+                    return PolymerCalculations.CalcPolymerAnnualCost((decimal)CalcPolymerAnnualRequirement, UnitPriceOfEmulsionPolymerToteDelivered);
+                }
+                else if (ShowPreDilutedPolymer)
+                {
+                    return PolymerCalculations.CalcPolymerAnnualCost((decimal)PolymerCalculations.CalcAnnualPreDilutedEmulsionRequirement(CalcGPYVolumePreDilutedEmulsionRequirement, DensityOfPreDilutedPolymer),
+                                                                     UnitPriceOfPreDilutedPolymerToteDelivered);
+                }
+                return decimal.Zero;
+            }
+            set => ChangeAndNotify(ref _calcPolymerAnnualCost, value);
+        }
+
+        public decimal CalcAnnualCostChemical
+        {
+            get
+            {
+                switch (AnnualCostChemicalOptionsProperty)
+                {
+                    case RadioButtonsAnnualCostChemicalOptionsEnum.OptionEstimate:
+                        _calcAnnualCostChemical = CalcPolymerAnnualCost;
+                        break;
+                    case RadioButtonsAnnualCostChemicalOptionsEnum.OptionUserSpecified:
+                        _calcAnnualCostChemical = AnnualCostChemicalUserSpecified;
+                        break;
+                }
+
+                return _calcAnnualCostChemical;
+            }
+            set => ChangeAndNotify(ref _calcAnnualCostChemical, value);
+        }
+
+        public RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum AnnualCostOperationAndMaintanenceOptionsProperty
+        {
+            get => _annualCostOperationAndMaintanenceOptionsProperty;
+            set => ChangeAndNotify(ref _annualCostOperationAndMaintanenceOptionsProperty, value, nameof(AnnualCostOperationAndMaintanenceOptionsProperty), CalcPropertiesStringArray);
+        }
+
+        /// <summary>
+        /// Percent of the total capital cost per year, e.g. 5.
+        /// </summary>
+        public decimal AnnualCostOperationAndMaintanenceMultiplier
+        {
+            get => _annualCostOperationAndMaintanenceMultiplier;
+            set => ChangeAndNotify(ref _annualCostOperationAndMaintanenceMultiplier, value, nameof(AnnualCostOperationAndMaintanenceMultiplier), CalcPropertiesStringArray);
+        }
+
+        public decimal AnnualCostOperationAndMaintanenceUserSpecified
+        {
+            get => _annualCostOperationAndMaintanenceUserSpecified;
+            set => ChangeAndNotify(ref _annualCostOperationAndMaintanenceUserSpecified, value, nameof(AnnualCostOperationAndMaintanenceUserSpecified), CalcPropertiesStringArray);
+        }
+
+        public decimal CalcAnnualCostOperationAndMaintanenceMultiplier
+        {
+            get => PolymerCalculations.CalcAnnualOandMCost(AnnualCostOperationAndMaintanenceMultiplier, CalcCapitalCostTotal);
+            set => ChangeAndNotify(ref _calcAnnualCostOperationAndMaintanenceMultiplier, value);
+        }
+
+        public decimal CalcAnnualCostOperationAndMaintanence
+        {
+            get
+            {
+                switch (AnnualCostOperationAndMaintanenceOptionsProperty)
+                {
+                    case RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum.OptionCostMultiplier:
+                        _calcAnnualCostOperationAndMaintanence = CalcAnnualCostOperationAndMaintanenceMultiplier;
+                        break;
+                    case RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum.OptionUserSpecified:
+                        _calcAnnualCostOperationAndMaintanence = AnnualCostOperationAndMaintanenceUserSpecified;
+                        break;
+                }
+
+                return _calcAnnualCostOperationAndMaintanence;
+            }
+            set => ChangeAndNotify(ref _calcAnnualCostOperationAndMaintanence, value);
+        }
+
+        public RadioButtonsAnnualCostWaterOptionsEnum AnnualCostWaterOptionsProperty
+        {
+            get => _annualCostWaterOptionsProperty;
+            set => ChangeAndNotify(ref _annualCostWaterOptionsProperty, value, nameof(AnnualCostWaterOptionsProperty), CalcPropertiesStringArray);
+        }
+
+        public decimal AnnualCostWaterUserSpecified
+        {
+            get => _annualCostWaterUserSpecified;
+            set => ChangeAndNotify(ref _annualCostWaterUserSpecified, value, nameof(AnnualCostWaterUserSpecified), CalcPropertiesStringArray);
+        }
+
+        /// <summary>
+        /// Daily make-down and push water (dry) or push water (emulsion) over the operating days,
+        /// at the unit cost of water per 1000 gallons; pre-diluted polymer takes no water.
+        /// </summary>
+        public decimal CalcAnnualCostWaterEstimated
+        {
+            get => (decimal)PolymerCalculations.CalcPolymerSystemTotalWaterCost(
+                        PolymerCalculations.CalcWaterCost(UnitCostOfWater, CalcMakeDownWaterQuantity, PolymerSystemOperationalTimeDaysPerYear),
+                        PolymerCalculations.CalcWaterCost(UnitCostOfWater, CalcDryPolymerPushWaterGPD, PolymerSystemOperationalTimeDaysPerYear),
+                        PolymerCalculations.CalcWaterCost(UnitCostOfWater, CalcEmulsionPolymerPushWaterGPD, PolymerSystemOperationalTimeDaysPerYear));
+            set => ChangeAndNotify(ref _calcAnnualCostWaterEstimated, value);
+        }
+
+        public decimal CalcAnnualCostWater
+        {
+            get
+            {
+                switch (AnnualCostWaterOptionsProperty)
+                {
+                    case RadioButtonsAnnualCostWaterOptionsEnum.OptionAnnualCostWaterEstimate:
+                        _calcAnnualCostWater = CalcAnnualCostWaterEstimated;
+                        break;
+                    case RadioButtonsAnnualCostWaterOptionsEnum.OptionAnnualCostWaterUserSpecified:
+                        _calcAnnualCostWater = AnnualCostWaterUserSpecified;
+                        break;
+                }
+
+                return _calcAnnualCostWater;
+            }
+            set => ChangeAndNotify(ref _calcAnnualCostWater, value);
+        }
+        #endregion
+
+        /// <summary>
+        /// Runs the equipment option setters again, so that their Estimate/Custom flags follow the
+        /// polymer type, the dry make-down choice and the ticks as they are now (after a change of
+        /// type or make-down choice, and after loading, where a setter may have read values loaded
+        /// only after it).
+        /// </summary>
+        private void UpdateEquipmentOptions()
+        {
+            XLHDPEOptionsEnumProperty = XLHDPEOptionsEnumProperty;
+            TwoDiaphragmPumpsOptionsEnumProperty = TwoDiaphragmPumpsOptionsEnumProperty;
+            AutomaticDryPolymerMakeDownOptionsEnumProperty = AutomaticDryPolymerMakeDownOptionsEnumProperty;
+            AutomaticPolymerDosingAndDiaphragmPumpSkidOptionsEnumProperty = AutomaticPolymerDosingAndDiaphragmPumpSkidOptionsEnumProperty;
+            EmulsionPolymerBlendingOptionsEnumProperty = EmulsionPolymerBlendingOptionsEnumProperty;
+            PreDilutedPolymerTypesEnumProperty = PreDilutedPolymerTypesEnumProperty;
         }
         public decimal RecapitalizationCostLifeCyclePolymerLowRPMMixerMotorRebuildDefaultCost
         {
@@ -332,6 +600,7 @@ namespace AMDTreat.ViewModels
                 RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
 
                 OpenXmlAndAssignXDocumentValues(ShortName, xmlDoc, RecapMaterials);
+                UpdateEquipmentOptions();
             }
 
             UpdateAll();
@@ -363,6 +632,17 @@ namespace AMDTreat.ViewModels
             ShortName = "Polymer";
             ModuleId = random.Next(1000);
 
+            // The default options are set before any data is loaded, so a file or document that
+            // holds these options overrides them: dry polymer (which shows the dry polymer panel)
+            // in 55 lb bags, and the estimated annual costs.
+            PolymerOptionsProperty = RadioButtonsPolymerOptionsEnum.OptionDryPolymer;
+            DryPolymerOptionsProperty = RadioButtonsDryPolymerOptionsEnum.OptionDryPolymer55;
+            SystemInstallCostOptionsProperty = RadioButtonsSystemInstallationOptionsEnum.OptionCostMultiplier;
+            AnnualCostChemicalOptionsProperty = RadioButtonsAnnualCostChemicalOptionsEnum.OptionEstimate;
+            AnnualCostOperationAndMaintanenceOptionsProperty = RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum.OptionCostMultiplier;
+            AnnualCostElectricOptionsProperty = RadioButtonsAnnualCostElectricOptionsEnum.OptionAnnualCostElectricEstimate;
+            AnnualCostWaterOptionsProperty = RadioButtonsAnnualCostWaterOptionsEnum.OptionAnnualCostWaterEstimate;
+
             if (xmlDocument != null)
             {
                 // The option setters call InitRecapMaterials, which returns at once while
@@ -380,6 +660,7 @@ namespace AMDTreat.ViewModels
                 InitRecapMaterials();
             }
 
+            UpdateEquipmentOptions();
             IsOpenFlyoutModule = false;
 
             // Default costs first, then the row totals that use them, then the grand total.

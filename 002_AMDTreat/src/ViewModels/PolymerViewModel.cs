@@ -712,6 +712,10 @@ namespace AMDTreat.ViewModels
                 // option change already sees the new visibility.
                 ChangeAndNotify(ref _polymerptionsProperty, value, nameof(PolymerOptionsProperty), CalcPropertiesStringArray);
 
+                // Works out the manual/automatic flags, and through them the equipment flags, for
+                // the new type.
+                DryPolymerOptionsEnumProperty = DryPolymerOptionsEnumProperty;
+
                 // This runs after the field is stored, because the replacement material list is
                 // rebuilt for the newly chosen polymer type.
                 this.InitRecapMaterials();
