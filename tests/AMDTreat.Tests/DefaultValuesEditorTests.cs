@@ -12,7 +12,8 @@ public class DefaultValuesEditorTests
     {
         var vm = new DefaultValuesEditorViewModel(null, "Decarbonation", ModuleXmlMapper.GetCurrentDataXmlPath(nameof(DecarbonationViewModel)));
 
-        var item = Assert.Single(vm.XmlItems);
+        Assert.Equal(79, vm.XmlItems.Count);
+        var item = Assert.Single(vm.XmlItems, i => i.Name == "Alkalinity");
         Assert.Equal("Alkalinity", item.Name);
         Assert.Equal("100", item.Value);
     }
