@@ -41,6 +41,19 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void LimeProductsStoichiometricTonsAndSiloRefill()
+    {
+        // 500 gpm × 150 mg/L × 3.785 L/gal = 283.875 g/min acidity as CaCO3 = 2.83591 mol/min,
+        // × 74.1 g/mol Ca(OH)2 = 210.141 g/min; × 1440 min/day / 453.592 g/lb / 2000 lb/ton
+        // = 0.333563 t/day, / 0.95 purity / 0.90 dissolution efficiency = 0.390133 t/day;
+        // × 365 days = 142.398 t/year; a 30-ton silo lasts 30 / 0.390133 = 76.897 days.
+        double daily = LimeProductsCalculations.CalcLimeDailyConsumptionTonsStoichiometric_Hydrated(500, 150, 95, 90, 24);
+        Assert.Equal(0.390133, daily, 6);
+        Assert.Equal(142.398, LimeProductsCalculations.CalcLimeAnnualConsumptionTonsStoichiometric(daily, 365), 3);
+        Assert.Equal(76.897, LimeProductsCalculations.CalcLimeSiloRefillFrequency(30, 1, daily), 3);
+    }
+
+    [Fact]
     public void DecarbonationEquilibriumConstantsAndRemoval()
     {
         Assert.Equal(-6.352, DecarbonationCalculations.CalcLogK1(25), 3);

@@ -3,6 +3,7 @@ using AMDTreat.Models;
 using AMDTreat.Utilities;
 using MahApps.Metro.Controls.Dialogs;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Xml.Linq;
 
@@ -15,20 +16,217 @@ namespace AMDTreat.ViewModels
             get { return _systemInstallCostMultiplier; }
             set { ChangeAndNotify(ref _systemInstallCostMultiplier, value, nameof(SystemInstallCostMultiplier), CalcPropertiesStringArray); }
         }
+        /// <summary>
+        /// Storage and dispensing equipment, foundation, telemetry equipment and other capital
+        /// items. Each equipment cost already includes its installation (SystemInstallCostMultiplier)
+        /// and the concrete cost its placement, so no separate installation cost is added.
+        /// </summary>
         public decimal CalcCapitalCostTotal
         {
-            get { return _calcCapitalCostTotal; }
+            get
+            {
+                _calcCapitalCostTotal = LimeProductsCalculations.CalcCapitalCostTotal(
+                    CalcSiloCost + CalcBinActivatorCost + CalcScrewFeederCost + CalcSlurryMixerCost + CalcSlurryPumpCost
+                    + CalcSiloSpaceHeaterCost + CalcSlurryTankCost + CalcHardwareSoftwareCost + CalcSlakerCost,
+                    CalcFoundationCost, 0, CalcCellularTelemetryEquipment, CalcOtherCapitalItemsCost);
+                return _calcCapitalCostTotal;
+            }
             set { ChangeAndNotify(ref _calcCapitalCostTotal, value, nameof(CalcCapitalCostTotal), CalcPropertiesStringArray); }
         }
+        /// <summary>
+        /// Tons of lime a day by the chosen consumption method; the stoichiometric one uses the
+        /// purity and dissolution efficiency of the chosen lime (hydrated lime or quicklime).
+        /// </summary>
+        public double CalcLimeDailyConsumptionTons
+        {
+            get
+            {
+                switch (ChemicalConsumptionOptionsProperty)
+                {
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionStoichiometric:
+                        switch (LimeOptionsProperty)
+                        {
+                            case RadioButtonsLimeOptionsEnum.OptionHydratedLime:
+                                _calcLimeDailyConsumptionTons = LimeProductsCalculations.CalcLimeDailyConsumptionTonsStoichiometric_Hydrated(DesignFlow, HotAcidity, HydratedLimePurity, HydratedLimeDissolutionEfficiency, LimeProductSystemOperationTimeHrs);
+                                break;
+                            case RadioButtonsLimeOptionsEnum.OptionLimeProducts:
+                                _calcLimeDailyConsumptionTons = LimeProductsCalculations.CalcLimeDailyConsumptionTonsStoichiometric_LimeProducts(DesignFlow, HotAcidity, LimeProductsPurity, LimeProductsDissolutionEfficiency, LimeProductSystemOperationTimeHrs);
+                                break;
+                        }
+                        break;
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionTitration:
+                        _calcLimeDailyConsumptionTons = LimeProductsCalculations.CalcLimeDailyConsumptionTonsTitration(TitrationQuantity, DesignFlow, LimeProductSystemOperationTimeHrs);
+                        break;
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity:
+                        _calcLimeDailyConsumptionTons = LimeProductsCalculations.CalcLimeDailyConsumptionTonsUserSpecified(LimeUserSpecifiedQuantity, LimeProductSystemOperationTimeYears);
+                        break;
+                }
+                return _calcLimeDailyConsumptionTons;
+            }
+            set { ChangeAndNotify(ref _calcLimeDailyConsumptionTons, value); }
+        }
+        /// <summary>
+        /// Tons of lime a year: the daily figure times the operating days a year, or the quantity
+        /// the user gives.
+        /// </summary>
         public double CalcLimeAnnualConsumptionTons
         {
-            get { return _calcLimeAnnualConsumptionTons; }
+            get
+            {
+                switch (ChemicalConsumptionOptionsProperty)
+                {
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionStoichiometric:
+                        _calcLimeAnnualConsumptionTons = LimeProductsCalculations.CalcLimeAnnualConsumptionTonsStoichiometric(CalcLimeDailyConsumptionTons, LimeProductSystemOperationTimeYears);
+                        break;
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionTitration:
+                        _calcLimeAnnualConsumptionTons = LimeProductsCalculations.CalcLimeAnnualConsumptionTonsTitration(CalcLimeDailyConsumptionTons, LimeProductSystemOperationTimeYears);
+                        break;
+                    case RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity:
+                        _calcLimeAnnualConsumptionTons = LimeProductsCalculations.CalcLimeAnnualConsumptionTonsUserSpecified(LimeUserSpecifiedQuantity);
+                        break;
+                }
+                return _calcLimeAnnualConsumptionTons;
+            }
             set { ChangeAndNotify(ref _calcLimeAnnualConsumptionTons, value, nameof(CalcLimeAnnualConsumptionTons), CalcPropertiesStringArray); }
         }
+        /// <summary>
+        /// Days between silo refills: the lime the chosen silos hold over the daily consumption.
+        /// </summary>
         public double CalcLimeSiloRefillFrequency
         {
-            get { return _calcLimeSiloRefillFrequency; }
+            get
+            {
+                _calcLimeSiloRefillFrequency = LimeProductsCalculations.CalcLimeSiloRefillFrequency(SiloSystemWeight, SiloSystemQuantity, CalcLimeDailyConsumptionTons);
+                return _calcLimeSiloRefillFrequency;
+            }
             set { ChangeAndNotify(ref _calcLimeSiloRefillFrequency, value, nameof(CalcLimeSiloRefillFrequency), CalcPropertiesStringArray); }
+        }
+        public double FoundationVolumeUserSpecified
+        {
+            get { return _foundationVolumeUserSpecified; }
+            set { ChangeAndNotify(ref _foundationVolumeUserSpecified, value, nameof(FoundationVolumeUserSpecified), CalcPropertiesStringArray); }
+        }
+        /// <summary>
+        /// Concrete thickness of the chosen silo times the multiplier of the chosen soil class.
+        /// </summary>
+        public double CalcSiloFoundationDepth
+        {
+            get
+            {
+                _calcSiloFoundationDepth = LimeProductsCalculations.CalcSiloFoundationDepth(FoundationSiteSoilLoadBearingMultiplier, SiloSystemConcreteThickness);
+                return _calcSiloFoundationDepth;
+            }
+            set { ChangeAndNotify(ref _calcSiloFoundationDepth, value); }
+        }
+        /// <summary>
+        /// Foundation volume from the soil's depth and the silo's foundation area, or the volume
+        /// the user gives.
+        /// </summary>
+        public double CalcSiloFoundationVolume
+        {
+            get
+            {
+                switch (FoundationOptionsProperty)
+                {
+                    case RadioButtonsFoundationOptionsEnum.OptionLoadBearings:
+                        _calcSiloFoundationVolume = LimeProductsCalculations.CalcSiloFoundationVolume(CalcSiloFoundationDepth, LimeProductsCalculations.CalcSiloFoundationArea(SiloSystemFoundationArea));
+                        break;
+                    case RadioButtonsFoundationOptionsEnum.OptionUserSpecifiedVolume:
+                        _calcSiloFoundationVolume = FoundationVolumeUserSpecified;
+                        break;
+                }
+                return _calcSiloFoundationVolume;
+            }
+            set { ChangeAndNotify(ref _calcSiloFoundationVolume, value); }
+        }
+        public decimal CalcFoundationCost
+        {
+            get
+            {
+                _calcFoundationCost = LimeProductsCalculations.CalcFoundationCost(CalcSiloFoundationVolume, FoundationConcreteMaterialAndPlacementCost);
+                return _calcFoundationCost;
+            }
+            set { ChangeAndNotify(ref _calcFoundationCost, value); }
+        }
+        public double OtherCapitalItemQuantity1
+        {
+            get { return _OtherCapitalItemQuantity1; }
+            set { ChangeAndNotify(ref _OtherCapitalItemQuantity1, value, nameof(OtherCapitalItemQuantity1), CalcPropertiesStringArray); }
+        }
+        public decimal OtherCapitalItemUnitCost1
+        {
+            get { return _OtherCapitalItemUnitCost1; }
+            set { ChangeAndNotify(ref _OtherCapitalItemUnitCost1, value, nameof(OtherCapitalItemUnitCost1), CalcPropertiesStringArray); }
+        }
+        public double OtherCapitalItemQuantity2
+        {
+            get { return _OtherCapitalItemQuantity2; }
+            set { ChangeAndNotify(ref _OtherCapitalItemQuantity2, value, nameof(OtherCapitalItemQuantity2), CalcPropertiesStringArray); }
+        }
+        public decimal OtherCapitalItemUnitCost2
+        {
+            get { return _OtherCapitalItemUnitCost2; }
+            set { ChangeAndNotify(ref _OtherCapitalItemUnitCost2, value, nameof(OtherCapitalItemUnitCost2), CalcPropertiesStringArray); }
+        }
+        public double OtherCapitalItemQuantity3
+        {
+            get { return _OtherCapitalItemQuantity3; }
+            set { ChangeAndNotify(ref _OtherCapitalItemQuantity3, value, nameof(OtherCapitalItemQuantity3), CalcPropertiesStringArray); }
+        }
+        public decimal OtherCapitalItemUnitCost3
+        {
+            get { return _OtherCapitalItemUnitCost3; }
+            set { ChangeAndNotify(ref _OtherCapitalItemUnitCost3, value, nameof(OtherCapitalItemUnitCost3), CalcPropertiesStringArray); }
+        }
+        public double OtherCapitalItemQuantity4
+        {
+            get { return _OtherCapitalItemQuantity4; }
+            set { ChangeAndNotify(ref _OtherCapitalItemQuantity4, value, nameof(OtherCapitalItemQuantity4), CalcPropertiesStringArray); }
+        }
+        public decimal OtherCapitalItemUnitCost4
+        {
+            get { return _OtherCapitalItemUnitCost4; }
+            set { ChangeAndNotify(ref _OtherCapitalItemUnitCost4, value, nameof(OtherCapitalItemUnitCost4), CalcPropertiesStringArray); }
+        }
+        public double OtherCapitalItemQuantity5
+        {
+            get { return _OtherCapitalItemQuantity5; }
+            set { ChangeAndNotify(ref _OtherCapitalItemQuantity5, value, nameof(OtherCapitalItemQuantity5), CalcPropertiesStringArray); }
+        }
+        public decimal OtherCapitalItemUnitCost5
+        {
+            get { return _OtherCapitalItemUnitCost5; }
+            set { ChangeAndNotify(ref _OtherCapitalItemUnitCost5, value, nameof(OtherCapitalItemUnitCost5), CalcPropertiesStringArray); }
+        }
+        public decimal CalcOtherCapitalItemsCost
+        {
+            get { return SharedCalculations.CalcOtherItemsCost(CalcOtherCapitalItem1Cost, CalcOtherCapitalItem2Cost, CalcOtherCapitalItem3Cost, CalcOtherCapitalItem4Cost, CalcOtherCapitalItem5Cost); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItemsCost, value); }
+        }
+        public decimal CalcOtherCapitalItem1Cost
+        {
+            get { return SharedCalculations.CalculateItemCost(OtherCapitalItemQuantity1, OtherCapitalItemUnitCost1); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItem1Cost, value); }
+        }
+        public decimal CalcOtherCapitalItem2Cost
+        {
+            get { return SharedCalculations.CalculateItemCost(OtherCapitalItemQuantity2, OtherCapitalItemUnitCost2); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItem2Cost, value); }
+        }
+        public decimal CalcOtherCapitalItem3Cost
+        {
+            get { return SharedCalculations.CalculateItemCost(OtherCapitalItemQuantity3, OtherCapitalItemUnitCost3); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItem3Cost, value); }
+        }
+        public decimal CalcOtherCapitalItem4Cost
+        {
+            get { return SharedCalculations.CalculateItemCost(OtherCapitalItemQuantity4, OtherCapitalItemUnitCost4); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItem4Cost, value); }
+        }
+        public decimal CalcOtherCapitalItem5Cost
+        {
+            get { return SharedCalculations.CalculateItemCost(OtherCapitalItemQuantity5, OtherCapitalItemUnitCost5); }
+            set { ChangeAndNotify(ref _calcOtherCapitalItem5Cost, value); }
         }
         public double OtherAnnualItemQuantity1
         {
@@ -162,6 +360,15 @@ namespace AMDTreat.ViewModels
             ShortName = "LimeProducts";
             ModuleId = random.Next(1000);
 
+            // The default options are set before any data is loaded, so a file or document that
+            // holds these options overrides them.
+            ChemicalConsumptionOptionsProperty = RadioButtonsChemicalConsumptionOptionsEnum.OptionStoichiometric;
+            SiloSystemOptionsProperty = RadioButtonsSiloSystemOptionsEnum.OptionEstimated;
+            FoundationOptionsProperty = RadioButtonsFoundationOptionsEnum.OptionLoadBearings;
+            AnnualCostChemicalOptionsProperty = RadioButtonsAnnualCostChemicalOptionsEnum.OptionEstimate;
+            AnnualCostOperationAndMaintanenceOptionsProperty = RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum.OptionCostMultiplier;
+            AnnualCostElectricOptionsProperty = RadioButtonsAnnualCostElectricOptionsEnum.OptionAnnualCostElectricEstimate;
+
             if (xmlDocument != null)
             {
                 // InitRecapMaterials returns at once while InOpenFileMode is set, so the rows come
@@ -178,6 +385,22 @@ namespace AMDTreat.ViewModels
                 OpenXmlAndAssignValues(PathHelper.GetCurrentDataPath("default-data-dry-lime.xml"));
                 InitRecapMaterials();
             }
+
+            // The silo size and soil class choices, named as the loaded data names them; the Set…
+            // commands take the chosen entry by its name.
+            SiloSystems = new List<SiloSystem>
+            {
+                new SiloSystem { Name = SiloSystem30TonName },
+                new SiloSystem { Name = SiloSystem60TonName },
+                new SiloSystem { Name = SiloSystem90TonName },
+                new SiloSystem { Name = SiloSystem120TonName }
+            };
+            FoundationSiteSoils = new List<FoundationSiteSoil>
+            {
+                new FoundationSiteSoil { Name = FoundationSiteSoilLoadBearing1500Name },
+                new FoundationSiteSoil { Name = FoundationSiteSoilLoadBearing3000Name },
+                new FoundationSiteSoil { Name = FoundationSiteSoilLoadBearing4500Name }
+            };
 
             IsOpenFlyoutModule = false;
 

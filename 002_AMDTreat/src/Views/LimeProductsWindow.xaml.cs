@@ -1,6 +1,7 @@
 using MahApps.Metro.Controls;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace AMDTreat.Views
 {
@@ -54,6 +55,16 @@ namespace AMDTreat.Views
             {
                 ((AMDTreat.ViewModels.LimeProductsViewModel)this.DataContext).RecapMaterials.Add(new AMDTreat.Models.RecapMaterial());
             }
+        }
+
+        /// <summary>
+        /// The silo size and soil class lists carry in Tag the command that takes the chosen entry
+        /// (SetSiloSystemCommand, SetFoundationSiteSoilCommand), and run it as soon as one is picked.
+        /// </summary>
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ComboBox comboBox = (ComboBox)sender;
+            ((ICommand)comboBox.Tag).Execute(comboBox.SelectedItem);
         }
     }
 }
