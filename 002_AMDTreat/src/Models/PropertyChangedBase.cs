@@ -137,22 +137,29 @@ namespace AMDTreat.Models
             return new XElement("module",
                     new XElement("items", from item in items
                                           select new XElement("item", new XElement("name", item.Name), new XElement("value", item.Value))),
-                    new XElement("RecapMaterials", from x in recap
-                                                   select new XElement("RecapMaterial",
-                                                       new XAttribute("Name", x.Name ?? ""),
-                                                       new XAttribute("NameFixed", x.NameFixed ?? ""),
-                                                       new XAttribute("YearInstalled", x.YearInstalled),
-                                                       new XAttribute("PercentReplacement", x.PercentReplacement),
-                                                       new XAttribute("LifeCycle", x.LifeCycle),
-                                                       new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
-                                                       new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
-                                                       new XAttribute("IsNameEnabled", x.IsNameEnabled),
-                                                       new XAttribute("IsSelected", x.IsSelected),
-                                                       new XAttribute("Installation", x.Installation),
-                                                       new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
-                                                       new XAttribute("IsInModulePreview", x.IsInModulePreview),
-                                                       new XAttribute("UseCustomCost", x.UseCustomCost),
-                                                       new XAttribute("TotalCost", x.TotalCost))));
+                    new XElement("RecapMaterials", recap.Select(RecapMaterialElement)));
+        }
+
+        /// <summary>
+        /// One recap row as the module files write it.
+        /// </summary>
+        protected static XElement RecapMaterialElement(RecapMaterial x)
+        {
+            return new XElement("RecapMaterial",
+                    new XAttribute("Name", x.Name ?? ""),
+                    new XAttribute("NameFixed", x.NameFixed ?? ""),
+                    new XAttribute("YearInstalled", x.YearInstalled),
+                    new XAttribute("PercentReplacement", x.PercentReplacement),
+                    new XAttribute("LifeCycle", x.LifeCycle),
+                    new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
+                    new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
+                    new XAttribute("IsNameEnabled", x.IsNameEnabled),
+                    new XAttribute("IsSelected", x.IsSelected),
+                    new XAttribute("Installation", x.Installation),
+                    new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
+                    new XAttribute("IsInModulePreview", x.IsInModulePreview),
+                    new XAttribute("UseCustomCost", x.UseCustomCost),
+                    new XAttribute("TotalCost", x.TotalCost));
         }
 
         /// <summary>

@@ -2774,44 +2774,12 @@ namespace AMDTreat.ViewModels
 
                 if (Site1RecapMaterials != null && Site1RecapMaterials.Count > 0)
                 {
-                    xelemRoot.Add(new XElement("Site1RecapMaterials",
-                        from x in Site1RecapMaterials
-                        select new XElement("RecapMaterial",
-                            new XAttribute("Name", (x.Name != null) ? x.Name : ""),
-                            new XAttribute("NameFixed", (x.NameFixed != null) ? x.NameFixed : ""),
-                            new XAttribute("YearInstalled", x.YearInstalled),
-                            new XAttribute("PercentReplacement", x.PercentReplacement),
-                            new XAttribute("LifeCycle", x.LifeCycle),
-                            new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
-                            new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
-                            new XAttribute("IsNameEnabled", x.IsNameEnabled),
-                            new XAttribute("IsSelected", x.IsSelected),
-                            new XAttribute("Installation", x.Installation),
-                            new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
-                            new XAttribute("IsInModulePreview", x.IsInModulePreview),
-                            new XAttribute("UseCustomCost", x.UseCustomCost),
-                            new XAttribute("TotalCost", x.TotalCost))));
+                    xelemRoot.Add(new XElement("Site1RecapMaterials", Site1RecapMaterials.Select(RecapMaterialElement)));
                 }
 
                 if (Site2RecapMaterials != null && Site2RecapMaterials.Count > 0)
                 {
-                    xelemRoot.Add(new XElement("Site2RecapMaterials",
-                        from x in Site2RecapMaterials
-                        select new XElement("RecapMaterial",
-                            new XAttribute("Name", (x.Name != null) ? x.Name : ""),
-                            new XAttribute("NameFixed", (x.NameFixed != null) ? x.NameFixed : ""),
-                            new XAttribute("YearInstalled", x.YearInstalled),
-                            new XAttribute("PercentReplacement", x.PercentReplacement),
-                            new XAttribute("LifeCycle", x.LifeCycle),
-                            new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
-                            new XAttribute("MaterialCostCustom", x.MaterialCostCustom),
-                            new XAttribute("IsNameEnabled", x.IsNameEnabled),
-                            new XAttribute("IsSelected", x.IsSelected),
-                            new XAttribute("Installation", x.Installation),
-                            new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
-                            new XAttribute("IsInModulePreview", x.IsInModulePreview),
-                            new XAttribute("UseCustomCost", x.UseCustomCost),
-                            new XAttribute("TotalCost", x.TotalCost))));
+                    xelemRoot.Add(new XElement("Site2RecapMaterials", Site2RecapMaterials.Select(RecapMaterialElement)));
                 }
 
                 xmlData.Add(xelemRoot);
