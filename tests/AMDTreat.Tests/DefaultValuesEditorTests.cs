@@ -14,7 +14,6 @@ public class DefaultValuesEditorTests
 
         Assert.Equal(79, vm.XmlItems.Count);
         var item = Assert.Single(vm.XmlItems, i => i.Name == "Alkalinity");
-        Assert.Equal("Alkalinity", item.Name);
         Assert.Equal("100", item.Value);
     }
 }
