@@ -2,6 +2,7 @@ using AMDTreat.Commands;
 using AMDTreat.Models;
 using AMDTreat.Views;
 using MahApps.Metro.Controls.Dialogs;
+using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -9,13 +10,15 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using System.Xml.Linq;
 
 namespace AMDTreat.ViewModels
 {
     /// <summary>
     /// The main window's view model: the project's names, one window per module or tool (created
     /// on first use and shown again later, since module windows only hide on close), the shared
-    /// data sent to the modules that observe it, print-all and the default-values editor.
+    /// data sent to the modules that observe it, the project file, print-all and the
+    /// default-values editor.
     /// </summary>
     public class MainViewModel : PropertyChangedBase, IObservable<SharedData>
     {
@@ -25,12 +28,16 @@ namespace AMDTreat.ViewModels
         public MainViewModel()
         {
             OpenModuleCommand = new RelayCommandWithParameter(OpenModule);
+            SaveProjectCommand = new RelayCommand(SaveProject);
+            OpenProjectCommand = new RelayCommand(OpenProject);
             PrintAllCommand = new RelayCommand(PrintAll);
             EditDefaultValuesCommand = new RelayCommand(EditDefaultValues);
             ModuleId = random.Next(1000);
         }
 
         public ICommand OpenModuleCommand { get; }
+        public ICommand SaveProjectCommand { get; }
+        public ICommand OpenProjectCommand { get; }
         public ICommand PrintAllCommand { get; }
         public ICommand EditDefaultValuesCommand { get; }
 
@@ -80,20 +87,59 @@ namespace AMDTreat.ViewModels
         }
 
         /// <summary>
-        /// Shows the window of the module named by its view model's class name, creating the view
-        /// model and window the first time.
+        /// The view model of each module that a project file holds, by its ModuleType item. The
+        /// main window names Bond/Trust Fund, which names itself no module type.
+        /// </summary>
+        private static readonly Dictionary<string, string> ProjectModules = new Dictionary<string, string>
+        {
+            ["Soda Ash"] = nameof(SodaAshViewModel), ["Hydrogen Peroxide"] = nameof(HydrogenPeroxideViewModel),
+            ["Permanganate"] = nameof(PotassiumPermanganateViewModel), ["Polymer"] = nameof(PolymerViewModel),
+            ["Lime Products"] = nameof(LimeProductsViewModel), ["Decarbonation"] = nameof(DecarbonationViewModel),
+            ["Labor"] = nameof(LaborViewModel), ["Bond Calculator"] = nameof(PABondViewModel),
+            ["Bond/Trust Fund"] = nameof(PABondTrustFundViewModel), ["PA Trust Calculator"] = nameof(PATrustViewModel),
+            ["Payout Schedule Tool"] = nameof(PATrustFundViewModel)
+        };
+
+        /// <summary>
+        /// Shows the window of the module named by its view model's class name, opening the module
+        /// the first time.
         /// </summary>
         private void OpenModule(object viewModelName)
         {
             string name = (string)viewModelName;
-            if (!_windows.TryGetValue(name, out Window window))
+            ShowWindow(name, (Modules.FirstOrDefault(m => m.ModuleType.Name == name) ?? LoadModule(name)).ViewModel);
+        }
+
+        /// <summary>
+        /// Opens the module named by its view model's class name: a new view model, on its default
+        /// data or on a project file's module element, joins the opened modules and the shared
+        /// data. An opened module of that name gives way to it.
+        /// </summary>
+        public ModuleItem LoadModule(string viewModelName, XDocument document = null)
+        {
+            Modules.Remove(Modules.FirstOrDefault(m => m.ModuleType.Name == viewModelName));
+            PropertyChangedBase viewModel = CreateViewModel(viewModelName, document);
+            var module = new ModuleItem { ModuleType = viewModel.GetType(), ViewModel = viewModel };
+            Modules.Add(module);
+            // A module's Open replaces its recap collection: the new one is handed on again.
+            viewModel.PropertyChanged += (sender, e) => { if (e.PropertyName == "RecapMaterials") Publish(); };
+            Publish();
+            return module;
+        }
+
+        /// <summary>
+        /// Shows the module's window, a new one the first time and after a project has replaced
+        /// the view model (the old window then hides). A window is its view model's name with
+        /// Window for ViewModel.
+        /// </summary>
+        private void ShowWindow(string viewModelName, object viewModel)
+        {
+            if (!_windows.TryGetValue(viewModelName, out Window window) || window.DataContext != viewModel)
             {
-                window = CreateWindow(name);
-                _windows[name] = window;
-                Modules.Add(new ModuleItem { ModuleType = window.DataContext.GetType(), ViewModel = window.DataContext });
-                // A module's Open replaces its recap collection: the new one is handed on again.
-                ((PropertyChangedBase)window.DataContext).PropertyChanged += (sender, e) => { if (e.PropertyName == "RecapMaterials") Publish(); };
-                Publish();
+                window?.Hide();
+                window = (Window)Activator.CreateInstance(typeof(MainWindow).Assembly.GetType("AMDTreat.Views." + viewModelName.Replace("ViewModel", "Window")));
+                window.DataContext = viewModel;
+                _windows[viewModelName] = window;
             }
 
             window.Show();
@@ -101,87 +147,145 @@ namespace AMDTreat.ViewModels
         }
 
         /// <summary>
-        /// A new view model and its window. The view models that observe the shared data subscribe
-        /// themselves to this one.
+        /// A new view model, on the document's values where one is given. The view models that
+        /// observe the shared data subscribe themselves to this one.
         /// </summary>
-        private Window CreateWindow(string viewModelName)
+        private PropertyChangedBase CreateViewModel(string viewModelName, XDocument document)
         {
             IDialogCoordinator dialogCoordinator = DialogCoordinator.Instance;
             switch (viewModelName)
             {
                 case nameof(SodaAshViewModel):
-                    var sodaAsh = new SodaAshViewModel(dialogCoordinator);
+                    var sodaAsh = new SodaAshViewModel(dialogCoordinator, document);
                     sodaAsh.Subscribe(this);
-                    return new SodaAshWindow { DataContext = sodaAsh };
+                    return sodaAsh;
                 case nameof(HydrogenPeroxideViewModel):
-                    var hydrogenPeroxide = new HydrogenPeroxideViewModel(dialogCoordinator);
+                    var hydrogenPeroxide = new HydrogenPeroxideViewModel(dialogCoordinator, document);
                     hydrogenPeroxide.Subscribe(this);
-                    return new HydrogenPeroxideWindow { DataContext = hydrogenPeroxide };
+                    return hydrogenPeroxide;
                 case nameof(PotassiumPermanganateViewModel):
-                    var permanganate = new PotassiumPermanganateViewModel(dialogCoordinator);
+                    var permanganate = new PotassiumPermanganateViewModel(dialogCoordinator, document);
                     permanganate.Subscribe(this);
-                    return new PotassiumPermanganateWindow { DataContext = permanganate };
+                    return permanganate;
                 case nameof(PolymerViewModel):
-                    var polymer = new PolymerViewModel(dialogCoordinator);
+                    var polymer = new PolymerViewModel(dialogCoordinator, document);
                     polymer.Subscribe(this);
-                    return new PolymerWindow { DataContext = polymer };
+                    return polymer;
                 case nameof(LimeProductsViewModel):
-                    var limeProducts = new LimeProductsViewModel(dialogCoordinator);
+                    var limeProducts = new LimeProductsViewModel(dialogCoordinator, document);
                     limeProducts.Subscribe(this);
-                    return new LimeProductsWindow { DataContext = limeProducts };
+                    return limeProducts;
                 case nameof(DecarbonationViewModel):
-                    var decarbonation = new DecarbonationViewModel(dialogCoordinator);
+                    var decarbonation = new DecarbonationViewModel(dialogCoordinator, document);
                     decarbonation.Subscribe(this);
-                    return new DecarbonationWindow { DataContext = decarbonation };
+                    return decarbonation;
                 case nameof(LaborViewModel):
-                    var labor = new LaborViewModel(dialogCoordinator);
+                    var labor = new LaborViewModel(dialogCoordinator, document);
                     labor.Subscribe(this);
-                    return new LaborWindow { DataContext = labor };
+                    return labor;
                 case nameof(PABondViewModel):
-                    var bond = new PABondViewModel(dialogCoordinator);
+                    var bond = new PABondViewModel(dialogCoordinator, document);
                     bond.Subscribe(this);
-                    return new PABondWindow { DataContext = bond };
+                    return bond;
                 case nameof(PABondTrustFundViewModel):
-                    var bondTrustFund = new PABondTrustFundViewModel(dialogCoordinator);
+                    var bondTrustFund = new PABondTrustFundViewModel(dialogCoordinator, document) { ModuleType = "Bond/Trust Fund" };
                     bondTrustFund.Subscribe(this);
-                    return new PABondTrustFundWindow { DataContext = bondTrustFund };
+                    return bondTrustFund;
                 case nameof(PATrustViewModel):
-                    var trust = new PATrustViewModel(dialogCoordinator);
+                    var trust = new PATrustViewModel(dialogCoordinator, document);
                     trust.Subscribe(this);
-                    return new PATrustWindow { DataContext = trust };
+                    return trust;
                 case nameof(PATrustFundViewModel):
-                    var trustFund = new PATrustFundViewModel(dialogCoordinator);
+                    var trustFund = new PATrustFundViewModel(dialogCoordinator, document);
                     trustFund.Subscribe(this);
-                    return new PATrustFundWindow { DataContext = trustFund };
+                    return trustFund;
                 case nameof(TreatmentMixTrainViewModel):
-                    return new TreatmentMixTrainWindow { DataContext = new TreatmentMixTrainViewModel(dialogCoordinator) };
+                    return new TreatmentMixTrainViewModel(dialogCoordinator);
                 case nameof(pHAveragingViewModel):
-                    return new pHAveragingWindow { DataContext = new pHAveragingViewModel(dialogCoordinator) };
+                    return new pHAveragingViewModel(dialogCoordinator);
                 case nameof(MassBalanceCalculatorViewModel):
-                    return new MassBalanceCalculatorWindow { DataContext = new MassBalanceCalculatorViewModel(dialogCoordinator) };
+                    return new MassBalanceCalculatorViewModel(dialogCoordinator);
                 case nameof(WeirsViewModel):
-                    return new WeirsWindow { DataContext = new WeirsViewModel(dialogCoordinator) };
+                    return new WeirsViewModel(dialogCoordinator);
                 case nameof(FlumesViewModel):
-                    return new FlumesWindow { DataContext = new FlumesViewModel(dialogCoordinator) };
+                    return new FlumesViewModel(dialogCoordinator);
                 case nameof(CAPipeMethodViewModel):
-                    return new CAPipeMethodWindow { DataContext = new CAPipeMethodViewModel(dialogCoordinator) };
+                    return new CAPipeMethodViewModel(dialogCoordinator);
                 case nameof(IronOxidationViewModel):
-                    return new IronOxidationWindow { DataContext = new IronOxidationViewModel(dialogCoordinator) };
+                    return new IronOxidationViewModel(dialogCoordinator);
                 case nameof(PondsViewModel):
-                    return new PondsWindow { DataContext = new PondsViewModel { ShortName = "Ponds" } };
+                    return new PondsViewModel { ShortName = "Ponds" };
                 case nameof(BioReactorViewModel):
-                    return new BioReactorWindow { DataContext = new BioReactorViewModel { ShortName = "BioReactor" } };
+                    return new BioReactorViewModel { ShortName = "BioReactor" };
                 case nameof(AnoxicLimestoneDrainViewModel):
-                    return new AnoxicLimestoneDrainWindow { DataContext = new AnoxicLimestoneDrainViewModel { ShortName = "AnoxicLimestoneDrain" } };
+                    return new AnoxicLimestoneDrainViewModel { ShortName = "AnoxicLimestoneDrain" };
                 case nameof(ConveyanceDitchViewModel):
-                    return new ConveyanceDitchWindow { DataContext = new ConveyanceDitchViewModel { ShortName = "ConveyanceDitch" } };
+                    return new ConveyanceDitchViewModel { ShortName = "ConveyanceDitch" };
                 case nameof(ReactionTankViewModel):
-                    return new ReactionTankWindow { DataContext = new ReactionTankViewModel { ShortName = "ReactionTank" } };
+                    return new ReactionTankViewModel { ShortName = "ReactionTank" };
                 case nameof(SiteDevelopmentViewModel):
-                    return new SiteDevelopmentWindow { DataContext = new SiteDevelopmentViewModel { ShortName = "SiteDevelopment" } };
+                    return new SiteDevelopmentViewModel { ShortName = "SiteDevelopment" };
                 default:
                     throw new ArgumentException("No window for " + viewModelName, nameof(viewModelName));
             }
+        }
+
+        /// <summary>
+        /// Saves the project: the names, then each opened module that writes itself into a project
+        /// document (the modules with an AddModuleElement).
+        /// </summary>
+        private void SaveProject()
+        {
+            var saveFileDialog = new SaveFileDialog { Filter = "AMD Treat project file (*.AMDTreatProject)|*.AMDTreatProject" };
+            if (saveFileDialog.ShowDialog() == true)
+            {
+                ProjectDocument().Save(saveFileDialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The project document: the names as items, and the modules under /module/items/modules.
+        /// </summary>
+        public XDocument ProjectDocument()
+        {
+            var document = new XDocument(new XElement("module", new XElement("items",
+                new[] { nameof(CompanyName), nameof(ProjectName), nameof(SiteName) }
+                    .Select(name => new XElement("item", new XElement("name", name), new XElement("value", PropertyValue(this, name)))),
+                new XElement("modules"))));
+            foreach (object viewModel in Modules.Select(m => m.ViewModel))
+            {
+                viewModel.GetType().GetMethod("AddModuleElement")?.Invoke(viewModel, new object[] { document });
+            }
+
+            return document;
+        }
+
+        /// <summary>
+        /// Opens a project file and shows the window of each module it holds.
+        /// </summary>
+        private void OpenProject()
+        {
+            var openFileDialog = new OpenFileDialog { Filter = "AMD Treat project file (*.AMDTreatProject)|*.AMDTreatProject" };
+            if (openFileDialog.ShowDialog() == true)
+            {
+                foreach (ModuleItem module in LoadProject(XDocument.Load(openFileDialog.FileName)))
+                {
+                    ShowWindow(module.ModuleType.Name, module.ViewModel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Restores the names and opens each module of a project document through its view
+        /// model's constructor, with a document of its element.
+        /// </summary>
+        public List<ModuleItem> LoadProject(XDocument document)
+        {
+            AssignPropertyValues(GetType().GetProperties(), XmlHelper.GetElementNames(document, "items"), document, "items");
+            return document.Root.Element("items").Element("modules").Elements("module")
+                .Select(module => LoadModule(ProjectModules[(string)module.Element("items").Elements("item")
+                    .First(item => (string)item.Element("name") == "ModuleType").Element("value")], new XDocument(module)))
+                .ToList();
         }
 
         /// <summary>
@@ -233,12 +337,17 @@ namespace AMDTreat.ViewModels
         private void PrintAll()
         {
             var viewModels = Modules.Select(m => m.ViewModel).ToList();
+            // The calculation period and rates are those of the first opened module that has them.
+            double FirstValue(string propertyName) => viewModels.Select(vm => PropertyValue(vm, propertyName)).OfType<double>().FirstOrDefault();
             var summary = new MainUIPrintViewModel(DialogCoordinator.Instance)
             {
                 CompanyName = CompanyName,
                 ProjectName = ProjectName,
                 SiteName = SiteName,
                 GetCurrentDate = "Printed on \n" + DateTime.Now.ToString("MM/dd/yyyy"),
+                RecapitalizationCostCalculationPeriod = FirstValue("RecapitalizationCostCalculationPeriod"),
+                RecapitalizationCostInflationRate = FirstValue("RecapitalizationCostInflationRate"),
+                RecapitalizationCostNetRateOfReturn = FirstValue("RecapitalizationCostNetRateOfReturn"),
                 // Lime Products and Polymer keep their capital total under another name.
                 CapitalCostDataAll = viewModels.Select(vm => PropertyValue(vm, "CapitalCostData") ?? PropertyValue(vm, "CalcCapitalCostTotal")).OfType<decimal>().Sum(),
                 AnnualCostDataAll = viewModels.Select(vm => PropertyValue(vm, "AnnualCostData")).OfType<decimal>().Sum(),
