@@ -892,6 +892,7 @@ namespace AMDTreat.ViewModels {
                     new XElement("RecapMaterial",
                     new XAttribute("Name", x.Name == null ? "" : x.Name),
                     new XAttribute("NameFixed", x.NameFixed == null ? "" : x.NameFixed),
+                    new XAttribute("YearInstalled", x.YearInstalled),
                     new XAttribute("PercentReplacement", x.PercentReplacement),
                     new XAttribute("LifeCycle", x.LifeCycle),
                     new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
