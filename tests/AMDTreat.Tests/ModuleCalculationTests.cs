@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AMDTreat.Models;
+using AMDTreat.ViewModels;
 using Xunit;
 
 // The cost modules' and financial-assurance tools' calculations.
@@ -62,6 +63,25 @@ public class ModuleCalculationTests
         Assert.Equal(0.390133, daily, 6);
         Assert.Equal(142.398, LimeProductsCalculations.CalcLimeAnnualConsumptionTonsStoichiometric(daily, 365), 3);
         Assert.Equal(76.897, LimeProductsCalculations.CalcLimeSiloRefillFrequency(30, 1, daily), 3);
+    }
+
+    [Fact]
+    public void LimeProductsCapitalCountsTheSiloSystemAndItsInstallation()
+    {
+        // User-specified silos at $500,000: a third adds its cost and the default 20 % installation
+        // on it, 500,000 × 1.2 = 600,000.
+        var vm = new LimeProductsViewModel(null);
+        vm.SiloSystemOptionsProperty = LimeProductsViewModel.RadioButtonsSiloSystemOptionsEnum.OptionUserSpecified;
+        vm.SiloSystemUnitCostUserSpecified = 500000m;
+        vm.SiloSystemQuantityUserSpecified = 2;
+        decimal two = vm.CalcCapitalCostTotal;
+        vm.SiloSystemQuantityUserSpecified = 3;
+        Assert.Equal(600000m, vm.CalcCapitalCostTotal - two);
+        // A user-specified installation cost is not scaled: a fourth silo adds 500,000 only.
+        vm.SystemInstallCostOptionsProperty = LimeProductsViewModel.RadioButtonsSystemInstallOptionsEnum.OptionUserSpecifiedCost;
+        decimal three = vm.CalcCapitalCostTotal;
+        vm.SiloSystemQuantityUserSpecified = 4;
+        Assert.Equal(500000m, vm.CalcCapitalCostTotal - three);
     }
 
     [Fact]

@@ -16,19 +16,59 @@ namespace AMDTreat.ViewModels
             get { return _systemInstallCostMultiplier; }
             set { ChangeAndNotify(ref _systemInstallCostMultiplier, value, nameof(SystemInstallCostMultiplier), CalcPropertiesStringArray); }
         }
+        public RadioButtonsSystemInstallOptionsEnum SystemInstallCostOptionsProperty
+        {
+            get { return _systemInstallCostOptionsProperty; }
+            set { ChangeAndNotify(ref _systemInstallCostOptionsProperty, value, nameof(SystemInstallCostOptionsProperty), CalcPropertiesStringArray); }
+        }
+        public decimal SystemInstallCostUserSpecified
+        {
+            get { return _systemInstallCostUserSpecified; }
+            set { ChangeAndNotify(ref _systemInstallCostUserSpecified, value, nameof(SystemInstallCostUserSpecified), CalcPropertiesStringArray); }
+        }
         /// <summary>
-        /// Storage and dispensing equipment, foundation, telemetry equipment and other capital
-        /// items. Each equipment cost already includes its installation (SystemInstallCostMultiplier)
-        /// and the concrete cost its placement, so no separate installation cost is added.
+        /// Silo system quantity times its unit cost, both as the silo option picks them.
+        /// </summary>
+        public decimal CalcStorageAndDispensingSystemCost
+        {
+            get
+            {
+                _calcStorageAndDispensingSystemCost = LimeProductsCalculations.CalcStorageAndDispensingSystemCost(SiloSystemQuantity, SiloSystemUnitCost);
+                return _calcStorageAndDispensingSystemCost;
+            }
+            set { ChangeAndNotify(ref _calcStorageAndDispensingSystemCost, value); }
+        }
+        /// <summary>
+        /// SystemInstallCostMultiplier percent of the storage and dispensing and foundation cost,
+        /// or the installation cost the user gives.
+        /// </summary>
+        public decimal CalcSystemInstallCost
+        {
+            get
+            {
+                switch (SystemInstallCostOptionsProperty)
+                {
+                    case RadioButtonsSystemInstallOptionsEnum.OptionMultiplier:
+                        _calcSystemInstallCost = LimeProductsCalculations.CalcSystemInstallCost(CalcStorageAndDispensingSystemCost, CalcFoundationCost, SystemInstallCostMultiplier);
+                        break;
+                    case RadioButtonsSystemInstallOptionsEnum.OptionUserSpecifiedCost:
+                        _calcSystemInstallCost = SystemInstallCostUserSpecified;
+                        break;
+                }
+                return _calcSystemInstallCost;
+            }
+            set { ChangeAndNotify(ref _calcSystemInstallCost, value); }
+        }
+        /// <summary>
+        /// Storage and dispensing system, foundation, installation, telemetry equipment and other
+        /// capital items. The itemized equipment costs serve the recapitalization rows only.
         /// </summary>
         public decimal CalcCapitalCostTotal
         {
             get
             {
-                _calcCapitalCostTotal = LimeProductsCalculations.CalcCapitalCostTotal(
-                    CalcSiloCost + CalcBinActivatorCost + CalcScrewFeederCost + CalcSlurryMixerCost + CalcSlurryPumpCost
-                    + CalcSiloSpaceHeaterCost + CalcSlurryTankCost + CalcHardwareSoftwareCost + CalcSlakerCost,
-                    CalcFoundationCost, 0, CalcCellularTelemetryEquipment, CalcOtherCapitalItemsCost);
+                _calcCapitalCostTotal = LimeProductsCalculations.CalcCapitalCostTotal(CalcStorageAndDispensingSystemCost,
+                    CalcFoundationCost, CalcSystemInstallCost, CalcCellularTelemetryEquipment, CalcOtherCapitalItemsCost);
                 return _calcCapitalCostTotal;
             }
             set { ChangeAndNotify(ref _calcCapitalCostTotal, value, nameof(CalcCapitalCostTotal), CalcPropertiesStringArray); }
@@ -364,6 +404,7 @@ namespace AMDTreat.ViewModels
             // holds these options overrides them.
             ChemicalConsumptionOptionsProperty = RadioButtonsChemicalConsumptionOptionsEnum.OptionStoichiometric;
             SiloSystemOptionsProperty = RadioButtonsSiloSystemOptionsEnum.OptionEstimated;
+            SystemInstallCostOptionsProperty = RadioButtonsSystemInstallOptionsEnum.OptionMultiplier;
             FoundationOptionsProperty = RadioButtonsFoundationOptionsEnum.OptionLoadBearings;
             AnnualCostChemicalOptionsProperty = RadioButtonsAnnualCostChemicalOptionsEnum.OptionEstimate;
             AnnualCostOperationAndMaintanenceOptionsProperty = RadioButtonsAnnualCostOperationAndMaintanenceOptionsEnum.OptionCostMultiplier;
