@@ -16,6 +16,17 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void SodaAshUserSpecifiedQuantityCostLine()
+    {
+        var vm = new AMDTreat.ViewModels.SodaAshViewModel(null);
+        vm.ChemicalConsumptionOptionsProperty = AMDTreat.ViewModels.SodaAshViewModel.RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity;
+        vm.SodaAshUserSpecifiedQuantity = 30000;
+        vm.SodaAshUnitCost = 0.35;
+        // 30,000 lb × $0.35/lb, the figure the chemical cost total uses.
+        Assert.Equal(10500, vm.CalcAnnualUserSpecifiedQuantity, 2);
+    }
+
+    [Fact]
     public void HydrogenPeroxideContainmentAndRefill()
     {
         Assert.Equal(110, HydrogenPeroxideCalculations.CalcSecondaryVolume(100), 6);

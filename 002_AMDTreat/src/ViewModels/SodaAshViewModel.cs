@@ -717,7 +717,11 @@ namespace AMDTreat.ViewModels
         public RadioButtonsAnnualCostChemicalOptionsEnum AnnualCostChemicalOptionsProperty
         {
             get => _annualCostChemicalOptionsProperty;
-            set => ChangeAndNotify(ref _annualCostChemicalOptionsProperty, value, CalcPropertiesStringArray);
+            set
+            {
+                ChangeAndNotify(ref _annualCostChemicalOptionsProperty, value, CalcPropertiesStringArray);
+                OnPropertyChanged(nameof(AnnualCostChemicalUserSpecified));
+            }
         }
 
         /// <summary>
@@ -830,9 +834,7 @@ namespace AMDTreat.ViewModels
                 if (ChemicalConsumptionOptionsProperty ==
                     RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity)
                 {
-                    // The user-specified chemical cost is passed in the place of a quantity. It is
-                    // zero unless the user-specified chemical-cost option is selected.
-                    return SodaAshCalculations.CalcAnnualUserSpecifiedQuantity((double)AnnualCostChemicalUserSpecified,
+                    return SodaAshCalculations.CalcAnnualUserSpecifiedQuantity(SodaAshUserSpecifiedQuantity,
                         SodaAshUnitCost);
                 }
 
