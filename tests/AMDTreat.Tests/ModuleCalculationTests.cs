@@ -46,6 +46,19 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void PolymerPumpCostComesBackWhenReticked()
+    {
+        var vm = new AMDTreat.ViewModels.PolymerViewModel(null);
+        vm.IsTwoDiaphragmPumps = false;
+        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionEmulsionPolymer;
+        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionDryPolymer;
+        vm.IsTwoDiaphragmPumps = true;
+        // Default data: the pumps' 4,000 estimate, with 25 % installation, is 5,000 of the 10,250 capital.
+        Assert.Equal(4000m, vm.CalcTwoDiaphragmPumpsEstimate);
+        Assert.Equal(10250m, vm.CalcCapitalCostTotal);
+    }
+
+    [Fact]
     public void PolymerAnnualChemicalCostFromDoseAndFlow()
     {
         // 500 gpm at 1 ppm: 500 × 1e-6 × 60 × 8.34 = 0.2502 lb/h; over 24 × 365 = 8760 h,

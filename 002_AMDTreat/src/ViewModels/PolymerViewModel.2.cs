@@ -95,9 +95,8 @@ namespace AMDTreat.ViewModels
             }
             set
             {
-                // The flags are only worked out here. Ticking IsXLHDPEDayTank later leaves them as
-                // they are until this option is set again; a change of polymer type sets it again
-                // (UpdateEquipmentOptions).
+                // The flags are only worked out here. Ticking IsXLHDPEDayTank and a change of
+                // polymer type (UpdateEquipmentOptions) set this option again.
                 IsXLHDPEDayTankEstimate = false;
                 IsXLHDPEDayTankCustom = false;
 
@@ -132,6 +131,7 @@ namespace AMDTreat.ViewModels
             set
             {
                 ChangeAndNotify(ref _isTwoDiaphragmPumps, value, nameof(IsTwoDiaphragmPumps), CalcPropertiesStringArray);
+                TwoDiaphragmPumpsOptionsEnumProperty = TwoDiaphragmPumpsOptionsEnumProperty;
             }
         }
 
@@ -321,6 +321,7 @@ namespace AMDTreat.ViewModels
             set
             {
                 ChangeAndNotify(ref _isAutomaticDryPolymerMakeDown, value, nameof(IsAutomaticDryPolymerMakeDown), CalcPropertiesStringArray);
+                AutomaticDryPolymerMakeDownOptionsEnumProperty = AutomaticDryPolymerMakeDownOptionsEnumProperty;
             }
         }
 
@@ -487,6 +488,7 @@ namespace AMDTreat.ViewModels
             set
             {
                 ChangeAndNotify(ref _isAutomaticPolymerDosingAndDiaphragmPumpSkid, value, nameof(IsAutomaticPolymerDosingAndDiaphragmPumpSkid), CalcPropertiesStringArray);
+                AutomaticPolymerDosingAndDiaphragmPumpSkidOptionsEnumProperty = AutomaticPolymerDosingAndDiaphragmPumpSkidOptionsEnumProperty;
             }
         }
 
@@ -616,6 +618,7 @@ namespace AMDTreat.ViewModels
             set
             {
                 ChangeAndNotify(ref _isEmulsionPolymerBlendingSkid, value, nameof(IsEmulsionPolymerBlendingSkid), CalcPropertiesStringArray);
+                EmulsionPolymerBlendingOptionsEnumProperty = EmulsionPolymerBlendingOptionsEnumProperty;
             }
         }
 

@@ -1015,6 +1015,7 @@ namespace AMDTreat.ViewModels
             set
             {
                 ChangeAndNotify(ref _isXLHDPEDayTank, value, nameof(IsXLHDPEDayTank), CalcPropertiesStringArray);
+                XLHDPEOptionsEnumProperty = XLHDPEOptionsEnumProperty;
             }
         }
 
