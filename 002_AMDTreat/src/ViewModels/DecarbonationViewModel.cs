@@ -5993,6 +5993,8 @@ namespace AMDTreat.ViewModels
                 RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
 
                 OpenXmlAndAssignXDocumentValues(ShortName, xmlDoc, RecapMaterials);
+                // The coating choices follow the loaded tank material.
+                InitiatializeDropDowns();
             }
 
             // Update Recap Material Costs
@@ -6019,6 +6021,17 @@ namespace AMDTreat.ViewModels
             TankProtectiveCoatingList = new List<GeneralItem>
                 {new GeneralItem {Name = "Epoxy", Value = 1},
                     new GeneralItem {Name = "None", Value = 4}};
+
+            // A steel tank (from an opened file) also takes Alkyd and Zinc/Urethane, as in
+            // SetDecarbonationTankMaterialConstants.
+            if (SelectedDecarbonationTankMaterialName != "Concrete")
+            {
+                TankProtectiveCoatingList = new List<GeneralItem>
+                    {new GeneralItem {Name = "Epoxy", Value = 1},
+                        new GeneralItem {Name = "Alkyd", Value = 2},
+                        new GeneralItem {Name = "Zinc/Urethane", Value = 3},
+                        new GeneralItem {Name = "None", Value = 4}};
+            }
 
             // Site Soils Load Bearing List
             SiteSoilsLoadBearingList = new List<GeneralItem>
