@@ -17,6 +17,17 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void SodaAshUserSpecifiedQuantityCostLine()
+    {
+        var vm = new AMDTreat.ViewModels.SodaAshViewModel(null);
+        vm.ChemicalConsumptionOptionsProperty = AMDTreat.ViewModels.SodaAshViewModel.RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity;
+        vm.SodaAshUserSpecifiedQuantity = 30000;
+        vm.SodaAshUnitCost = 0.35;
+        // 30,000 lb × $0.35/lb, the figure the chemical cost total uses.
+        Assert.Equal(10500, vm.CalcAnnualUserSpecifiedQuantity, 2);
+    }
+
+    [Fact]
     public void HydrogenPeroxideContainmentAndRefill()
     {
         Assert.Equal(110, HydrogenPeroxideCalculations.CalcSecondaryVolume(100), 6);
@@ -33,6 +44,19 @@ public class ModuleCalculationTests
     public void PolymerMakeDownWater()
     {
         Assert.Equal(238.81, PolymerCalculations.CalcMakeDownWaterQuantity(10, 0.5, 8.34, 10), 2);
+    }
+
+    [Fact]
+    public void PolymerPumpCostComesBackWhenReticked()
+    {
+        var vm = new AMDTreat.ViewModels.PolymerViewModel(null);
+        vm.IsTwoDiaphragmPumps = false;
+        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionEmulsionPolymer;
+        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionDryPolymer;
+        vm.IsTwoDiaphragmPumps = true;
+        // Default data: the pumps' 4,000 estimate, with 25 % installation, is 5,000 of the 10,250 capital.
+        Assert.Equal(4000m, vm.CalcTwoDiaphragmPumpsEstimate);
+        Assert.Equal(10250m, vm.CalcCapitalCostTotal);
     }
 
     [Fact]
