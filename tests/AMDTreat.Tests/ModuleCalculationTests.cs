@@ -19,8 +19,8 @@ public class ModuleCalculationTests
     [Fact]
     public void SodaAshUserSpecifiedQuantityCostLine()
     {
-        var vm = new AMDTreat.ViewModels.SodaAshViewModel(null);
-        vm.ChemicalConsumptionOptionsProperty = AMDTreat.ViewModels.SodaAshViewModel.RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity;
+        var vm = new SodaAshViewModel(null);
+        vm.ChemicalConsumptionOptionsProperty = SodaAshViewModel.RadioButtonsChemicalConsumptionOptionsEnum.OptionUserSpecifiedQuantity;
         vm.SodaAshUserSpecifiedQuantity = 30000;
         vm.SodaAshUnitCost = 0.35;
         // 30,000 lb × $0.35/lb, the figure the chemical cost total uses.
@@ -49,10 +49,10 @@ public class ModuleCalculationTests
     [Fact]
     public void PolymerPumpCostComesBackWhenReticked()
     {
-        var vm = new AMDTreat.ViewModels.PolymerViewModel(null);
+        var vm = new PolymerViewModel(null);
         vm.IsTwoDiaphragmPumps = false;
-        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionEmulsionPolymer;
-        vm.PolymerOptionsProperty = AMDTreat.ViewModels.PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionDryPolymer;
+        vm.PolymerOptionsProperty = PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionEmulsionPolymer;
+        vm.PolymerOptionsProperty = PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionDryPolymer;
         vm.IsTwoDiaphragmPumps = true;
         // Default data: the pumps' 4,000 estimate, with 25 % installation, is 5,000 of the 10,250 capital.
         Assert.Equal(4000m, vm.CalcTwoDiaphragmPumpsEstimate);
