@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AMDTreat.Models;
+using AMDTreat.ViewModels;
 using Xunit;
 
 // The cost modules' and financial-assurance tools' calculations.
@@ -107,6 +108,43 @@ public class ModuleCalculationTests
         // Installed 2020, analysed 2025: t = 5, 15, 25. No install year: t = 10, 20, 30, as with no analysis year.
         Assert.Equal(2276.03, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 2020), 2);
         Assert.Equal(2067.37, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 0), 2);
+    }
+
+    [Fact]
+    public void BondCalculatorPricesAnInstalledItemWhileTheAnalysisYearIsUnset()
+    {
+        // An install year typed before any analysis year ages nothing: life 10 over the default 75
+        // years at 3 % inflation and 6 % return, Σ 1000·(1.03/1.06)^t for t = 10, 20 … 70.
+        var bond = new PABondViewModel(null) { CreateSite = true };
+        var pump = bond.RecapMaterials[0];
+        pump.Name = "Pump";
+        pump.MaterialCostDefault = 1000m;
+        pump.LifeCycle = 10;
+        pump.PercentReplacement = 100;
+        pump.IsSelected = true;
+        pump.YearInstalled = 2020;
+        Assert.Equal(2603.97, (double)pump.TotalCost, 2);
+    }
+
+    [Fact]
+    public void BondTrustFundBondTotalSumsTheRowsBondCosts()
+    {
+        // Item 1 at 1,000 every 10 years, discounted at the bond's 6 % over 75 years at 3 %
+        // inflation: Σ 1000·(1.03/1.06)^t for t = 10 … 70; the Annual and Item 2 rows cost 0.
+        var fund = new PABondTrustFundViewModel(null);
+        var item = fund.RecapMaterials[1];
+        item.LifeCycle = 10;
+        item.MaterialCostCustom = 1000m;
+        Assert.Equal(2603.97, (double)fund.CalcGrandTotalBond, 2);
+    }
+
+    [Fact]
+    public void PayoutScheduleStartsOnTheDefaultRates()
+    {
+        // default-data-pa-bond-trust.xml: 3 % inflation and a 6 % net rate of return.
+        var payout = new PATrustFundViewModel(null);
+        Assert.Equal(3, payout.RecapitalizationCostInflationRate);
+        Assert.Equal(6, payout.RecapitalizationCostNetRateOfReturn);
     }
 
     [Fact]

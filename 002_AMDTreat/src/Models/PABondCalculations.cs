@@ -174,10 +174,10 @@ namespace AMDTreat.Models
         /// </summary>
         public static decimal CalcRecapitalizationCost(double calculationPeriod, double netRateOfReturn, double inflationRate, double lifeCycleOfMaterial, decimal materialTotalCost, double percentReplacement, double analysisYear = 0, double yearInstalled = 0)
         {
-            // Age is computed from the two years; an install year of zero is unset and gives no
-            // offset, as it does for the analysis-year check. Analysis year 2020 and installation in
-            // 2015 give an age of 5.
-            double ageItem = yearInstalled > 0 ? analysisYear - yearInstalled : 0;
+            // Age is computed from the two years; an install year or an analysis year of zero is
+            // unset and gives no offset, as it does for the analysis-year check. Analysis year 2020
+            // and installation in 2015 give an age of 5.
+            double ageItem = yearInstalled > 0 && analysisYear > 0 ? analysisYear - yearInstalled : 0;
             if (calculationPeriod <= 0 || lifeCycleOfMaterial <= 0)
                 return 0;
 

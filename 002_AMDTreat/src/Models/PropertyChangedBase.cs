@@ -113,6 +113,7 @@ namespace AMDTreat.Models
                     IsDeleteEnabled = x.Attribute("IsDeleteEnabled") != null && Convert.ToBoolean(x.Attribute("IsDeleteEnabled").Value),
                     IsInModulePreview = x.Attribute("IsInModulePreview") != null && Convert.ToBoolean(x.Attribute("IsInModulePreview").Value),
                     UseCustomCost = x.Attribute("UseCustomCost") != null && Convert.ToBoolean(x.Attribute("UseCustomCost").Value),
+                    TotalBondCost = x.Attribute("TotalBondCost") != null ? Convert.ToDecimal(x.Attribute("TotalBondCost").Value) : 0,
                     TotalCost = x.Attribute("TotalCost") != null ? Convert.ToDecimal(x.Attribute("TotalCost").Value) : 0
                 });
             }

@@ -564,14 +564,14 @@ namespace AMDTreat.ViewModels
         private double _calcInvestmentRatiosStock;
         public double CalcInvestmentRatiosStock
         {
-            get => 70.0;
+            get => InvestmentRatioStock;
             set => ChangeAndNotify(ref _calcInvestmentRatiosStock, value, CalcPropertiesStringArray);
         }
 
         private double _calcRecBondRateOfReturn;
         public double CalcRecBondRateOfReturn
         {
-            get => 6.0;
+            get => RecBondRateOfReturn;
             set => ChangeAndNotify(ref _calcRecBondRateOfReturn, value);
         }
         private double _calcEffectiveRateOfReturnOfTrust;
@@ -583,7 +583,7 @@ namespace AMDTreat.ViewModels
         private double _calcEffectiveRateOfReturnOfBond;
         public double CalcEffectiveRateOfReturnOfBond
         {
-            get => _calcEffectiveRateOfReturnOfBond;
+            get => RecapitalizationCostNetRateOfReturnBond;
             set => ChangeAndNotify(ref _calcEffectiveRateOfReturnOfBond, value, CalcPropertiesStringArray);
         }
         private double _calcInvestmentVolatilityIndex;
@@ -835,6 +835,16 @@ namespace AMDTreat.ViewModels
                 if (RecapMaterials == null)
                 {
                     return 0;
+                }
+                foreach (var materialItem in RecapMaterials)
+                {
+                    if (!string.IsNullOrEmpty(materialItem.Name) || materialItem.NameFixed != null)
+                    {
+                        if (materialItem.IsSelected)
+                        {
+                            totalRecapMaterialCostList.Add(materialItem.TotalBondCost);
+                        }
+                    }
                 }
                 return totalRecapMaterialCostList.Sum();
             }
@@ -2125,6 +2135,7 @@ namespace AMDTreat.ViewModels
                             new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
                             new XAttribute("IsInModulePreview", x.IsInModulePreview),
                             new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalBondCost", x.TotalBondCost),
                             new XAttribute("TotalCost", x.TotalCost)))
                 ));
 
@@ -2205,6 +2216,7 @@ namespace AMDTreat.ViewModels
                             new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
                             new XAttribute("IsInModulePreview", x.IsInModulePreview),
                             new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalBondCost", x.TotalBondCost),
                             new XAttribute("TotalCost", x.TotalCost))),
                     new XElement("RecapCustom1",
                         from x in RecapCustom1
@@ -2221,6 +2233,7 @@ namespace AMDTreat.ViewModels
                             new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
                             new XAttribute("IsInModulePreview", x.IsInModulePreview),
                             new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalBondCost", x.TotalBondCost),
                             new XAttribute("TotalCost", x.TotalCost))),
                     new XElement("RecapCustom2",
                         from x in RecapCustom2
@@ -2237,6 +2250,7 @@ namespace AMDTreat.ViewModels
                             new XAttribute("IsDeleteEnabled", x.IsDeleteEnabled),
                             new XAttribute("IsInModulePreview", x.IsInModulePreview),
                             new XAttribute("UseCustomCost", x.UseCustomCost),
+                            new XAttribute("TotalBondCost", x.TotalBondCost),
                             new XAttribute("TotalCost", x.TotalCost)))
                     ));
         }
@@ -2267,6 +2281,7 @@ namespace AMDTreat.ViewModels
                     var isDeleteEnabled = Convert.ToBoolean(project.Attribute("IsDeleteEnabled").Value);
                     var isInModulePreview = Convert.ToBoolean(project.Attribute("IsInModulePreview").Value);
                     var useCustomCost = Convert.ToBoolean(project.Attribute("UseCustomCost").Value);
+                    decimal totalBondCost = project.Attribute("TotalBondCost") != null ? Convert.ToDecimal(project.Attribute("TotalBondCost").Value) : 0;
                     decimal totalCost = project.Attribute("TotalCost") != null ? Convert.ToDecimal(project.Attribute("TotalCost").Value) : 0;
                     RecapMats.Add(
                         new RecapMaterial
@@ -2283,6 +2298,7 @@ namespace AMDTreat.ViewModels
                             IsDeleteEnabled = isDeleteEnabled,
                             IsInModulePreview = isInModulePreview,
                             UseCustomCost = useCustomCost,
+                            TotalBondCost = totalBondCost,
                             TotalCost = totalCost
                         }
                     );

@@ -408,7 +408,7 @@ namespace AMDTreat.ViewModels
         public decimal CalcAnnualCost
         {
             get { return _calcAnnualCost; }
-            set { base.ChangeAndNotify(ref _calcAnnualCost, value); }
+            set { base.ChangeAndNotify(ref _calcAnnualCost, value, nameof(CalcAnnualCost), CalcPropertiesStringArray); }
         }
 
         private decimal _capitalCostData;
@@ -623,7 +623,7 @@ namespace AMDTreat.ViewModels
             else if (CreateSite2 && materialTotals2.Sum() > 0)
                 RecapCostData = materialTotals2.Sum();
 
-            CalcPVRecapitalization = 101;
+            CalcPVRecapitalization = materialTotals.Sum() + materialTotals2.Sum() + materialTotals3.Sum();
             if (CreateSite3 && materialTotals3.Sum() > 0)
                 return materialTotals3.Sum();
             if (CreateSite2 && materialTotals2.Sum() > 0)

@@ -1873,6 +1873,11 @@ namespace AMDTreat.ViewModels
             RecapMaterialGrid6 = false;
             RecapMaterialGrid7 = false;
 
+            if (xmlDocument == null)
+            {
+                OpenXmlAndAssignValues(PathHelper.GetCurrentDataPath("default-data-pa-bond-trust.xml"));
+            }
+
             if (xmlDocument != null)
             {
                 // InOpenFileMode stops setters such as PullAmdTreatData from pulling or resetting

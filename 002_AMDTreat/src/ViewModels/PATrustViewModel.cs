@@ -1173,8 +1173,8 @@ namespace AMDTreat.ViewModels
         }
 
         /// <summary>
-        /// The review works on copies, so review edits never change the Site 1 items. TotalCost and
-        /// MaterialCostDefault are not copied.
+        /// The review works on copies, so review edits never change the Site 1 items. TotalCost is
+        /// not copied; the review prices each copy again.
         /// </summary>
         private void InitSite1Review()
         {
@@ -1193,6 +1193,7 @@ namespace AMDTreat.ViewModels
                         YearInstalled = item.YearInstalled,
                         LifeCycle = item.LifeCycle,
                         PercentReplacement = item.PercentReplacement,
+                        MaterialCostDefault = item.MaterialCostDefault,
                         MaterialCostCustom = item.MaterialCostCustom,
                         UseCustomCost = item.UseCustomCost,
                         IsNameEnabled = item.IsNameEnabled,
@@ -1236,6 +1237,7 @@ namespace AMDTreat.ViewModels
                         YearInstalled = item.YearInstalled,
                         LifeCycle = item.LifeCycle,
                         PercentReplacement = item.PercentReplacement,
+                        MaterialCostDefault = item.MaterialCostDefault,
                         MaterialCostCustom = item.MaterialCostCustom,
                         UseCustomCost = item.UseCustomCost,
                         IsNameEnabled = item.IsNameEnabled,
