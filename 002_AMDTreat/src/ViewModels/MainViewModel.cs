@@ -226,7 +226,7 @@ namespace AMDTreat.ViewModels
                 case nameof(SiteDevelopmentViewModel):
                     return new SiteDevelopmentViewModel { ShortName = "SiteDevelopment" };
                 default:
-                    throw new ArgumentException("No window for " + viewModelName, nameof(viewModelName));
+                    throw new ArgumentException("No module for " + viewModelName, nameof(viewModelName));
             }
         }
 
