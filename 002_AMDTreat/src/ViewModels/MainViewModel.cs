@@ -230,13 +230,15 @@ namespace AMDTreat.ViewModels
             }
         }
 
+        private const string ProjectFileFilter = "AMD Treat project file (*.AMDTreatProject)|*.AMDTreatProject";
+
         /// <summary>
         /// Saves the project: the names, then each opened module that writes itself into a project
         /// document (the modules with an AddModuleElement).
         /// </summary>
         private void SaveProject()
         {
-            var saveFileDialog = new SaveFileDialog { Filter = "AMD Treat project file (*.AMDTreatProject)|*.AMDTreatProject" };
+            var saveFileDialog = new SaveFileDialog { Filter = ProjectFileFilter };
             if (saveFileDialog.ShowDialog() == true)
             {
                 ProjectDocument().Save(saveFileDialog.FileName);
@@ -265,7 +267,7 @@ namespace AMDTreat.ViewModels
         /// </summary>
         private void OpenProject()
         {
-            var openFileDialog = new OpenFileDialog { Filter = "AMD Treat project file (*.AMDTreatProject)|*.AMDTreatProject" };
+            var openFileDialog = new OpenFileDialog { Filter = ProjectFileFilter };
             if (openFileDialog.ShowDialog() == true)
             {
                 foreach (ModuleItem module in LoadProject(XDocument.Load(openFileDialog.FileName)))
