@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using AMDTreat.Models;
 using AMDTreat.ViewModels;
 using Xunit;
@@ -179,6 +180,42 @@ public class ModuleCalculationTests
         item.LifeCycle = 10;
         item.MaterialCostCustom = 1000m;
         Assert.Equal(2603.97, (double)fund.CalcGrandTotalBond, 2);
+    }
+
+    [Fact]
+    public void BondCalculatorKeepsTheAnnualCostAndPricesTheAnnualRowAfterAnotherRowsEdit()
+    {
+        var main = MainWithSodaAshAndLabor(out var annualRowsCost);
+        var bond = (PABondViewModel)main.LoadModule(nameof(PABondViewModel)).ViewModel;
+        bond.CreateSite = true;
+        bond.SyncWithMainUi();
+        bond.RecapMaterials.Single(r => r.Name == "SodaAsh-Soda Ash Dispenser").PercentReplacement = 50;
+        Assert.Equal(annualRowsCost, bond.CalcAnnualCost);
+        Assert.Equal(bond.CalcRecapitalizationCostAnnual, bond.RecapMaterials.Single(r => r.Name == "Annual").TotalCost);
+    }
+
+    [Fact]
+    public void BondTrustFundPricesThePulledAnnualRowOnTheModulesSummedCost()
+    {
+        // The bond prices the one Annual row at 3 % inflation and a 6 % return over 75 years.
+        var main = MainWithSodaAshAndLabor(out var annualRowsCost);
+        var fund = (PABondTrustFundViewModel)main.LoadModule(nameof(PABondTrustFundViewModel)).ViewModel;
+        fund.PullAmdTreatData = true;
+        Assert.Equal(annualRowsCost, fund.CalcAnnualCost);
+        Assert.Equal((double)PABondCalculations.CalcRecapitalizationCost(75, 6, 3, 1, fund.CalcAnnualCost, 100),
+            (double)fund.RecapMaterials.Single(r => r.Name == "Annual").TotalBondCost, 2);
+    }
+
+    // Soda Ash at 200 gpm and Labor, each handing on an Annual row, as the financial-assurance
+    // tools pull them.
+    private static MainViewModel MainWithSodaAshAndLabor(out decimal annualRowsCost)
+    {
+        var main = new MainViewModel();
+        var sodaAsh = (SodaAshViewModel)main.LoadModule(nameof(SodaAshViewModel)).ViewModel;
+        sodaAsh.Flow = 200;
+        var labor = (LaborViewModel)main.LoadModule(nameof(LaborViewModel)).ViewModel;
+        annualRowsCost = sodaAsh.RecapMaterials.Concat(labor.RecapMaterials).Where(r => r.NameFixed == "Annual").Sum(r => r.MaterialCostDefault);
+        return main;
     }
 
     [Fact]

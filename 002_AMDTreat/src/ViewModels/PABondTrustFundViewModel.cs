@@ -1317,7 +1317,7 @@ namespace AMDTreat.ViewModels
                                         recapAnnualTmp.TotalCost +=
                                             CalcRecapitalizationCostForTrust(
                                                 recapMaterial.LifeCycle,
-                                                recapAnnualTmp.MaterialCostDefault,
+                                                recapMaterial.MaterialCostDefault,
                                                 recapMaterial.PercentReplacement
                                                 );
 
@@ -1326,7 +1326,7 @@ namespace AMDTreat.ViewModels
                                          recapAnnualTmp.TotalBondCost +=
                                             CalcRecapitalizationCostForBond(
                                                 recapMaterial.LifeCycle,
-                                                recapAnnualTmp.MaterialCostDefault,
+                                                recapMaterial.MaterialCostDefault,
                                                 recapMaterial.PercentReplacement
                                                 );
 
@@ -1424,6 +1424,7 @@ namespace AMDTreat.ViewModels
                 {
                     RecapMaterials.Add(recapAnnualTmp);
                 }
+                CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
                 CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
             }
             finally { Mouse.OverrideCursor = null; }
@@ -1530,9 +1531,7 @@ namespace AMDTreat.ViewModels
             {
                 currentMaterialCost = ((RecapMaterial)sender).MaterialCostDefault;
             }
-            // CalcAnnualCost stays 0 unless the edited row is a selected Annual row. Editing any
-            // other row therefore drops CalcRecapitalizationCostAnnual to 0.
-            CalcAnnualCost = 0;
+            CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
             // Treat default costs and annual rows differently
             if ((((RecapMaterial)sender).Name == "Annual" || ((RecapMaterial)sender).NameFixed == "Annual")
                 && ((RecapMaterial)sender).IsSelected)
@@ -1549,7 +1548,6 @@ namespace AMDTreat.ViewModels
                         currentMaterialCost,
                         ((RecapMaterial)sender).PercentReplacement
                         ) + currentMaterialCost;
-                CalcAnnualCost = currentMaterialCost;
             }
             else if (currentMaterialCost == 0
                 || ((RecapMaterial)sender).LifeCycle == 0

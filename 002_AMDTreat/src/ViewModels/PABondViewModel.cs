@@ -1407,10 +1407,9 @@ namespace AMDTreat.ViewModels
 
         /// <summary>
         /// Attaches per-row change tracking and computes each new row's TotalCost for site 1.
-        /// Rules: a selected annual row uses the custom cost; an unselected row, or one with zero
-        /// cost or zero life cycle, costs 0; any other row uses the cost PABondCalculations
-        /// computes with the effective cost (custom cost if UseCustomCost is set, otherwise the
-        /// default).
+        /// Rules: an unselected row, or one with zero cost or zero life cycle, costs 0; any other
+        /// row uses the cost PABondCalculations computes with the effective cost (custom cost if
+        /// UseCustomCost is set, otherwise the default), and a selected annual row adds that cost.
         /// </summary>
         private void RecapMaterialsItemCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -1473,8 +1472,8 @@ namespace AMDTreat.ViewModels
                         {
                             newItem.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
-                                RecapitalizationCostInflationRate, newItem.LifeCycle, newItem.MaterialCostCustom,
-                                newItem.PercentReplacement, AnalysisYear, newItem.YearInstalled);
+                                RecapitalizationCostInflationRate, newItem.LifeCycle, materialCostDefault,
+                                newItem.PercentReplacement, AnalysisYear, newItem.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || newItem.LifeCycle == 0
@@ -1584,8 +1583,8 @@ namespace AMDTreat.ViewModels
                         {
                             newItem.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
-                                RecapitalizationCostInflationRate, newItem.LifeCycle, newItem.MaterialCostCustom,
-                                newItem.PercentReplacement, AnalysisYear2, newItem.YearInstalled);
+                                RecapitalizationCostInflationRate, newItem.LifeCycle, materialCostDefault,
+                                newItem.PercentReplacement, AnalysisYear2, newItem.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || newItem.LifeCycle == 0
@@ -1675,17 +1674,14 @@ namespace AMDTreat.ViewModels
                 ? recapMaterial.MaterialCostCustom
                 : recapMaterial.MaterialCostDefault;
 
-            // CalcAnnualCost is reset on every edit, so it only holds a value while the edited row
-            // is a selected annual one.
-            CalcAnnualCost = 0;
+            CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
             if (recapMaterial.NameFixed != null && recapMaterial.NameFixed.ToLower() == "annual" && recapMaterial.IsSelected)
             {
                 recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate, recapMaterial.LifeCycle,
-                    recapMaterial.MaterialCostCustom, recapMaterial.PercentReplacement,
-                    AnalysisYear, recapMaterial.YearInstalled);
-                CalcAnnualCost = materialCostDefault;
+                    materialCostDefault, recapMaterial.PercentReplacement,
+                    AnalysisYear, recapMaterial.YearInstalled) + materialCostDefault;
             }
             else if (materialCostDefault == 0
                      || recapMaterial.LifeCycle == 0
@@ -1743,15 +1739,14 @@ namespace AMDTreat.ViewModels
                 ? recapMaterial.MaterialCostCustom
                 : recapMaterial.MaterialCostDefault;
 
-            CalcAnnualCost = 0;
+            CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
             if (recapMaterial.NameFixed != null && recapMaterial.NameFixed.ToLower() == "annual" && recapMaterial.IsSelected)
             {
                 recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate, recapMaterial.LifeCycle,
-                    recapMaterial.MaterialCostCustom, recapMaterial.PercentReplacement,
-                    AnalysisYear2, recapMaterial.YearInstalled);
-                CalcAnnualCost = materialCostDefault;
+                    materialCostDefault, recapMaterial.PercentReplacement,
+                    AnalysisYear2, recapMaterial.YearInstalled) + materialCostDefault;
             }
             else if (materialCostDefault == 0
                      || recapMaterial.LifeCycle == 0
@@ -1832,8 +1827,8 @@ namespace AMDTreat.ViewModels
                         {
                             newItem.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
-                                RecapitalizationCostInflationRate, newItem.LifeCycle, newItem.MaterialCostCustom,
-                                newItem.PercentReplacement, AnalysisYear3, newItem.YearInstalled);
+                                RecapitalizationCostInflationRate, newItem.LifeCycle, materialCostDefault,
+                                newItem.PercentReplacement, AnalysisYear3, newItem.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || newItem.LifeCycle == 0
@@ -1917,15 +1912,14 @@ namespace AMDTreat.ViewModels
                 ? recapMaterial.MaterialCostCustom
                 : recapMaterial.MaterialCostDefault;
 
-            CalcAnnualCost = 0;
+            CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
             if (recapMaterial.NameFixed != null && recapMaterial.NameFixed.ToLower() == "annual" && recapMaterial.IsSelected)
             {
                 recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                     RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                     RecapitalizationCostInflationRate, recapMaterial.LifeCycle,
-                    recapMaterial.MaterialCostCustom, recapMaterial.PercentReplacement,
-                    AnalysisYear3, recapMaterial.YearInstalled);
-                CalcAnnualCost = materialCostDefault;
+                    materialCostDefault, recapMaterial.PercentReplacement,
+                    AnalysisYear3, recapMaterial.YearInstalled) + materialCostDefault;
             }
             else if (materialCostDefault == 0
                      || recapMaterial.LifeCycle == 0
@@ -1968,7 +1962,7 @@ namespace AMDTreat.ViewModels
                         recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                             RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                             RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                            recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled);
+                            recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled) + materialCostDefault;
                     }
                     else if (materialCostDefault == 0
                              || recapMaterial.LifeCycle == 0
@@ -2007,7 +2001,7 @@ namespace AMDTreat.ViewModels
                         recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                             RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                             RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                            recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled);
+                            recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled) + materialCostDefault;
                     }
                     else if (materialCostDefault == 0
                              || recapMaterial.LifeCycle == 0
@@ -2046,7 +2040,7 @@ namespace AMDTreat.ViewModels
                         recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                             RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                             RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                            recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled);
+                            recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled) + materialCostDefault;
                     }
                     else if (materialCostDefault == 0
                              || recapMaterial.LifeCycle == 0
@@ -2090,7 +2084,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2123,7 +2117,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2156,7 +2150,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2204,7 +2198,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2237,7 +2231,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2270,7 +2264,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2319,7 +2313,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2352,7 +2346,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear2, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2385,7 +2379,7 @@ namespace AMDTreat.ViewModels
                             recapMaterial.TotalCost = PABondCalculations.CalcRecapitalizationCost(
                                 RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn,
                                 RecapitalizationCostInflationRate, recapMaterial.LifeCycle, materialCostDefault,
-                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled);
+                                recapMaterial.PercentReplacement, AnalysisYear3, recapMaterial.YearInstalled) + materialCostDefault;
                         }
                         else if (materialCostDefault == 0
                                  || recapMaterial.LifeCycle == 0
@@ -2963,8 +2957,7 @@ namespace AMDTreat.ViewModels
         }
         /// <summary>
         /// Writes this module into a project document under /module/items/modules: every public
-        /// property as a name/value item, plus site 1's rows and both custom lists. YearInstalled
-        /// is not written here, so on load those rows get the reader's default of 2000. Custom
+        /// property as a name/value item, plus site 1's rows and both custom lists. Custom
         /// lists are created empty if null so that the queries have a source.
         /// </summary>
         public void AddPATrustElementWithRecap(XDocument xmlDoc, PropertyChangedBase obj)
@@ -2996,6 +2989,7 @@ namespace AMDTreat.ViewModels
                                                    select new XElement("RecapMaterial",
                                                        new XAttribute("Name", (x.Name == null ? "" : x.Name)),
                                                        new XAttribute("NameFixed", (x.NameFixed == null ? "" : x.NameFixed)),
+                                                       new XAttribute("YearInstalled", x.YearInstalled),
                                                        new XAttribute("PercentReplacement", x.PercentReplacement),
                                                        new XAttribute("LifeCycle", x.LifeCycle),
                                                        new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
@@ -3013,6 +3007,7 @@ namespace AMDTreat.ViewModels
                                                  select new XElement("RecapCustom1",
                                                      new XAttribute("Name", (x.Name == null ? "" : x.Name)),
                                                      new XAttribute("NameFixed", (x.NameFixed == null ? "" : x.NameFixed)),
+                                                     new XAttribute("YearInstalled", x.YearInstalled),
                                                      new XAttribute("PercentReplacement", x.PercentReplacement),
                                                      new XAttribute("LifeCycle", x.LifeCycle),
                                                      new XAttribute("MaterialCostDefault", x.MaterialCostDefault),
@@ -3030,6 +3025,7 @@ namespace AMDTreat.ViewModels
                                                  select new XElement("RecapCustom2",
                                                      new XAttribute("Name", (x.Name == null ? "" : x.Name)),
                                                      new XAttribute("NameFixed", (x.NameFixed == null ? "" : x.NameFixed)),
+                                                     new XAttribute("YearInstalled", x.YearInstalled),
                                                      new XAttribute("PercentReplacement", x.PercentReplacement),
                                                      new XAttribute("LifeCycle", x.LifeCycle),
                                                      new XAttribute("MaterialCostDefault", x.MaterialCostDefault),

@@ -283,7 +283,7 @@ namespace AMDTreat.ViewModels
         public decimal CalcAnnualCost
         {
             get { return _calcAnnualCost; }
-            set { ChangeAndNotify(ref _calcAnnualCost, value, () => CalcAnnualCost); }
+            set { ChangeAndNotify(ref _calcAnnualCost, value, () => CalcAnnualCost, CalcPropertiesStringArray); }
         }
 
         //for Save and Open module purposes
@@ -1115,16 +1115,12 @@ namespace AMDTreat.ViewModels
             }
             
 
-            // The annual cost is reset on every item edit and only set again when the edited item
-            // is the selected Annual row, so editing any other row leaves CalcAnnualCost at zero
-            // until the Annual row or the whole list is recalculated.
-            CalcAnnualCost = 0;
+            CalcAnnualCost = CalcRecapMaterialsTotalForAnnualDefaults();
 
             //all the same calcs with just installation cost added
             if (((RecapMaterial)sender).NameFixed != null && ((RecapMaterial)sender).NameFixed.ToLower() == "annual" && ((RecapMaterial)sender).IsSelected)
             {
                 ((RecapMaterial)sender).TotalCost = PATrustFundCalculations.CalcRecapitalizationCost(RecapitalizationCostCalculationPeriod, RecapitalizationCostNetRateOfReturn, RecapitalizationCostInflationRate, ((RecapMaterial)sender).LifeCycle, materialCostUsed, ((RecapMaterial)sender).PercentReplacement, ((RecapMaterial)sender).Installation) + materialCostUsed;
-                CalcAnnualCost = materialCostUsed;
             }
             else if (materialCostUsed == 0 || ((RecapMaterial)sender).LifeCycle == 0 || !((RecapMaterial)sender).IsSelected)
             {

@@ -210,13 +210,13 @@ namespace AMDTreat.ViewModels
                 List<string> elements = XmlHelper.GetElementNames(xmlDocument,
                        "items");
 
-                AssignPropertyValues(this.GetType().GetProperties(), elements, xmlDocument,
-                    "items");
-
                 // Items are loaded into the collections InitSite1 and InitSite2 created above, whose
                 // handlers hook each loaded item and update that site's total.
                 LoadRecapMaterials(xmlDocument, Site1RecapMaterials, "Site1RecapMaterials");
                 LoadRecapMaterials(xmlDocument, Site2RecapMaterials, "Site2RecapMaterials");
+
+                AssignPropertyValues(this.GetType().GetProperties(), elements, xmlDocument,
+                    "items");
             }
             #endregion
 
