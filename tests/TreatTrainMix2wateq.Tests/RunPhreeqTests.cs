@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TreatTrainMix2wateq;
 using Xunit;
@@ -12,8 +11,6 @@ using Xunit;
 
 public class RunPhreeqTests
 {
-    static T Get<T>(Form1 form, string field) => (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
     [Fact]
     public void GenerateSequentialKineticsOutputRunsTheCheckedStepsInOrder()
     {
@@ -22,12 +19,12 @@ public class RunPhreeqTests
         using (var form = new Form1 { Workspace = workspace })
         {
             // Steps 1 to 3 of the eleven, step 2 first taken to pH 8.5 with caustic.
-            for (int n = 4; n <= 11; n++) Get<CheckBox>(form, "chkStep" + n).Checked = false;
-            Get<CheckBox>(form, "chkCausticStep2").Checked = true;
-            Get<TextBox>(form, "txtFixpH2").Text = "8.5";
-            Get<TextBox>(form, "txtHours3").Text = "2";
+            for (int n = 4; n <= 11; n++) StartAndFileTests.Get<CheckBox>(form, "chkStep" + n).Checked = false;
+            StartAndFileTests.Get<CheckBox>(form, "chkCausticStep2").Checked = true;
+            StartAndFileTests.Get<TextBox>(form, "txtFixpH2").Text = "8.5";
+            StartAndFileTests.Get<TextBox>(form, "txtHours3").Text = "2";
 
-            typeof(Form1).GetMethod("btnGraph_Click_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            StartAndFileTests.Call(form, "btnGraph_Click_1", null, EventArgs.Empty);
 
             string[][] rows = File.ReadAllLines(Path.Combine(workspace, "TreatTrainMix2wateq_water_quality_output.xls")).Select(l => l.Split('\t')).ToArray();
             int Col(string heading) => Array.IndexOf(rows[0], heading);
@@ -42,7 +39,7 @@ public class RunPhreeqTests
             Assert.Equal(0, Column("Caustic.moles")[22]);
             Assert.Equal(2, Column("Hours").Last());
             Assert.Empty(File.ReadAllLines(Path.Combine(workspace, "phreeqerror.txt")));
-            Assert.Equal("7200", Get<TextBox>(form, "txtTime3").Text);
+            Assert.Equal("7200", StartAndFileTests.Get<TextBox>(form, "txtTime3").Text);
         }
         Directory.Delete(workspace, true);
     }

@@ -8,9 +8,9 @@ using Xunit;
 
 public class StartAndFileTests
 {
-    static T Get<T>(Form1 form, string field) => (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    internal static T Get<T>(Form1 form, string field) => (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-    static void Call(Form1 form, string method, params object[] args) =>
+    internal static void Call(Form1 form, string method, params object[] args) =>
         typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 
     // Closes the message box a handler shows, so that the handler returns.
