@@ -300,7 +300,12 @@ namespace AMDTreat.Models
         public static double CalcHeaderPipeCouplerQuantity(double headerPipeSegmentLength, double headerPipeLengthTotal)
         {
             // For example, a total length of 100 and a segment length of 20 give Ceiling(5) - 2 =
-            // 3. There is no zero guard here, unlike the segment quantity above.
+            // 3. A zero length returns 0, as in the segment quantity above.
+            if (headerPipeLengthTotal == 0 || headerPipeSegmentLength == 0)
+            {
+                return 0;
+            }
+
             return Math.Ceiling(headerPipeLengthTotal / headerPipeSegmentLength) - 2;
         }
 
