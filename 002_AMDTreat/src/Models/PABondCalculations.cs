@@ -192,6 +192,8 @@ namespace AMDTreat.Models
                 // (k + 1) makes the first replacement one full life cycle out. With age 5, life 10
                 // and period 30, the exponents are 5, 15 and 25.
                 double timeSinceInstallation = (k + 1) * lifeCycleOfMaterial - ageItem; // net exponent
+                if (timeSinceInstallation <= 0)
+                    continue;
                 decimal futureCost = materialTotalCost * (decimal)Math.Pow(1 + inflationRate / 100.0, timeSinceInstallation)
                                                     * (decimal)(percentReplacement / 100.0);
                 // The same exponent inflates and discounts, so the result depends only on
