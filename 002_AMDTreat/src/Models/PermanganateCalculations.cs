@@ -331,8 +331,8 @@ namespace AMDTreat.Models
             double buildingHeaterWattage, double buildingHeaterOperationalTime,
             double electricityUnitCost)
         {
-            if (dosePumpWattage == 0 || calcSystemOperationalTimeAnnualHours == 0
-                || buildingHeaterWattage == 0 || buildingHeaterOperationalTime == 0
+            if ((dosePumpWattage == 0 || calcSystemOperationalTimeAnnualHours == 0)
+                && (buildingHeaterWattage == 0 || buildingHeaterOperationalTime == 0)
                 || electricityUnitCost == 0)
                 return 0;
             else
