@@ -36,8 +36,8 @@ namespace AMDTreat.Models
             else
             {
                 // Activity is a percent, so it is divided by 100 first, e.g. 2 ppm at 40% activity
-                // gives 2 × 0.4 = 0.8.
-                return (targetDose * (polymerActivity / 100));
+                // gives 2 / 0.4 = 5.
+                return (targetDose / (polymerActivity / 100));
             }
         }
 
