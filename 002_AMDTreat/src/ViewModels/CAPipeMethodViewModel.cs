@@ -62,9 +62,9 @@ namespace AMDTreat.ViewModels
             set
             {
                 // Zero is let through so that the start-up reset to 0 with a diameter of 0 raises
-                // no error. Any other gap at or above the diameter is clamped, e.g. diameter 12
+                // no error. Any other gap at or above a nonzero diameter is clamped, e.g. diameter 12
                 // and gap 12 gives 11.99.
-                if (value >= PipeDiameter && value != 0)
+                if (value >= PipeDiameter && value != 0 && PipeDiameter != 0)
                 {
                     // The error is raised before the clamped value is stored, so the flyout is
                     // already open when the new gap is announced.
