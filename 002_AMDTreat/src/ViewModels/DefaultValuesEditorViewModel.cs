@@ -325,8 +325,8 @@ namespace AMDTreat.ViewModels
                     { "default-data-labor.xml", "LaborViewModel" },
 
                     // Post-Closure
-                    { "default-data-pa-bond-trust.xml", "PABondTrustFundViewModel" },
-                    { "default-data-pa-bond-trust.xml", "PABondViewModel" }
+                    // This data file is also used by PABondViewModel; a key may appear only once.
+                    { "default-data-pa-bond-trust.xml", "PABondTrustFundViewModel" }
                 };
 
                 return xmlToViewModelMap.ContainsKey(fileName) ? xmlToViewModelMap[fileName] : null;
