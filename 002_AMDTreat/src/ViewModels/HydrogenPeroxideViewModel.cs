@@ -3419,8 +3419,11 @@ namespace AMDTreat.ViewModels
             CalcRecapitalizationCostTotal = CalcRecapMaterialsTotalCost();
 
             //Init Defaults for Calculations
-            HPExteriorSizeEstimate = new decimal(100.0);
-            HPUserSpecifiedExteriorConcretePadCost = new decimal(100.0);
+            if (xmlDocument == null)
+            {
+                HPExteriorSizeEstimate = new decimal(100.0);
+                HPUserSpecifiedExteriorConcretePadCost = new decimal(100.0);
+            }
 
             //used with M2T and one or more graphs
             SharedDataCollection.CollectionChanged += SharedDataCollectionChanged;
