@@ -830,10 +830,10 @@ namespace AMDTreat.ViewModels
       {
          get
          {
-            // The hourly requirement is built from TargetPolymerDose, not from
-            // CalcDoseCorrectedForPercentageActivity. Every dry, emulsion and pre-diluted quantity
-            // below inherits that choice through this property.
-            return PolymerCalculations.CalcPolymerHourlyRequirement(TypicalFlow, TargetPolymerDose, DensityOfWater);
+            // The hourly requirement is built from CalcDoseCorrectedForPercentageActivity, not from
+            // TargetPolymerDose. Every dry, emulsion and pre-diluted quantity below inherits that
+            // choice through this property.
+            return PolymerCalculations.CalcPolymerHourlyRequirement(TypicalFlow, CalcDoseCorrectedForPercentageActivity, DensityOfWater);
          }
          set
          {
