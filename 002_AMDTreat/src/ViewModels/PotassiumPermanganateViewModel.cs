@@ -2209,12 +2209,13 @@ namespace AMDTreat.ViewModels
         {
             get
             {
-                // Secondary containment is not part of this sum, although it has its own
+                // Secondary containment is part of this sum and also has its own
                 // recapitalization row.
                 return this.CalcDosingSkid
                     + (decimal)this.CalcKMnO4MixTankCost
                     + (decimal)this.CalcElectricMixerUnitCost
                     + (decimal)this.CalcDoseTankCost
+                    + (decimal)this.CalcSecondaryContainment
                     + (decimal)this.CalcStorageBuildingCost
                     + (decimal)this.CalcCleanWaterTankCost
                     + (decimal)this.CalcEyeWashStationCost
