@@ -35,7 +35,7 @@ namespace AMDTreat.ViewModels
         public string LimestoneSurfaceAreaNameVFPWater
         {
             get { return _limestoneSurfaceAreaNameVFPWater; }
-            set { ChangeAndNotify(ref _limestoneSurfaceAreaNameVFPWater, value, nameof(_limestoneSurfaceAreaNameVFPWater), CalcPropertiesStringArray); }
+            set { ChangeAndNotify(ref _limestoneSurfaceAreaNameVFPWater, value, nameof(LimestoneSurfaceAreaNameVFPWater), CalcPropertiesStringArray); }
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace AMDTreat.ViewModels
         public string LimestoneSurfaceAreaNameVFPCompost
         {
             get { return _limestoneSurfaceAreaNameVFPCompost; }
-            set { ChangeAndNotify(ref _limestoneSurfaceAreaNameVFPCompost, value, nameof(_limestoneSurfaceAreaNameVFPCompost), CalcPropertiesStringArray); }
+            set { ChangeAndNotify(ref _limestoneSurfaceAreaNameVFPCompost, value, nameof(LimestoneSurfaceAreaNameVFPCompost), CalcPropertiesStringArray); }
         }
 
         public double FractionOfLimestoneVFPCompost
