@@ -578,7 +578,7 @@ namespace AMDTreat.ViewModels
                 LimestoneSurfaceAreaItems = LimestoneSurfaceAreaItemsForAll,
                 FractionOfLimestone = FractionOfLimestoneVFPLimestone,
                 SolidOrganicCarbon = SolidOrganicCarbonVFPLimestone,
-                SorbentMass = SolidOrganicCarbonVFPLimestone,
+                SorbentMass = SorbentMassVFPLimestone,
                 Fe = FeVFPLimestone,
                 Mn = MnVFPLimestone,
                 Al = AlVFPLimestone,
