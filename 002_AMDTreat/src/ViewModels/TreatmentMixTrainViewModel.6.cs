@@ -24,7 +24,7 @@ namespace AMDTreat.ViewModels {
                 if (currentitem.TreatmentpHMax < CalcSourcepH + 1.0) {
                     currentitem.TreatmentpHMax = CalcSourcepH + 1.0;
                 }
-                if (currentitem.TreatmentpH < currentitem.TreatmentpHMax) {
+                if (currentitem.TreatmentpH < CalcSourcepH + 1.0) {
                     currentitem.TreatmentpH = CalcSourcepH + 1.0;
                 }
             }
