@@ -793,12 +793,12 @@ namespace AMDTreat.ViewModels
             // Each label is the numeric angle turned into text. SetVNotchWeirConstants matches
             // these texts against "22.5", "30" and so on, so a label only selects constants when
             // its ToString output equals one of those case strings.
-            ConstantVNotchAngleName225 = ConstantVNotchAngle225.ToString();
-            ConstantVNotchAngleName30 = ConstantVNotchAngle30.ToString();
-            ConstantVNotchAngleName45 = ConstantVNotchAngle45.ToString();
-            ConstantVNotchAngleName60 = ConstantVNotchAngle60.ToString();
-            ConstantVNotchAngleName90 = ConstantVNotchAngle90.ToString();
-            ConstantVNotchAngleName120 = ConstantVNotchAngle120.ToString();
+            ConstantVNotchAngleName225 = ConstantVNotchAngle225.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ConstantVNotchAngleName30 = ConstantVNotchAngle30.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ConstantVNotchAngleName45 = ConstantVNotchAngle45.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ConstantVNotchAngleName60 = ConstantVNotchAngle60.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ConstantVNotchAngleName90 = ConstantVNotchAngle90.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ConstantVNotchAngleName120 = ConstantVNotchAngle120.ToString(System.Globalization.CultureInfo.InvariantCulture);
             // The 90-degree constants are the starting selection. They are copied here directly
             // rather than through SetVNotchWeirConstants.
             ConstantVNotchAngleName = ConstantVNotchAngleName90;
