@@ -30,9 +30,9 @@ public partial class PrintDialogConveyanceDitch : MetroWindow
             printDialogFileName = "Conveyance Ditch";
         }
 
-        var printDialog2 = new System.Windows.Controls.PrintDialog();
+        var printDialog2 = printDialog ?? new System.Windows.Controls.PrintDialog();
         // Cancelling the printer prompt returns without printing and leaves the window open.
-        if (printDialog2.ShowDialog() != true)
+        if (printDialog == null && printDialog2.ShowDialog() != true)
         {
             return;
         }
