@@ -27,10 +27,10 @@ namespace CausticTitrationMix2wateq
             // EQUILIBRIUM_PHASES block again, and the later definition replaces the earlier one.
             Phreeq.AccumulateLine("EQUILIBRIUM_PHASES " + Phase.ToString());
             // The line is written as "Fix_H+ <target> <reactant> 20.0". The target is put in with
-            // double.ToString(), which uses the current culture. Where the decimal separator is a
-            // comma, PHREEQC would get text like "8,5" that it can't read as a number. The 20.0 is
-            // the amount of reactant that may be added to reach the target.
-            Phreeq.AccumulateLine("    Fix_H+      " + PhaseFixH.ToString() + " " + PhaseCausticName + " 20.0");
+            // the invariant culture, so the decimal separator is always a period that PHREEQC
+            // can read, whatever the regional setting. The 20.0 is the amount of reactant that
+            // may be added to reach the target.
+            Phreeq.AccumulateLine("    Fix_H+      " + PhaseFixH.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + PhaseCausticName + " 20.0");
             // Forces the fixed-pH phase to be matched exactly, so the target pH is met rather than
             // left undersaturated. Without it the caustic line could end up adding nothing.
             Phreeq.AccumulateLine("	-force_equality true");   
