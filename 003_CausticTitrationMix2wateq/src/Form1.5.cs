@@ -286,6 +286,7 @@ namespace CausticTitrationMix2wateq
                     {
                         if (openFileDialog1.OpenFile() is Stream theFile)
                         {
+                            theFile.Dispose();
                             // Loading goes by file name. The stream test above only confirms that
                             // the chosen file can be opened before anything is changed.
                             GetItemsFromXmlFile(openFileDialog1.FileName);
