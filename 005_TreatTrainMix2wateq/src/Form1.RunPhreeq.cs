@@ -495,7 +495,7 @@ namespace TreatTrainMix2wateq
                 "BSALEQ = EQUI('Hydrobasaluminite')*1/4*(4*GFW('Al')+10*(GFW('H')+GFW('O'))+1*(GFW('S')+4*GFW('O'))+0*(2*GFW('H')+GFW('O')))*1e3\t# mg/L total Al solids as Al4(OH)10SO4",
                 "SiO2EQ = EQUI('SiO2(a)')*(GFW('Si')+2*GFW('O'))*1e3  \t\t\t\t\t\t# mg/L total Si solids as SiO2",
                 "HFO3EQ = EQUI('Fe(OH)3(a)')*(GFW('Fe')+3*(GFW('O')+GFW('H')))*1e3 \t\t\t\t# mg/L total FeIII solids as Fe(OH)3",
-                "SCHWEQ = EQUI('Schwert(1.75)')*1/8*(8*GFW('Fe')+1.75*(GFW('S')+4*GFW('O'))+4.5*(GFW('O')+GFW('H'))+0*(2*GFW('H')+GFW('O')))*1e3 \t# mg/L total FeIII solids as Fe8O8(OH)4.5(SO4)1.75",
+                "SCHWEQ = EQUI('Schwert(1.75)')*1/8*(8*GFW('Fe')+8*GFW('O')+1.75*(GFW('S')+4*GFW('O'))+4.5*(GFW('O')+GFW('H'))+0*(2*GFW('H')+GFW('O')))*1e3 \t# mg/L total FeIII solids as Fe8O8(OH)4.5(SO4)1.75",
                 "HFO2EQ = EQUI('Fe(OH)2(a)')*(GFW('Fe')+2*(GFW('O')+GFW('H')))*1e3 \t\t\t\t# mg/L total FeII solids as Fe(OH)2",
                 "HMO3EQ = EQUI('Manganite')*(GFW('Mn')+2*GFW('O')+GFW('H'))*1e3 \t\t\t\t\t# mg/L total MnIII-IV solids as MnOOH",
                 "HMO2EQ = EQUI('Pyrochroite')*(GFW('Mn')+2*(GFW('O')+GFW('H')))*1e3 \t\t\t\t# mg/L total MnII solids as Mn(OH)2",

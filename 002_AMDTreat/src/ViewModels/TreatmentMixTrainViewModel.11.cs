@@ -324,7 +324,7 @@ namespace AMDTreat.ViewModels
 
             Phreeq.AccumulateLine("330  HFO3EQ  = EQUI('Fe(OH)3(a)')*(GFW('Fe')+3*(GFW('O')+GFW('H')))*1e3 \t\t\t\t# mg/L total FeIII solids as Fe(OH)3");
 
-            Phreeq.AccumulateLine("340  SCHWEQ  = EQUI('Schwert(1.75)')*1/8*(8*GFW('Fe')+1.75*(GFW('S')+4*GFW('O'))+4.5*(GFW('O')+GFW('H'))+0*(2*GFW('H')+GFW('O')))*1e3 \t# mg/L total FeIII solids as Fe8O8(OH)4.5(SO4)1.75");
+            Phreeq.AccumulateLine("340  SCHWEQ  = EQUI('Schwert(1.75)')*1/8*(8*GFW('Fe')+8*GFW('O')+1.75*(GFW('S')+4*GFW('O'))+4.5*(GFW('O')+GFW('H'))+0*(2*GFW('H')+GFW('O')))*1e3 \t# mg/L total FeIII solids as Fe8O8(OH)4.5(SO4)1.75");
 
             Phreeq.AccumulateLine("350  HFO2EQ  = EQUI('Fe(OH)2(a)')*(GFW('Fe')+2*(GFW('O')+GFW('H')))*1e3 \t\t\t\t# mg/L total FeII solids as Fe(OH)2");
 
