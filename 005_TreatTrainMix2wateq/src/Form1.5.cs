@@ -410,7 +410,8 @@ namespace TreatTrainMix2wateq {
                 try {
                     // OpenFile fails with an exception if the chosen file cannot be opened, which
                     // sends control to the catch below before any parsing starts.
-                    if (openFileDialog1.OpenFile() != null) {
+                    if (openFileDialog1.OpenFile() is Stream theFile) {
+                        theFile.Dispose();
                         GetItemsFromXmlFile(openFileDialog1.FileName);
 
                         // Loading fills DataItems first and then pushes those values into the
