@@ -265,7 +265,7 @@ namespace TreatTrainMix2wateq
                     Lines("USE SOLUTION " + soln,
                         "EQUILIBRIUM_PHASES 0",
                         "#Add caustic to adjust initial pH",
-                        " Fix_H+ " + Convert.ToString(-Convert.ToDouble(fixpH[i].Text)) + " " + CausticName + " 20.0",
+                        " Fix_H+ " + Convert.ToString(-Convert.ToDouble(fixpH[i].Text), System.Globalization.CultureInfo.InvariantCulture) + " " + CausticName + " 20.0",
                         "\t-force_equality true");
                     Minerals();
                     Lines("SAVE SOLUTION " + soln, "END");

@@ -5,6 +5,7 @@ using IPhreeqcCOM;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Policy;
@@ -120,37 +121,37 @@ namespace AMDTreat.ViewModels
             // controls pe.
             Phreeq.AccumulateLine("\tredox     O(-2)/O(0)");
 
-            Phreeq.AccumulateLine("\ttemp  " + Source1Temp);
-            Phreeq.AccumulateLine("\tpH  " + Source1pH);
-            Phreeq.AccumulateLine("\tCa  " + Source1Ca);
-            Phreeq.AccumulateLine("\tMg  " + Source1Mg);
-            Phreeq.AccumulateLine("\tAl  " + Source1Al);
-            Phreeq.AccumulateLine("\tNa  " + Source1Na);
-            Phreeq.AccumulateLine("\tCl  " + Source1Cl);
+            Phreeq.AccumulateLine("\ttemp  " + Source1Temp.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tpH  " + Source1pH.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tCa  " + Source1Ca.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tMg  " + Source1Mg.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tAl  " + Source1Al.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tNa  " + Source1Na.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tCl  " + Source1Cl.ToString(CultureInfo.InvariantCulture));
             // The C(4) line takes either the estimated value or the value entered by the user,
             // never both.
             if (IsSource1EstimateTIC == true)
             {
-                Phreeq.AccumulateLine("\tC(4)  " + Source1EstimateTIC + " as C");
+                Phreeq.AccumulateLine("\tC(4)  " + Source1EstimateTIC.ToString(CultureInfo.InvariantCulture) + " as C");
             }
             else
             {
-                Phreeq.AccumulateLine("\tC(4)  " + Source1TIC + " as C");
+                Phreeq.AccumulateLine("\tC(4)  " + Source1TIC.ToString(CultureInfo.InvariantCulture) + " as C");
             }
-            Phreeq.AccumulateLine("\tO(0)  " + Source1DO);
-            Phreeq.AccumulateLine("\tK  " + Source1K);
-            Phreeq.AccumulateLine("\tSi  " + Source1Si + " as Si");
-            Phreeq.AccumulateLine("\tDoc  " + Source1DOC + " as C");
-            Phreeq.AccumulateLine("\tHumate  " + Source1Humate + " as C");
+            Phreeq.AccumulateLine("\tO(0)  " + Source1DO.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tK  " + Source1K.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tSi  " + Source1Si.ToString(CultureInfo.InvariantCulture) + " as Si");
+            Phreeq.AccumulateLine("\tDoc  " + Source1DOC.ToString(CultureInfo.InvariantCulture) + " as C");
+            Phreeq.AccumulateLine("\tHumate  " + Source1Humate.ToString(CultureInfo.InvariantCulture) + " as C");
 
-            Phreeq.AccumulateLine("\tFe_di  " + Convert.ToString(nFe2));
-            Phreeq.AccumulateLine("\tFe_tri  " + Convert.ToString(nFe3));
+            Phreeq.AccumulateLine("\tFe_di  " + Convert.ToString(nFe2, CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tFe_tri  " + Convert.ToString(nFe3, CultureInfo.InvariantCulture));
 
-            Phreeq.AccumulateLine("\tMn_di  " + Source1Mn);
-            Phreeq.AccumulateLine("\tS_six  " + Source1So4);
+            Phreeq.AccumulateLine("\tMn_di  " + Source1Mn.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tS_six  " + Source1So4.ToString(CultureInfo.InvariantCulture));
             // Sndi is written only for source 1; the source 2 block has no S_ndi line.
-            Phreeq.AccumulateLine("\tS_ndi  " + Sndi);
-            Phreeq.AccumulateLine("\tN_fiv  " + Source1No3N);
+            Phreeq.AccumulateLine("\tS_ndi  " + Sndi.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tN_fiv  " + Source1No3N.ToString(CultureInfo.InvariantCulture));
 
             Phreeq.AccumulateLine("END");
             Phreeq.AccumulateLine("");
@@ -215,33 +216,33 @@ namespace AMDTreat.ViewModels
             Phreeq.AccumulateLine("\twater     1.0# kg");
             Phreeq.AccumulateLine("\tdensity   1.0");
             Phreeq.AccumulateLine("\tredox     O(-2)/O(0)");
-            Phreeq.AccumulateLine("\ttemp  " + Source2Temp);
-            Phreeq.AccumulateLine("\tpH  " + Source2pH);
-            Phreeq.AccumulateLine("\tCa  " + Source2Ca);
-            Phreeq.AccumulateLine("\tMg  " + Source2Mg);
-            Phreeq.AccumulateLine("\tAl  " + Source2Al);
+            Phreeq.AccumulateLine("\ttemp  " + Source2Temp.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tpH  " + Source2pH.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tCa  " + Source2Ca.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tMg  " + Source2Mg.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tAl  " + Source2Al.ToString(CultureInfo.InvariantCulture));
             if (IsSource2EstimateTIC == true)
             {
-                Phreeq.AccumulateLine("\tC(4)  " + Source2EstimateTIC + " as C");
+                Phreeq.AccumulateLine("\tC(4)  " + Source2EstimateTIC.ToString(CultureInfo.InvariantCulture) + " as C");
             }
             else
             {
-                Phreeq.AccumulateLine("\tC(4)  " + Source2TIC + " as C");
+                Phreeq.AccumulateLine("\tC(4)  " + Source2TIC.ToString(CultureInfo.InvariantCulture) + " as C");
             }
-            Phreeq.AccumulateLine("\tO(0)  " + Source2DO);
-            Phreeq.AccumulateLine("\tK  " + Source2K);
-            Phreeq.AccumulateLine("\tSi  " + Source2Si + " as Si");
-            Phreeq.AccumulateLine("\tDoc  " + Source2DOC + " as C");
-            Phreeq.AccumulateLine("\tHumate  " + Source2Humate + " as C");
+            Phreeq.AccumulateLine("\tO(0)  " + Source2DO.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tK  " + Source2K.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tSi  " + Source2Si.ToString(CultureInfo.InvariantCulture) + " as Si");
+            Phreeq.AccumulateLine("\tDoc  " + Source2DOC.ToString(CultureInfo.InvariantCulture) + " as C");
+            Phreeq.AccumulateLine("\tHumate  " + Source2Humate.ToString(CultureInfo.InvariantCulture) + " as C");
 
-            Phreeq.AccumulateLine("\tFe_di  " + Convert.ToString(nFe2B));
-            Phreeq.AccumulateLine("\tFe_tri  " + Convert.ToString(nFe3B));
+            Phreeq.AccumulateLine("\tFe_di  " + Convert.ToString(nFe2B, CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tFe_tri  " + Convert.ToString(nFe3B, CultureInfo.InvariantCulture));
 
-            Phreeq.AccumulateLine("\tMn_di  " + Source2Mn);
-            Phreeq.AccumulateLine("\tNa  " + Source2Na);
-            Phreeq.AccumulateLine("\tCl  " + Source2Cl);
-            Phreeq.AccumulateLine("\tS_six  " + Source2So4);
-            Phreeq.AccumulateLine("\tN_fiv  " + Source2No3N);
+            Phreeq.AccumulateLine("\tMn_di  " + Source2Mn.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tNa  " + Source2Na.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tCl  " + Source2Cl.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tS_six  " + Source2So4.ToString(CultureInfo.InvariantCulture));
+            Phreeq.AccumulateLine("\tN_fiv  " + Source2No3N.ToString(CultureInfo.InvariantCulture));
             
             Phreeq.AccumulateLine("END");
             Phreeq.AccumulateLine("");
@@ -250,8 +251,8 @@ namespace AMDTreat.ViewModels
             // The two fractions are written exactly as entered; they are not normalised here, so a
             // sum other than 1 scales the mixture.
             Phreeq.AccumulateLine("MIX 1");
-            Phreeq.AccumulateLine("    0    " + Source1MixFraction + " # fraction of SOLUTION 0 in mixture");
-            Phreeq.AccumulateLine("    1    " + Source2MixFraction + " # fraction of SOLUTION 1 in mixture");
+            Phreeq.AccumulateLine("    0    " + Source1MixFraction.ToString(CultureInfo.InvariantCulture) + " # fraction of SOLUTION 0 in mixture");
+            Phreeq.AccumulateLine("    1    " + Source2MixFraction.ToString(CultureInfo.InvariantCulture) + " # fraction of SOLUTION 1 in mixture");
             // The mix is saved as solution 2 so later steps can take the conservative mixture
             // without re-mixing.
             Phreeq.AccumulateLine("SAVE SOLUTION 2 # conservative mixture");
@@ -278,12 +279,12 @@ namespace AMDTreat.ViewModels
             Phreeq.AccumulateLine(" 30   IF (20 - EQUI('Fix_H+') = 20) THEN CAUSTICM = 0 # corrects caustic added to initial solution to be 0");
             // CAUSTIC_UNITS and CAUSTIC_CaCO3 are computed but never punched; only CAUSTICM
             // appears in the output.
-            Phreeq.AccumulateLine(" 35  CAUSTIC_UNITS = CAUSTICM *" + ConversionFactor + "# amount of caustic in units needed for AMDTreat Chemical Cost titration");
-            Phreeq.AccumulateLine(" 40  CAUSTIC_CaCO3 = CAUSTICM *" + CaCO3AcidityFactor + "# amount of caustic expressed as CaCO3 mg/L acidity");
+            Phreeq.AccumulateLine(" 35  CAUSTIC_UNITS = CAUSTICM *" + ConversionFactor.ToString(CultureInfo.InvariantCulture) + "# amount of caustic in units needed for AMDTreat Chemical Cost titration");
+            Phreeq.AccumulateLine(" 40  CAUSTIC_CaCO3 = CAUSTICM *" + CaCO3AcidityFactor.ToString(CultureInfo.InvariantCulture) + "# amount of caustic expressed as CaCO3 mg/L acidity");
             Phreeq.AccumulateLine(" 45 PUNCH CAUSTICM");
             // The mix fraction is written into the script as a literal value, so every row repeats
             // the source 1 fraction.
-            Phreeq.AccumulateLine(" 50 PUNCH " + Source1MixFraction);
+            Phreeq.AccumulateLine(" 50 PUNCH " + Source1MixFraction.ToString(CultureInfo.InvariantCulture));
             Phreeq.AccumulateLine(" 65 PUNCH TC");
             Phreeq.AccumulateLine(" 70 PUNCH -LA('H+')");
             Phreeq.AccumulateLine(" 80 PUNCH ALK*GFW('Alkalinity')*1e3 \t\t\t\t# mg/L as CaCO3");

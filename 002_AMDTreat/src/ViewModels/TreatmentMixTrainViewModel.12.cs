@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -381,7 +382,7 @@ namespace AMDTreat.ViewModels
                         // Each earlier step's seconds are appended with a trailing " + ", so the
                         // BASIC line reads (t1 + t2 + TOTAL_TIME)/3600. This turns the step's own
                         // elapsed time into cumulative hours.
-                        strRclarge = strRclarge + xTotalSeconds[previous].ToString() + " + ";
+                        strRclarge = strRclarge + xTotalSeconds[previous].ToString(CultureInfo.InvariantCulture) + " + ";
                         // The temperature ramp runs from the previous step's temperature, or from
                         // the source 1 temperature on the first step, to this step's temperature.
                         // It uses the same 20 steps as KINETICS, so temperature and time advance
@@ -530,7 +531,7 @@ namespace AMDTreat.ViewModels
                         // the caustic phase is added or removed until pH equals xpH[x]. For
                         // example, pH 8.5 becomes -8.5. The value 20.0 caps the moles of caustic
                         // available.
-                        Phreeq.AccumulateLine(" Fix_H+ " + (-Convert.ToDouble(xpH[x])).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + CausticName + " 20.0");
+                        Phreeq.AccumulateLine(" Fix_H+ " + (-Convert.ToDouble(xpH[x])).ToString(CultureInfo.InvariantCulture) + " " + CausticName + " 20.0");
                         // force_equality makes the pH target exact, instead of only allowing
                         // dissolution.
                         Phreeq.AccumulateLine("\t-force_equality true");
@@ -594,8 +595,8 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("\tHfo_wOH\tFe(OH)3(a)\tequilibrium_phase\t0.2");
                     Phreeq.AccumulateLine("## SPECIFY HFO SURFACE AVAILABLE IN ADDITION TO AUTOCATALYTIC");
                     Phreeq.AccumulateLine("##  divide HFO conc. g/kg by 107 (instead of 89) and then multiply strong sites by 0.005 and weak sites by 0.2");
-                    Phreeq.AccumulateLine("\tHfop_sOH  " + xHfoStrongSites[x].ToString() + "  600.  " + xHfoMass[x].ToString() + "  ");
-                    Phreeq.AccumulateLine("\tHfop_wOH  " + xHfoWeakSites[x].ToString() + "\t\t\t\t");
+                    Phreeq.AccumulateLine("\tHfop_sOH  " + xHfoStrongSites[x].ToString(CultureInfo.InvariantCulture) + "  600.  " + xHfoMass[x].ToString(CultureInfo.InvariantCulture) + "  ");
+                    Phreeq.AccumulateLine("\tHfop_wOH  " + xHfoWeakSites[x].ToString(CultureInfo.InvariantCulture) + "\t\t\t\t");
                     Phreeq.AccumulateLine("## Hydrous Manganese Oxide, Hmo, surfaces from Tonkin et al. (2004, Applied Geochemistry 19, 29-53, Table 4)");
                     Phreeq.AccumulateLine("## AUTOCATALYTIC SURFACE PRODUCED BY KINETIC OXIDATION OF MnII AND PRECIPITATION OF MnOOH");
                     Phreeq.AccumulateLine("#  HMO surface area 7.833E+4 m2/mol (= 746 m2/g * 105 g/mol); ");
@@ -605,8 +606,8 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("## SPECIFY HMO SURFACE AVAILABLE IN ADDITION TO AUTOCATALYTIC");
                     Phreeq.AccumulateLine("##  HMO conc 0.00001 g/kg (0.01 mg HMO/L); Asp 746 m2/g; 2.1x10-3 mol total sites/g; MnO2:H2O = 105 g/mol");
                     Phreeq.AccumulateLine("##  Xsites 1.34e-3 mol/g = 0.64 * 2.1e-3 mol sites/g; Ysites 0.76e-3 mol/g = 0.36 * 2.1e-3 mol sites/g");
-                    Phreeq.AccumulateLine("\tHmop_xOH  " + xHmoXSites[x].ToString() + "  746.  " + xHmoMass[x].ToString() + "  ");
-                    Phreeq.AccumulateLine("\tHmop_yOH  " + xHmoYSites[x].ToString() + "\t\t\t\t");
+                    Phreeq.AccumulateLine("\tHmop_xOH  " + xHmoXSites[x].ToString(CultureInfo.InvariantCulture) + "  746.  " + xHmoMass[x].ToString(CultureInfo.InvariantCulture) + "  ");
+                    Phreeq.AccumulateLine("\tHmop_yOH  " + xHmoYSites[x].ToString(CultureInfo.InvariantCulture) + "\t\t\t\t");
                     Phreeq.AccumulateLine("## Hydrous Aluminum Oxide, Hao, surfaces from Karamalidis and Dzombak (2010, Surface Complexation Modeling, Gibbsite: New York, John Wiley & Sons, 294 p.)");
                     Phreeq.AccumulateLine("## HAO surface area 2.495E+3 m2/mol (32 m2/g as Al(OH)3 with 0.033 mol sites as Gibbsite (78 g/mol, = 3.21e-5 M), 1.058e-6 = 0.033 * 0.0025 / 78 (Karamalidis and Dzombak, 2010, p. 80)");
                     Phreeq.AccumulateLine("## HAO SURFACE PRODUCED BY PRECIPITATION OF Al(OH)3(a)");
@@ -614,7 +615,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("##\tHao_OH\tBoehmite\tequilibrium_phase\t0.033\t2495");
                     Phreeq.AccumulateLine("## SPECIFY HAO SURFACE AVAILABLE IN ADDITION TO AUTOCATALYTIC");
                     Phreeq.AccumulateLine("#  HAO conc 0.00001 g/kg (0.01 mg HAO/L);  ");
-                    Phreeq.AccumulateLine("    Haop_OH  " + xHaoSites[x].ToString() + "  32.  " + xHaoMass[x].ToString() + "  ");
+                    Phreeq.AccumulateLine("    Haop_OH  " + xHaoSites[x].ToString(CultureInfo.InvariantCulture) + "  32.  " + xHaoMass[x].ToString(CultureInfo.InvariantCulture) + "  ");
                     Phreeq.AccumulateLine("\t-Donnan 1e-08");
                     // This line is written as a PHREEQC comment, so the surface is not
                     // pre-equilibrated with the step's solution.
@@ -629,7 +630,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("KINETICS " + x.ToString());
                     // The 20 kinetic steps must match the 20 temperature steps in
                     // REACTION_TEMPERATURE so both cover the same run.
-                    Phreeq.AccumulateLine("\t-steps " + xTotalSeconds[x].ToString() + " seconds in 20 steps   #seconds");
+                    Phreeq.AccumulateLine("\t-steps " + xTotalSeconds[x].ToString(CultureInfo.InvariantCulture) + " seconds in 20 steps   #seconds");
                     Phreeq.AccumulateLine("\t-step_divide 1");
                     Phreeq.AccumulateLine("\t-bad_step_max 500");
                     Phreeq.AccumulateLine("\t-cvode true");
@@ -646,7 +647,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("#\t-parms\t0.000005\t2.2");
                     // The decarbonation rate sets kLa for CO2. KO2Factor scales it to give kLa for
                     // O2. The literal ' ' strings separate the values on the -parms line.
-                    Phreeq.AccumulateLine("\t-parms " + xDecarbRate[x].ToString() + " ' ' " + KO2Factor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms " + xDecarbRate[x].ToString(CultureInfo.InvariantCulture) + " ' ' " + KO2Factor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("CO2(g)");
@@ -659,7 +660,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("#\t-parms\t0.000005\t1.0");
                     // The third parameter is the steady-state logPCO2 that degassing moves toward,
                     // taken from SteadyStatelogpCO2Name.
-                    Phreeq.AccumulateLine("\t-parms " + xDecarbRate[x].ToString() + " ' ' " + KCO2Factor.ToString() + " ' ' " + SteadyStatelogpCO2Name + "  ");
+                    Phreeq.AccumulateLine("\t-parms " + xDecarbRate[x].ToString(CultureInfo.InvariantCulture) + " ' ' " + KCO2Factor.ToString(CultureInfo.InvariantCulture) + " ' ' " + SteadyStatelogpCO2Name + "  ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Calcite ");
@@ -667,19 +668,19 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("# PARM(2) = shape factor\t");
                     // The initial limestone amount is the entered fraction of limestone. A surface
                     // area of zero in PARM(1) stops limestone from reacting.
-                    Phreeq.AccumulateLine("\t-m  " + xfcc[x].ToString() + " ");
+                    Phreeq.AccumulateLine("\t-m  " + xfcc[x].ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-m0\t1");
                     Phreeq.AccumulateLine("#\t-parms\t0\t 0.67 # cm^2/mol calcite, exp factor, PARM(1) =0 limestone DOES NOT REACT\t");
-                    Phreeq.AccumulateLine("\t-parms " + xSA[x].ToString() + " ' ' " + EXPcc.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms " + xSA[x].ToString(CultureInfo.InvariantCulture) + " ' ' " + EXPcc.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Fe_H2O2M");
                     Phreeq.AccumulateLine("# oxidation rate factor, k, 1/(mol/L)(1/s) computed as function of pH");
                     Phreeq.AccumulateLine("# PARM(1) = adjustment factor");
                     Phreeq.AccumulateLine("\t-formula  Fe_di  -2 Fe_tri  +2  OH  +2");
-                    Phreeq.AccumulateLine("\t-m\t" + H2O21.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-m\t" + H2O21.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-m0\t1");
-                    Phreeq.AccumulateLine("\t-parms  " + FactorH.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms  " + FactorH.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Fe_di_ox_hom # homogeneous oxidation FeII ");
@@ -691,7 +692,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("#\t-parms\t1.33E+12 \t1 \t0.53E+12 \t1 # homogeneous rate, factorFeHOM, MPNbact, adjustmentfactor");
                     // The bacteria count 0.53e12 cells/L is fixed here. Only the homogeneous and
                     // bacterial factors come from user settings.
-                    Phreeq.AccumulateLine("\t-parms  1.33E+12 " + KFeHomogeneousFactor.ToString() + " ' ' " + (0.53E+12).ToString() + " ' ' " + KBacteriaFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms  1.33E+12 " + KFeHomogeneousFactor.ToString(CultureInfo.InvariantCulture) + " ' ' " + (0.53E+12).ToString(CultureInfo.InvariantCulture) + " ' ' " + KBacteriaFactor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Fe_di_ox_het # heterogeneous oxidation FeII by HFO, adsorption model, from Sung and Morgan (1980)");
@@ -701,7 +702,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("# PARM(4) = adjustment factor for neutrophilic microbial rate, optimum pH (6.5-7.5) and DO (1.9-2.2 mg/L)");
                     Phreeq.AccumulateLine("\t-formula  Fe_di  -1.0 Fe_tri 1.0");
                     Phreeq.AccumulateLine("#\t-parms\t73\t1 \t0.53E+12 \t1 # heterogeneous rate, factorFeHET, MPNbact, adjustmentfactor");
-                    Phreeq.AccumulateLine("\t-parms  73 " + KFeHeterogeneousFactor.ToString() + " ' ' " + (0.53E+12).ToString() + " ' ' " + KBacteriaFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms  73 " + KFeHeterogeneousFactor.ToString(CultureInfo.InvariantCulture) + " ' ' " + (0.53E+12).ToString(CultureInfo.InvariantCulture) + " ' ' " + KBacteriaFactor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Fe_di_NO3 # oxidation of FeII by NO3, combined homogeneous and microbial, should use same values for k1ho and MPNbact as above");
@@ -711,7 +712,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("\t-formula  Fe_di  -1.0 Fe_tri +1.0  N_fiv  -0.2  N_zero +0.2");
                     Phreeq.AccumulateLine("#\t-parms\t1.33E+12\t1\t0.25 # homogeneous rate, factorFeHOM, f1");
                     // KFeNo3Factor is the fraction of the O2 rate that applies to nitrate.
-                    Phreeq.AccumulateLine("\t-parms  1.33E+12 " + KFeHomogeneousFactor.ToString() + " ' ' " + KFeNo3Factor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms  1.33E+12 " + KFeHomogeneousFactor.ToString(CultureInfo.InvariantCulture) + " ' ' " + KFeNo3Factor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Mn_di_ox_hom # homogeneous oxidation MnII");
@@ -719,7 +720,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("# PARM(2) = factorMnHOM, adjusts homogeneous oxidation rate constant kMnHOM");
                     Phreeq.AccumulateLine("\t-formula Mn_di -1.0 Mn_tri 1.0 # Manganite instead of MnO2");
                     Phreeq.AccumulateLine("#\t-parms 2.08e-2 \t1 # (mol/l)^-2.56 s-1 atm-1; as reported by Davies and Morgan (1989) Eq. 26, 2.08e-2 = 1.25 min-1 /60 at 25C");
-                    Phreeq.AccumulateLine("\t-parms 2.08e-2 " + KMnHomogeneousFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms 2.08e-2 " + KMnHomogeneousFactor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Mn_di_ox_hfo # heterogeneous oxidation MnII by HFO");
@@ -727,7 +728,7 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("# PARM(2) = factor2hfo, adjusts heterogeneous oxidation rate constant kMnHFO");
                     Phreeq.AccumulateLine("\t-formula Mn_di -1 Mn_tri 1.0 # Manganite instead of MnO2");
                     Phreeq.AccumulateLine("#\t-parms 2.1e-4 \t1 # (mol/l)-1 s-1 atm-1; rate from Davies and Morgan (1989) Table V, 2.1e-4 = 0.0126 min-1 / 60 at 25C");
-                    Phreeq.AccumulateLine("\t-parms 2.1e-4 \t" + KMnHFOFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms 2.1e-4 \t" + KMnHFOFactor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Mn_di_ox_hmo # heterogeneous oxidation MnII by HMO");
@@ -735,14 +736,14 @@ namespace AMDTreat.ViewModels
                     Phreeq.AccumulateLine("# PARM(2) = factor2hmo, adjusts heterogeneous oxidation rate constant kMnHFO, assumed 0.5 because of spontaneous disproportionation, 2Mn+3 = Mn+2 + Mn+4");
                     Phreeq.AccumulateLine("\t-formula Mn_di -1 Mn_tri 1.0 # Manganite instead of MnO2");
                     Phreeq.AccumulateLine("#\t-parms 2.1e-4 \t0.5 # (mol/l)-1 s-1 atm-1; rate from Davies and Morgan (1989) Table V, 2.1e-4 = 0.0126 min-1 / 60 at 25C, assumed rate as Hfo");
-                    Phreeq.AccumulateLine("\t-parms 2.1e-4 \t" + KMnHMOFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms 2.1e-4 \t" + KMnHMOFactor.ToString(CultureInfo.InvariantCulture) + " ");
                     Phreeq.AccumulateLine("\t-tol\t1e-08");
 
                     Phreeq.AccumulateLine("Pyrolusite # reduction of MnOx by adsorbed FeII, using rate constant for Fe_di_het");
                     Phreeq.AccumulateLine("# PARM(1) = heterogeneous oxidation rate constant k2a, (mol/l)-1 s-1, from Tamura et al. (1976)");
                     Phreeq.AccumulateLine("# PARM(2) = factor2a, adjusts heterogeneous oxidation rate constant");
                     Phreeq.AccumulateLine("\t-formula  Mn_tri -1.0 Mn_di 1.0");
-                    Phreeq.AccumulateLine("\t-parms  73 " + KFe2MnOxidationFactor.ToString() + " ");
+                    Phreeq.AccumulateLine("\t-parms  73 " + KFe2MnOxidationFactor.ToString(CultureInfo.InvariantCulture) + " ");
 
                     // DOC reactions are written only when the two sources together have DOC. The
                     // same 8 rate constants feed the O2, SO4 and NO3 blocks, with the adjustment
@@ -762,17 +763,17 @@ namespace AMDTreat.ViewModels
                         Phreeq.AccumulateLine("#-parms 1.57e-9 \t2.94e-4   1.57e-11\t1.55e-4\t    1.00e-13   1.00e-4\t5.60e-5\t    2.00e-4 \t1.0e+0 # Parms for sediment organic matter, slow degradation (Appelo and Postma, 2005, p. 526, Table 10.4, rate in mol/L/s); PARM(9) is adjustment factor for fast degradation of dissolved organic carbon (Eckert and Appelo, 2002) ");
                         // The adjustment factor is appended after the shared constants, so
                         // docParms must keep its trailing separator.
-                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1.e-8");
 
                         Phreeq.AccumulateLine("DOC_SO4 # Dissolved organic carbon (aqueous) using stoichiometry for CH2O, this block computes SO4 reduction");
                         Phreeq.AccumulateLine("\t-formula Doc -1.0 S_six+6 -0.5 S_ndi-2 +0.5");
-                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1.e-8");
 
                         Phreeq.AccumulateLine("DOC_NO3 # Dissolved organic carbon (aqueous) using stoichiometry for CH2O, this block computes NO3 reduction");
                         Phreeq.AccumulateLine("\t-formula Doc -1.0 N_fiv -0.8 N_zero  +0.8");
-                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(docParms + DissOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1.e-8");
                     }
 
@@ -792,26 +793,26 @@ namespace AMDTreat.ViewModels
                         Phreeq.AccumulateLine("## PARM(7) = adjustment factor");
                         Phreeq.AccumulateLine("\t-formula C");
                         Phreeq.AccumulateLine("#\t-m \t0.\t#Value of 0 indicates none available for reaction");
-                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString() + " ");
+                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-m0  20.0");
                         Phreeq.AccumulateLine("#\t-parms 1.57e-9 \t2.94e-4   1.57e-11\t1.55e-4\t    1.00e-13   1.00e-4 \t1.0e+2 # Parms for sediment organic matter, slow degradation (Appelo and Postma, 2005, p. 526); PARM(7) is adjustment factor");
-                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1e-08");
 
                         Phreeq.AccumulateLine("SOC_SO4 # Sediment organic carbon (solid) reaction in oxidizing or reducing conditions, this block computes SO4 reduction");
                         Phreeq.AccumulateLine("\t-formula C -1.0 S_six+6 -0.5 S_ndi-2 +0.5");
                         Phreeq.AccumulateLine("#\t-m \t0.\t#Value of 0 indicates none available for reaction");
-                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString() + " ");
+                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-m0  20.0");
-                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1e-08");
 
                         Phreeq.AccumulateLine("SOC_NO3 # Sediment organic carbon (solid) reaction in oxidizing or reducing conditions, this block computes NO3 reduction");
                         Phreeq.AccumulateLine("\t-formula C -1.0 N_fiv -0.8 N_zero +0.8");
                         Phreeq.AccumulateLine("#\t-m \t0.\t#Value of 0 indicates none available for reaction");
-                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString() + " ");
+                        Phreeq.AccumulateLine("\t-m \t" + xOCeq[x].ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-m0  20.0");
-                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString() + " ");
+                        Phreeq.AccumulateLine(socParms + SolidOrgCarbonFactor.ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("\t-tol    1e-08");
 
                         Phreeq.AccumulateLine("H2S_FeII_hfo # Coupled oxidation of sulfide, reduction of ferrihydrite, and release of Fe+2, this block computes SO4-2");
@@ -824,7 +825,7 @@ namespace AMDTreat.ViewModels
                         Phreeq.AccumulateLine("    -m0       1");
                         // PARM(4) is the HFO surface area in m2, equal to HFO mass times 600 m2/g,
                         // taken from the value computed for this step.
-                        Phreeq.AccumulateLine("    -parms    0.00833 0.111 " + FerricOxideReductionFactor.ToString() + " " + xHfoSurfaceArea[x].ToString() + " ");
+                        Phreeq.AccumulateLine("    -parms    0.00833 0.111 " + FerricOxideReductionFactor.ToString(CultureInfo.InvariantCulture) + " " + xHfoSurfaceArea[x].ToString(CultureInfo.InvariantCulture) + " ");
                         Phreeq.AccumulateLine("    -tol      1e-07");
                     }
 
