@@ -42,6 +42,19 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void PermanganateCapitalCountsTheContainmentAndElectricityNeedsNoHeater()
+    {
+        var vm = new PotassiumPermanganateViewModel(null);
+        vm.IsSecondaryContainment = false;
+        decimal withoutContainment = vm.CalcCapitalSubTotal;
+        vm.IsSecondaryContainment = true;
+        Assert.True(vm.CalcSecondaryContainment > 0);
+        Assert.Equal(withoutContainment + (decimal)vm.CalcSecondaryContainment, vm.CalcCapitalSubTotal);
+        // A 100 W pump over 8,760 h at 0.10 per kWh, with no building heater.
+        Assert.Equal(87.6, PermanganateCalculations.CalcAnnualElectricCost(100, 8760, 0, 0, 0.1), 6);
+    }
+
+    [Fact]
     public void PolymerMakeDownWater()
     {
         Assert.Equal(238.81, PolymerCalculations.CalcMakeDownWaterQuantity(10, 0.5, 8.34, 10), 2);
@@ -58,6 +71,17 @@ public class ModuleCalculationTests
         // Default data: the pumps' 4,000 estimate, with 25 % installation, is 5,000 of the 10,250 capital.
         Assert.Equal(4000m, vm.CalcTwoDiaphragmPumpsEstimate);
         Assert.Equal(10250m, vm.CalcCapitalCostTotal);
+    }
+
+    [Fact]
+    public void PolymerHourlyRequirementIsOfTheProductAtItsActivity()
+    {
+        var vm = new PolymerViewModel(null);
+        vm.PolymerOptionsProperty = PolymerViewModel.RadioButtonsPolymerOptionsEnum.OptionEmulsionPolymer;
+        vm.TargetPolymerDose = 2;
+        // 2 ppm of active polymer is 5 ppm of an emulsion at the default 40 % activity.
+        Assert.Equal(5, vm.CalcDoseCorrectedForPercentageActivity, 6);
+        Assert.Equal(PolymerCalculations.CalcPolymerHourlyRequirement(vm.TypicalFlow, 5, vm.DensityOfWater), vm.CalcPolymerHourlyRequirement, 6);
     }
 
     [Fact]
@@ -152,6 +176,8 @@ public class ModuleCalculationTests
         // Installed 2020, analysed 2025: t = 5, 15, 25. No install year: t = 10, 20, 30, as with no analysis year.
         Assert.Equal(2276.03, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 2020), 2);
         Assert.Equal(2067.37, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 0), 2);
+        // Installed 2010: the replacement due in 2020 is past, so t = 5, 15.
+        Assert.Equal(1657.73, (double)PABondCalculations.CalcRecapitalizationCost(30, 5, 3, 10, 1000m, 100, 2025, 2010), 2);
     }
 
     [Fact]

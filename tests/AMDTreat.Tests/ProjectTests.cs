@@ -36,4 +36,17 @@ public class ProjectTests
             payout.RecapMaterials.Single(r => r.Name == "Annual").MaterialCostDefault);
         Assert.True(labor.RecapMaterials.Single().MaterialCostDefault > 0);
     }
+
+    [Fact]
+    public void HydrogenPeroxideKeepsItsExteriorPadThroughTheProjectFile()
+    {
+        var main = new MainViewModel();
+        var hydrogenPeroxide = (HydrogenPeroxideViewModel)main.LoadModule(nameof(HydrogenPeroxideViewModel)).ViewModel;
+        hydrogenPeroxide.HPExteriorSizeEstimate = 250;
+
+        var reopened = new MainViewModel();
+        reopened.LoadProject(XDocument.Parse(main.ProjectDocument().ToString()));
+
+        Assert.Equal(250m, ((HydrogenPeroxideViewModel)reopened.Modules.Single().ViewModel).HPExteriorSizeEstimate);
+    }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Linq;
 using AMDTreat.Models;
 using AMDTreat.Utilities;
+using AMDTreat.ViewModels;
 using Xunit;
 
 // The utility tools' calculations (flow measurement, water quality) and the module file map.
@@ -56,6 +57,9 @@ public class ToolCalculationTests
     public void CaliforniaPipeFlow()
     {
         Assert.Equal(1059.56, CaliforniaPipeCalculations.CalcFlowRateInGPM(12, 6), 2);
+        // The gap may be typed before the diameter.
+        var vm = new CAPipeMethodViewModel(null) { DistanceFromTopOfPipe = 6, PipeDiameter = 12 };
+        Assert.Equal(6, vm.DistanceFromTopOfPipe);
     }
 
     [Fact]
