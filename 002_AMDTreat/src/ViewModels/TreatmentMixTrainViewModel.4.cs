@@ -603,7 +603,7 @@ namespace AMDTreat.ViewModels
             itemList.Add(new TreatmentMixItem
             {
                 TreatmentModuleDropDownNumber = stepNumber,
-                TreatmentpH = TreatmentpHLimestoneBedLimestone,
+                TreatmentpH = TreatmentpHLimestoneBedWater,
                 TreatmentModule = "Limestone",
                 IsLSBed = true,
                 TreatmentLayer = "Water Layer",
