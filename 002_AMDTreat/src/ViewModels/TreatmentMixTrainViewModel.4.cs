@@ -578,7 +578,7 @@ namespace AMDTreat.ViewModels
                 LimestoneSurfaceAreaItems = LimestoneSurfaceAreaItemsForAll,
                 FractionOfLimestone = FractionOfLimestoneVFPLimestone,
                 SolidOrganicCarbon = SolidOrganicCarbonVFPLimestone,
-                SorbentMass = SolidOrganicCarbonVFPLimestone,
+                SorbentMass = SorbentMassVFPLimestone,
                 Fe = FeVFPLimestone,
                 Mn = MnVFPLimestone,
                 Al = AlVFPLimestone,
@@ -603,7 +603,7 @@ namespace AMDTreat.ViewModels
             itemList.Add(new TreatmentMixItem
             {
                 TreatmentModuleDropDownNumber = stepNumber,
-                TreatmentpH = TreatmentpHLimestoneBedLimestone,
+                TreatmentpH = TreatmentpHLimestoneBedWater,
                 TreatmentModule = "Limestone",
                 IsLSBed = true,
                 TreatmentLayer = "Water Layer",
