@@ -123,9 +123,9 @@ namespace AMDTreat.ViewModels
         /// <summary>
         /// Exhaust fan fields carry a slurryPump prefix but back the SiloExhaustFan properties.
         /// </summary>
-        private double _slurryPumpExhaustFanPowerRequirement;
-        private double _slurryPumpExhaustFanHoursPerDay;
-        private double _slurryPumpExhaustFanDaysPerYear;
+        private double _siloExhaustFanPowerRequirement;
+        private double _siloExhaustFanHoursPerDay;
+        private double _siloExhaustFanDaysPerYear;
         #endregion
 
         // Silo Space Heater Backing Fields
@@ -134,22 +134,22 @@ namespace AMDTreat.ViewModels
         /// <summary>
         /// Space heater fields carry a slurryPump prefix but back the SiloSpaceHeater properties.
         /// </summary>
-        private double _slurryPumpSpaceHeaterPowerRequirement;
-        private double _slurryPumpSpaceHeaterHoursPerDay;
-        private double _slurryPumpSpaceHeaterDaysPerYear;
+        private double _siloSpaceHeaterPowerRequirement;
+        private double _siloSpaceHeaterHoursPerDay;
+        private double _siloSpaceHeaterDaysPerYear;
         #endregion
 
         // Unit Cost Backing Fields
         #region Unit Cost Backing Fields
-        private decimal _siloPumpUnitCost;
+        private decimal _siloUnitCost;
         private decimal _binActivatorUnitCost;
         private decimal _screwFeederUnitCost;
         private decimal _slurryMixerUnitCost;
         private decimal _slurryPumpUnitCost;
-        private decimal _siloSpaceHeaterPumpUnitCost;
-        private decimal _slurryTankPumpUnitCost;
-        private decimal _hardwareSoftwarePumpUnitCost;
-        private decimal _slakerPumpUnitCost;
+        private decimal _siloSpaceHeaterUnitCost;
+        private decimal _slurryTankUnitCost;
+        private decimal _hardwareSoftwareUnitCost;
+        private decimal _slakerUnitCost;
         #endregion Unit Cost Backing Fields
 
         // Cellular Telemetry Backing Fields
@@ -749,24 +749,20 @@ namespace AMDTreat.ViewModels
             set { ChangeAndNotify(ref _isSiloExhaustFan, value, nameof(IsSiloExhaustFan), CalcPropertiesStringArray); }
         }
 
-        /// <summary>
-        /// These public Silo exhaust fan properties are stored in the _slurryPumpExhaustFan fields,
-        /// and the notification uses the public name.
-        /// </summary>
         public double SiloExhaustFanPowerRequirement
         {
-            get { return _slurryPumpExhaustFanPowerRequirement; }
-            set { ChangeAndNotify(ref _slurryPumpExhaustFanPowerRequirement, value, nameof(SiloExhaustFanPowerRequirement), CalcPropertiesStringArray); }
+            get { return _siloExhaustFanPowerRequirement; }
+            set { ChangeAndNotify(ref _siloExhaustFanPowerRequirement, value, nameof(SiloExhaustFanPowerRequirement), CalcPropertiesStringArray); }
         }
         public double SiloExhaustFanHoursPerDay
         {
-            get { return _slurryPumpExhaustFanHoursPerDay; }
-            set { ChangeAndNotify(ref _slurryPumpExhaustFanHoursPerDay, value, nameof(SiloExhaustFanHoursPerDay), CalcPropertiesStringArray); }
+            get { return _siloExhaustFanHoursPerDay; }
+            set { ChangeAndNotify(ref _siloExhaustFanHoursPerDay, value, nameof(SiloExhaustFanHoursPerDay), CalcPropertiesStringArray); }
         }
         public double SiloExhaustFanDaysPerYear
         {
-            get { return _slurryPumpExhaustFanDaysPerYear; }
-            set { ChangeAndNotify(ref _slurryPumpExhaustFanDaysPerYear, value, nameof(SiloExhaustFanDaysPerYear), CalcPropertiesStringArray); }
+            get { return _siloExhaustFanDaysPerYear; }
+            set { ChangeAndNotify(ref _siloExhaustFanDaysPerYear, value, nameof(SiloExhaustFanDaysPerYear), CalcPropertiesStringArray); }
         }
         #endregion Silo Exhaust Fan Properties
 
@@ -777,24 +773,20 @@ namespace AMDTreat.ViewModels
             get { return _isSiloSpaceHeater; }
             set { ChangeAndNotify(ref _isSiloSpaceHeater, value, nameof(IsSiloSpaceHeater), CalcPropertiesStringArray); }
         }
-        /// <summary>
-        /// These public Silo space heater properties are stored in the _slurryPumpSpaceHeater
-        /// fields, and the notification uses the public name.
-        /// </summary>
         public double SiloSpaceHeaterPowerRequirement
         {
-            get { return _slurryPumpSpaceHeaterPowerRequirement; }
-            set { ChangeAndNotify(ref _slurryPumpSpaceHeaterPowerRequirement, value, nameof(SiloSpaceHeaterPowerRequirement), CalcPropertiesStringArray); }
+            get { return _siloSpaceHeaterPowerRequirement; }
+            set { ChangeAndNotify(ref _siloSpaceHeaterPowerRequirement, value, nameof(SiloSpaceHeaterPowerRequirement), CalcPropertiesStringArray); }
         }
         public double SiloSpaceHeaterHoursPerDay
         {
-            get { return _slurryPumpSpaceHeaterHoursPerDay; }
-            set { ChangeAndNotify(ref _slurryPumpSpaceHeaterHoursPerDay, value, nameof(SiloSpaceHeaterHoursPerDay), CalcPropertiesStringArray); }
+            get { return _siloSpaceHeaterHoursPerDay; }
+            set { ChangeAndNotify(ref _siloSpaceHeaterHoursPerDay, value, nameof(SiloSpaceHeaterHoursPerDay), CalcPropertiesStringArray); }
         }
         public double SiloSpaceHeaterDaysPerYear
         {
-            get { return _slurryPumpSpaceHeaterDaysPerYear; }
-            set { ChangeAndNotify(ref _slurryPumpSpaceHeaterDaysPerYear, value, nameof(SiloSpaceHeaterDaysPerYear), CalcPropertiesStringArray); }
+            get { return _siloSpaceHeaterDaysPerYear; }
+            set { ChangeAndNotify(ref _siloSpaceHeaterDaysPerYear, value, nameof(SiloSpaceHeaterDaysPerYear), CalcPropertiesStringArray); }
         }
         #endregion Silo Space Heater Properties
 
@@ -802,8 +794,8 @@ namespace AMDTreat.ViewModels
         #region Unit Cost Properties
         public decimal SiloUnitCost
         {
-            get { return _siloPumpUnitCost; }
-            set { ChangeAndNotify(ref _siloPumpUnitCost, value, nameof(SiloUnitCost), CalcPropertiesStringArray); }
+            get { return _siloUnitCost; }
+            set { ChangeAndNotify(ref _siloUnitCost, value, nameof(SiloUnitCost), CalcPropertiesStringArray); }
         }
         public decimal BinActivatorUnitCost
         {
@@ -827,23 +819,23 @@ namespace AMDTreat.ViewModels
         }
         public decimal SiloSpaceHeaterUnitCost
         {
-            get { return _siloSpaceHeaterPumpUnitCost; }
-            set { ChangeAndNotify(ref _siloSpaceHeaterPumpUnitCost, value, nameof(SiloSpaceHeaterUnitCost), CalcPropertiesStringArray); }
+            get { return _siloSpaceHeaterUnitCost; }
+            set { ChangeAndNotify(ref _siloSpaceHeaterUnitCost, value, nameof(SiloSpaceHeaterUnitCost), CalcPropertiesStringArray); }
         }
         public decimal SlurryTankUnitCost
         {
-            get { return _slurryTankPumpUnitCost; }
-            set { ChangeAndNotify(ref _slurryTankPumpUnitCost, value, nameof(SlurryTankUnitCost), CalcPropertiesStringArray); }
+            get { return _slurryTankUnitCost; }
+            set { ChangeAndNotify(ref _slurryTankUnitCost, value, nameof(SlurryTankUnitCost), CalcPropertiesStringArray); }
         }
         public decimal HardwareSoftwareUnitCost
         {
-            get { return _hardwareSoftwarePumpUnitCost; }
-            set { ChangeAndNotify(ref _hardwareSoftwarePumpUnitCost, value, nameof(HardwareSoftwareUnitCost), CalcPropertiesStringArray); }
+            get { return _hardwareSoftwareUnitCost; }
+            set { ChangeAndNotify(ref _hardwareSoftwareUnitCost, value, nameof(HardwareSoftwareUnitCost), CalcPropertiesStringArray); }
         }
         public decimal SlakerUnitCost
         {
-            get { return _slakerPumpUnitCost; }
-            set { ChangeAndNotify(ref _slakerPumpUnitCost, value, nameof(SlakerUnitCost), CalcPropertiesStringArray); }
+            get { return _slakerUnitCost; }
+            set { ChangeAndNotify(ref _slakerUnitCost, value, nameof(SlakerUnitCost), CalcPropertiesStringArray); }
         }
         #endregion Unit Cost(s) Properties
 
