@@ -428,14 +428,14 @@ namespace AMDTreat.ViewModels
         {
             get
             {
-                return _hideAlkalinityRow;
+                return _showAlkalinityRow;
             }
             set
             {
-                ChangeAndNotify(ref _hideAlkalinityRow, value, nameof(ShowAlkalinityRow), CalcPropertiesStringArray);
+                ChangeAndNotify(ref _showAlkalinityRow, value, nameof(ShowAlkalinityRow), CalcPropertiesStringArray);
             }
         }
-        private bool _hideAlkalinityRow;
+        private bool _showAlkalinityRow;
 
         public bool ShowTotalInorganic
         {
