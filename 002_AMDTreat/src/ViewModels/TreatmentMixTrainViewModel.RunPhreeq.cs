@@ -531,7 +531,7 @@ namespace AMDTreat.ViewModels
                         // the caustic phase is added or removed until pH equals xpH[x]. For
                         // example, pH 8.5 becomes -8.5. The value 20.0 caps the moles of caustic
                         // available.
-                        Phreeq.AccumulateLine(" Fix_H+ " + (-Convert.ToDouble(xpH[x])).ToString(CultureInfo.InvariantCulture) + " " + CausticName + " 20.0");
+                        Phreeq.AccumulateLine(" Fix_H+ " + (-xpH[x]).ToString(CultureInfo.InvariantCulture) + " " + CausticName + " 20.0");
                         // force_equality makes the pH target exact, instead of only allowing
                         // dissolution.
                         Phreeq.AccumulateLine("\t-force_equality true");
