@@ -150,9 +150,8 @@ namespace AMDTreat.ViewModels
         {
             get
             {
-                decimal automaticMakeDown = IsAutomaticDryPolymer ? CalcAutomaticDryPolymerMakeDownEstimate + CalcAutomaticDryPolymerMakeDownCustom : 0;
-
-                return CalcDryPolymerMakeDownSystemCost + CalcMakeDownPolymerDosingAndMixingEquipCost + automaticMakeDown
+                return CalcDryPolymerMakeDownSystemCost + CalcMakeDownPolymerDosingAndMixingEquipCost
+                    + (IsAutomaticDryPolymer ? CalcAutomaticDryPolymerMakeDownEstimate + CalcAutomaticDryPolymerMakeDownCustom : 0)
                     + (Show1650DryPolymer ? CalcAutomaticBulkBagSackFeeder : 0)
                     + CalcEmulsionPolymerBlendingSkid
                     + CalcDiaphragmDosingPumpCost + CalcInlineSSStaticMixersCost
