@@ -90,7 +90,7 @@ namespace TreatTrainMix2wateq
             double HFO3FW1 = 55.847 + 3 * (16 + 1.008);
             double HMO3FW1 = 54.938 + 3 * (16 + 1.008);
             double HAO3FW1 = 26.9815 + 3 * (16 + 1.008);
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < step.Length; i++)
             {
                 if (step[i].Checked == false || Convert.ToDouble(solid[i].Text) < 0) { continue; }
                 double SolidsTSS1C = Convert.ToDouble(solid[i].Text);
@@ -251,7 +251,7 @@ namespace TreatTrainMix2wateq
             // saves its result as solution step + 3.
             int soln = 3;
             string tempStart = txtTempC.Text;
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < step.Length; i++)
             {
                 if (step[i].Checked == false) { continue; }
                 int n = i + 1;
