@@ -20,8 +20,8 @@ namespace IPhreeqcCOM
         {
             public string Description = "";
             public double pH = 7, Temp = 25;
-            public Dictionary<string, double> Mg = new Dictionary<string, double>();
-            public Solution Copy() => new Solution { Description = Description, pH = pH, Temp = Temp, Mg = new Dictionary<string, double>(Mg) };
+            public Dictionary<string, double> Amounts = new Dictionary<string, double>();
+            public Solution Copy() => new Solution { Description = Description, pH = pH, Temp = Temp, Amounts = new Dictionary<string, double>(Amounts) };
         }
 
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
@@ -151,7 +151,7 @@ namespace IPhreeqcCOM
                         else if (name.Equals("density", StringComparison.OrdinalIgnoreCase)) density = value;
                         else if (name.StartsWith("temp", StringComparison.OrdinalIgnoreCase)) solution.Temp = value;
                         else if (name.Equals("pH", StringComparison.OrdinalIgnoreCase)) solution.pH = value;
-                        else solution.Mg[Pseudo.TryGetValue(name, out string state) ? state : name] = value;
+                        else solution.Amounts[Pseudo.TryGetValue(name, out string state) ? state : name] = value;
                         break;
                     case "MIX": case "MIX_SOLUTION":
                         if (int.TryParse(t[0], out int part) && !double.IsNaN(value)) mixParts.Add(Tuple.Create(part, value));
@@ -183,7 +183,7 @@ namespace IPhreeqcCOM
         private void Close(Solution solution, string units, double density)
         {
             if (units.Equals("mg/L", StringComparison.OrdinalIgnoreCase))
-                foreach (string e in solution.Mg.Keys.ToList()) solution.Mg[e] /= density;
+                foreach (string e in solution.Amounts.Keys.ToList()) solution.Amounts[e] /= density;
             else if (!units.Equals("mg/kgw", StringComparison.OrdinalIgnoreCase))
                 errors.Add("Units " + units + " are not handled; give mg/kgw or mg/L.");
         }
@@ -245,7 +245,7 @@ namespace IPhreeqcCOM
                 if (!solutions.TryGetValue(part.Item1, out Solution s)) { errors.Add("Mix " + mixNumber + ": solution " + part.Item1 + " is not defined."); return null; }
                 hydrogen += part.Item2 * Math.Pow(10, -s.pH);
                 mix.Temp += part.Item2 * s.Temp;
-                foreach (var e in s.Mg) mix.Mg[e.Key] = (mix.Mg.TryGetValue(e.Key, out double c) ? c : 0) + part.Item2 * e.Value;
+                foreach (var e in s.Amounts) mix.Amounts[e.Key] = (mix.Amounts.TryGetValue(e.Key, out double c) ? c : 0) + part.Item2 * e.Value;
             }
             mix.pH = -Math.Log10(hydrogen);
             return mix;
@@ -272,7 +272,7 @@ namespace IPhreeqcCOM
             if (Alias.TryGetValue(c, out string a)) c = a;
             Match m = Regex.Match(c, "^([A-Z][a-z]?)([0-9])$");
             if (m.Success) c = m.Groups[1].Value + "(" + m.Groups[2].Value + ")";
-            return s.Mg.Where(e => e.Key == c || e.Key.StartsWith(c + "(", StringComparison.Ordinal)).Sum(e => e.Value);
+            return s.Amounts.Where(e => e.Key == c || e.Key.StartsWith(c + "(", StringComparison.Ordinal)).Sum(e => e.Value);
         }
 
         private static string Text(object value) => value is double d ? d.ToString(Inv) : value?.ToString() ?? "";
