@@ -123,14 +123,14 @@ public class ModuleCalculationTests
         vm.SiloSystemOptionsProperty = LimeProductsViewModel.RadioButtonsSiloSystemOptionsEnum.OptionUserSpecified;
         vm.SiloSystemUnitCostUserSpecified = 500000m;
         vm.SiloSystemQuantityUserSpecified = 2;
-        decimal two = vm.CalcCapitalCostTotal;
+        decimal withTwoSilos = vm.CalcCapitalCostTotal;
         vm.SiloSystemQuantityUserSpecified = 3;
-        Assert.Equal(600000m, vm.CalcCapitalCostTotal - two);
+        Assert.Equal(600000m, vm.CalcCapitalCostTotal - withTwoSilos);
         // A user-specified installation cost is not scaled: a fourth silo adds 500,000 only.
         vm.SystemInstallCostOptionsProperty = LimeProductsViewModel.RadioButtonsSystemInstallOptionsEnum.OptionUserSpecifiedCost;
-        decimal three = vm.CalcCapitalCostTotal;
+        decimal withThreeSilos = vm.CalcCapitalCostTotal;
         vm.SiloSystemQuantityUserSpecified = 4;
-        Assert.Equal(500000m, vm.CalcCapitalCostTotal - three);
+        Assert.Equal(500000m, vm.CalcCapitalCostTotal - withThreeSilos);
     }
 
     [Fact]
