@@ -181,7 +181,8 @@ namespace AMDTreat.Models
             if (calculationPeriod <= 0 || lifeCycleOfMaterial <= 0)
                 return 0;
 
-            // The floor drops partial cycles; age does not change the count.
+            // The floor drops partial cycles; age adds none, and a replacement it moves to or before
+            // the analysis year is skipped.
             int numberOfRecaps = (int)Math.Floor(calculationPeriod / lifeCycleOfMaterial);
             if (numberOfRecaps <= 0)
                 return 0;
