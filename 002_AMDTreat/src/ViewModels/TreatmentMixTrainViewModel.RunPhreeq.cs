@@ -387,11 +387,11 @@ namespace AMDTreat.ViewModels
                         // the source 1 temperature on the first step, to this step's temperature.
                         // It uses the same 20 steps as KINETICS, so temperature and time advance
                         // together.
-                        strTclarge = xT[previous].ToString() + " ' ' " + xT[x].ToString() + "  in 20 steps";
+                        strTclarge = xT[previous].ToString(CultureInfo.InvariantCulture) + " ' ' " + xT[x].ToString(CultureInfo.InvariantCulture) + "  in 20 steps";
                     }
                     else
                     {
-                        strTclarge = Source1Temp.ToString() + " ' ' " + xT[x].ToString() + "  in 20 steps";
+                        strTclarge = Source1Temp.ToString(CultureInfo.InvariantCulture) + " ' ' " + xT[x].ToString(CultureInfo.InvariantCulture) + "  in 20 steps";
                     }
 
                     Phreeq.AccumulateLine("## SIM " + x.ToString() + ": STEP0" + x.ToString());
@@ -538,7 +538,7 @@ namespace AMDTreat.ViewModels
                         Phreeq.AccumulateLine("# mineral equilibrium");
                         Phreeq.AccumulateLine("    SiO2(a)  0 1e-10");
                         Phreeq.AccumulateLine("    Hydrobasaluminite  " + BasaluminiteName + " 1e-10");
-                        Phreeq.AccumulateLine("    Al(OH)3(a) 0 1e-10");
+                        Phreeq.AccumulateLine("    Al(OH)3(a) " + GibbsiteName + " 1e-10");
                         Phreeq.AccumulateLine("    Fe(OH)2(a) 0 1e-10 ");
                         Phreeq.AccumulateLine("    Fe(OH)3(a) " + FerricHydroxideName + " 1e-10");
                         Phreeq.AccumulateLine("    Schwert(1.75)  " + SchwertmanniteName + " 1e-10");
@@ -563,7 +563,7 @@ namespace AMDTreat.ViewModels
 
                     // This step's phase assemblage is numbered by step so that USE
                     // EQUILIBRIUM_PHASES x in the kinetic run selects it. The gibbsite setting
-                    // from GibbsiteName appears here but not in the caustic block.
+                    // from GibbsiteName appears here as in the caustic block.
                     Phreeq.AccumulateLine("EQUILIBRIUM_PHASES " + x.ToString());
                     Phreeq.AccumulateLine("    SiO2(a)  0 1e-10");
                     Phreeq.AccumulateLine("    Hydrobasaluminite  " + BasaluminiteName + " 1e-10");

@@ -242,14 +242,14 @@ namespace AMDTreat.ViewModels {
         private void BuildTreatmentStep(object treatmentModule, ObservableCollection<TreatmentMixItem> itemList, string currentStep) {
             GeneralItem generalItem = (GeneralItem)treatmentModule;
 
-            // The items are built first, so the pH floor and the retention sum that follow act on
+            // The items are built first, so the pH floor and the retention total that follow act on
             // the new items and not on the old ones.
             this.BuildTreatments((int)generalItem.Value, itemList, currentStep);
 
-            // The pH floor is applied before retention is summed. Neither step depends on the
-            // other, but both need the rebuilt list.
+            // The pH floor is applied before the total is summed anew over every step. Neither
+            // depends on the other, but both need the rebuilt list.
             SetMaxTreatmentPhforAll(itemList);
-            CalcTotalRetentionTimeSum(itemList);
+            UpdateTotalRetentionTime();
         }
 
         #region Treatment Module Selection
