@@ -36,6 +36,16 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void HydrogenPeroxideAtARatioOfZeroDosesNothingAndSaves()
+    {
+        var main = new MainViewModel();
+        var hydrogenPeroxide = (HydrogenPeroxideViewModel)main.LoadModule(nameof(HydrogenPeroxideViewModel)).ViewModel;
+        hydrogenPeroxide.Ratio = 0;
+        Assert.Equal(0, hydrogenPeroxide.CalcHydrogenPeroxideDose);
+        Assert.NotNull(main.ProjectDocument());
+    }
+
+    [Fact]
     public void PermanganateDosePerMilligramManganese()
     {
         Assert.Equal(1.9177, PermanganateCalculations.CalcKMnO4Dose(1, 0), 4);
@@ -52,6 +62,22 @@ public class ModuleCalculationTests
         Assert.Equal(withoutContainment + (decimal)vm.CalcSecondaryContainment, vm.CalcCapitalSubTotal);
         // A 100 W pump over 8,760 h at 0.10 per kWh, with no building heater.
         Assert.Equal(87.6, PermanganateCalculations.CalcAnnualElectricCost(100, 8760, 0, 0, 0.1), 6);
+    }
+
+    [Fact]
+    public void PermanganateAnnualUseRunsOverTheDaysPerYearAndTheBuildingWarnsAboveThreeQuarters()
+    {
+        var vm = (PotassiumPermanganateViewModel)new MainViewModel().LoadModule(nameof(PotassiumPermanganateViewModel)).ViewModel;
+        vm.ChemicalSystemOperationalTimeHrsPerDay = 12;
+        vm.ChemicalSystemOperationalTimeDaysPerYear = 250;
+        Assert.True(vm.CalcSolidDailyConsumption > 0);
+        Assert.Equal(vm.CalcSolidDailyConsumption * 250, vm.CalcSolidAnnualConsumption, 6);
+        Assert.Equal(vm.CalcPermanganateSolutionDoseGPD * 250, vm.CalcPermanganateSolutionDoseGPY, 6);
+        // The tank's 56.7 sq ft is 70.9 % of 80 sq ft and 81.1 % of 70.
+        vm.StorageBuildingSize = 80;
+        Assert.False(vm.IsError);
+        vm.StorageBuildingSize = 70;
+        Assert.True(vm.IsError);
     }
 
     [Fact]
@@ -148,6 +174,16 @@ public class ModuleCalculationTests
         Assert.Equal(1.09e-3 / 7, DecarbonationCalculations.CalcFinalH2CO3ConcentrationCSTR(1e-3, 0.01, 1.5e-5, 10), 9);
         // Water already at saturation loses nothing.
         Assert.Equal(1e-3, DecarbonationCalculations.CalcFinalH2CO3ConcentrationCSTR(1e-3, 0.01, 1e-3, 10), 12);
+    }
+
+    [Fact]
+    public void DecarbonationLimeSavingsPerYearRunOverTheOperatingDays()
+    {
+        var vm = (DecarbonationViewModel)new MainViewModel().LoadModule(nameof(DecarbonationViewModel)).ViewModel;
+        vm.IsHydratedLimeCostSavingAssessment = true;
+        vm.AeratorSystemOperationalTimeDaysPerYear = 250;
+        Assert.True(vm.CalcCaOH2SavingsTonsPerYear > 0);
+        Assert.Equal(vm.CalcCaOH2SavingsTonsPerYear * vm.CaOH2UnitCost, vm.CalcCaOH2SavingsCostPerYear, 6);
     }
 
     [Fact]

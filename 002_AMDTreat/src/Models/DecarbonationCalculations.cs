@@ -336,14 +336,14 @@ namespace AMDTreat.Models
         }
 
 
-        public static double CalcCaOH2SavingsCostPerYear(double CalcCaOH2SavingsCostPerDay)
+        public static double CalcCaOH2SavingsCostPerYear(double CalcCaOH2SavingsCostPerDay, double operationDays)
         {
 
-            if (CalcCaOH2SavingsCostPerDay == 0)
+            if (CalcCaOH2SavingsCostPerDay == 0 || operationDays == 0)
                 return 0;
 
-            // Always uses 365 days, unlike the tons-per-year methods which take operating days.
-            return CalcCaOH2SavingsCostPerDay * 365;
+            // Operating days, as the tons-per-year methods take.
+            return CalcCaOH2SavingsCostPerDay * operationDays;
         }
 
         // "=CalcHCO3*(Retentiontime/60)*(ArrowDesignFlow/7.48)"

@@ -33,13 +33,13 @@ public static class HydrogenPeroxideCalculations
     }
 
     /// <summary>
-    /// Ratio is a divisor but is not in the zero guard, so a 0 ratio gives infinity. Example: flow
+    /// Every input, the ratio included, is in the zero guard, so a 0 ratio gives 0. Example: flow
     /// 100, ferrous iron 10, FeMass 55.85, ratio 2, H2O2Mass 34.01, lbsH2O2 5 gives
     /// 100*10*3.785/1000/55.85/2*34.01/453.59/5*3.785*1000 ≈ 1.92.
     /// </summary>
     public static double CalcHydrogenPeroxideDose(double typicalFlow, double ferrousIron, double FeMass, double ratio, double H2O2Mass, double lbsH2O2)
     {
-        if (typicalFlow == 0 || ferrousIron == 0 || FeMass == 0 || H2O2Mass == 0 || lbsH2O2 == 0)
+        if (typicalFlow == 0 || ferrousIron == 0 || FeMass == 0 || ratio == 0 || H2O2Mass == 0 || lbsH2O2 == 0)
         {
             return 0;
         }

@@ -2720,7 +2720,7 @@ namespace AMDTreat.ViewModels
                 // Condition: IsHydratedLimeCostSavingAssessment == true, then calculate
                 if (IsHydratedLimeCostSavingAssessment == true)
                 {
-                    return DecarbonationCalculations.CalcCaOH2SavingsCostPerYear(CalcCaOH2SavingsCostPerDay);
+                    return DecarbonationCalculations.CalcCaOH2SavingsCostPerYear(CalcCaOH2SavingsCostPerDay, AeratorSystemOperationalTimeDaysPerYear);
                 }
                 else
                 {

@@ -780,10 +780,10 @@ namespace AMDTreat.ViewModels
             }
             set
             {
-                // The user is warned when the figure from CalcBuildingError exceeds 75% of the
-                // entered area. For example, at 225 sq ft the threshold is 168.75. The value is
-                // stored either way.
-                if (PermanganateCalculations.CalcBuildingError(value) > value * 75 / 100)
+                // The user is warned when the tank's footprint, from CalcBuildingError, exceeds 75%
+                // of the entered area. For example, at 80 sq ft the tank takes 70.93% and no
+                // warning is shown. The value is stored either way.
+                if (PermanganateCalculations.CalcBuildingError(value) > 75)
                 {
                     ShowError("Storage Building square footage may need to be increased due to square footage of Tank.", true);
                 }
@@ -1347,9 +1347,9 @@ namespace AMDTreat.ViewModels
         {
             get
             {
-                // This multiplies daily consumption by the annual operating days derived from
-                // hours per day. ChemicalSystemOperationalTimeDaysPerYear is not passed here.
-                _calcSolidAnnualConsumption = PermanganateCalculations.CalcSolidAnnualConsumption(CalcSolidDailyConsumption, CalcSystemOperationalTimeAnnualDays);
+                // This multiplies daily consumption, which already counts the hours run per day,
+                // by the days run per year.
+                _calcSolidAnnualConsumption = PermanganateCalculations.CalcSolidAnnualConsumption(CalcSolidDailyConsumption, ChemicalSystemOperationalTimeDaysPerYear);
                 return _calcSolidAnnualConsumption;
             }
             set
@@ -1376,7 +1376,7 @@ namespace AMDTreat.ViewModels
         {
             get
             {
-                return PermanganateCalculations.CalcPermanganateSolutionDoseGPY(CalcPermanganateSolutionDoseGPD, CalcSystemOperationalTimeAnnualDays);
+                return PermanganateCalculations.CalcPermanganateSolutionDoseGPY(CalcPermanganateSolutionDoseGPD, ChemicalSystemOperationalTimeDaysPerYear);
             }
             set
             {
