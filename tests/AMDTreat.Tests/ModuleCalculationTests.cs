@@ -256,11 +256,19 @@ public class ModuleCalculationTests
         Assert.Equal(bond.CalcRecapitalizationCostAnnual, bond.RecapMaterials.Single(r => r.Name == "Annual").TotalCost);
     }
 
-    [Fact]
-    public void BondTrustFundPricesThePulledAnnualRowOnTheModulesSummedCost()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void BondTrustFundPricesThePulledAnnualRowOnTheModulesSummedCost(bool sodaAshEntersItsCostAsACustomCost)
     {
         // The bond prices the one Annual row at 3 % inflation and a 6 % return over 75 years.
         var main = MainWithSodaAshAndLabor(out var annualRowsCost);
+        if (sodaAshEntersItsCostAsACustomCost)
+        {
+            var annual = ((SodaAshViewModel)main.Modules[0].ViewModel).RecapMaterials.Single(r => r.NameFixed == "Annual");
+            annual.MaterialCostCustom = annual.MaterialCostDefault;
+            annual.UseCustomCost = true;
+        }
         var fund = (PABondTrustFundViewModel)main.LoadModule(nameof(PABondTrustFundViewModel)).ViewModel;
         fund.PullAmdTreatData = true;
         Assert.Equal(annualRowsCost, fund.CalcAnnualCost);

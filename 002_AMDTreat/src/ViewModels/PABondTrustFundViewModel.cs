@@ -1287,17 +1287,15 @@ namespace AMDTreat.ViewModels
                                 recapAnnualTmp.MaterialCostCustom = recapMaterial.MaterialCostCustom;
                                 if ((bool)recapMaterial.IsSelected)
                                 {
-                                    // With a custom cost, a cost of 0 is passed, and
-                                    // CalcRecapitalizationCostFor* return 0 for it. Custom annual
-                                    // rows therefore add nothing to TotalCost or TotalBondCost
-                                    // here.
+                                    // With a custom cost, the custom cost is priced, as for
+                                    // the other rows.
                                     if ((bool)recapMaterial.UseCustomCost)
                                     {
                                         // Calc Trust
                                         recapAnnualTmp.TotalCost +=
                                             CalcRecapitalizationCostForTrust(
                                                 recapMaterial.LifeCycle,
-                                                0,
+                                                recapMaterial.MaterialCostCustom,
                                                 recapMaterial.PercentReplacement
                                                 ); // Always with Custom Cost
 
@@ -1305,7 +1303,7 @@ namespace AMDTreat.ViewModels
                                         recapAnnualTmp.TotalBondCost +=
                                              CalcRecapitalizationCostForBond(
                                                  recapMaterial.LifeCycle,
-                                                 0,
+                                                 recapMaterial.MaterialCostCustom,
                                                  recapMaterial.PercentReplacement
                                                  ); // Always with Custom Cost
                                     }
