@@ -187,6 +187,23 @@ public class ModuleCalculationTests
     }
 
     [Fact]
+    public void DecarbonationMaelstromRecapRowsFollowTheDesignFlow()
+    {
+        var vm = (DecarbonationViewModel)new MainViewModel().LoadModule(nameof(DecarbonationViewModel)).ViewModel;
+        vm.FlowReactorOptionsProperty = DecarbonationViewModel.FlowReactorOptionsEnum.OptionMaelstromAerator;
+        vm.DesignFlow = 1500;
+        // As the window re-reads them after a change.
+        _ = vm.CalcUpdateRecapMaterialCostDefault;
+        _ = vm.CalcUpdateRecapMaterialCostTotal;
+        var tank = vm.RecapMaterials.Single(r => r.NameFixed == "MaelstromTankInternal");
+        var blowers = vm.RecapMaterials.Single(r => r.NameFixed == "MaelstromBlowers");
+        Assert.Equal((decimal)vm.CalcDecarbonationTankCost, tank.MaterialCostDefault);
+        Assert.Equal(vm.CalcRecapitalizationCostTankAndInternals, tank.TotalCost);
+        Assert.Equal(vm.CalcTotalMaelstormBlowerlCost, blowers.MaterialCostDefault);
+        Assert.Equal(vm.CalcRepitalizationCostBlower, blowers.TotalCost);
+    }
+
+    [Fact]
     public void LaborAnnualCost()
     {
         // (2 + 1) h per visit × $25 × 2 visits a week × 52 weeks.
@@ -242,6 +259,22 @@ public class ModuleCalculationTests
         item.LifeCycle = 10;
         item.MaterialCostCustom = 1000m;
         Assert.Equal(2603.97, (double)fund.CalcGrandTotalBond, 2);
+        // A sync, with no pull ever turned on, keeps the rows as entered.
+        fund.SyncWithMainUi();
+        Assert.Equal(2603.97, (double)fund.CalcGrandTotalBond, 2);
+    }
+
+    [Fact]
+    public void TrustCalculatorRepricesTheNamedSitesItemsForANewAnalysisYear()
+    {
+        // Life 10 over 30 years, installed 2015: analysed in 2020 the replacements fall 5, 15 and
+        // 25 years on, in 2024 at 1, 11 and 21, at the tool's inflation and effective return.
+        var trust = new PATrustViewModel(null) { RecapitalizationCostCalculationPeriod = 30, ShowSite1 = true, AnalysisYear = 2020 };
+        trust.Site1RecapMaterials.Add(new RecapMaterial { Name = "Pump", MaterialCostDefault = 1000m, LifeCycle = 10, PercentReplacement = 100, Installation = 1m, IsSelected = true, YearInstalled = 2015 });
+        trust.AnalysisYear = 2024;
+        decimal pump = PATrustFundCalculations.CalcRecapitalizationCostWithAge(trust.RecapitalizationCostCalculationPeriod, trust.RecapitalizationCostNetRateOfReturn, trust.RecapitalizationCostInflationRate, 10, 1000m, 100, 2024, 2015, 1m);
+        Assert.Equal(pump, trust.Site1TotalCost);
+        Assert.Equal(pump + trust.CalcRecapitalizationCostTotal, trust.PVRecapitalization);
     }
 
     [Fact]

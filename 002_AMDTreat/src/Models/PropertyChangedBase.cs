@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -103,18 +104,18 @@ namespace AMDTreat.Models
                     Name = x.Attribute("Name").Value,
                     NameFixed = x.Attribute("NameFixed")?.Value ?? "",
                     YearInstalled = x.Attribute("YearInstalled") != null ? Convert.ToInt32(x.Attribute("YearInstalled").Value) : 2000,
-                    PercentReplacement = x.Attribute("PercentReplacement") != null ? Convert.ToDouble(x.Attribute("PercentReplacement").Value) : 0,
-                    LifeCycle = x.Attribute("LifeCycle") != null ? Convert.ToDouble(x.Attribute("LifeCycle").Value) : 0,
-                    MaterialCostDefault = x.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(x.Attribute("MaterialCostDefault").Value) : 0,
-                    MaterialCostCustom = x.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(x.Attribute("MaterialCostCustom").Value) : 0,
+                    PercentReplacement = x.Attribute("PercentReplacement") != null ? Convert.ToDouble(x.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture) : 0,
+                    LifeCycle = x.Attribute("LifeCycle") != null ? Convert.ToDouble(x.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture) : 0,
+                    MaterialCostDefault = x.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(x.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture) : 0,
+                    MaterialCostCustom = x.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(x.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture) : 0,
                     IsNameEnabled = x.Attribute("IsNameEnabled") != null ? Convert.ToBoolean(x.Attribute("IsNameEnabled").Value) : true,
                     IsSelected = x.Attribute("IsSelected") != null && Convert.ToBoolean(x.Attribute("IsSelected").Value),
-                    Installation = x.Attribute("Installation") != null ? Convert.ToDecimal(x.Attribute("Installation").Value) : 0,
+                    Installation = x.Attribute("Installation") != null ? Convert.ToDecimal(x.Attribute("Installation").Value, CultureInfo.InvariantCulture) : 0,
                     IsDeleteEnabled = x.Attribute("IsDeleteEnabled") != null && Convert.ToBoolean(x.Attribute("IsDeleteEnabled").Value),
                     IsInModulePreview = x.Attribute("IsInModulePreview") != null && Convert.ToBoolean(x.Attribute("IsInModulePreview").Value),
                     UseCustomCost = x.Attribute("UseCustomCost") != null && Convert.ToBoolean(x.Attribute("UseCustomCost").Value),
-                    TotalBondCost = x.Attribute("TotalBondCost") != null ? Convert.ToDecimal(x.Attribute("TotalBondCost").Value) : 0,
-                    TotalCost = x.Attribute("TotalCost") != null ? Convert.ToDecimal(x.Attribute("TotalCost").Value) : 0
+                    TotalBondCost = x.Attribute("TotalBondCost") != null ? Convert.ToDecimal(x.Attribute("TotalBondCost").Value, CultureInfo.InvariantCulture) : 0,
+                    TotalCost = x.Attribute("TotalCost") != null ? Convert.ToDecimal(x.Attribute("TotalCost").Value, CultureInfo.InvariantCulture) : 0
                 });
             }
         }

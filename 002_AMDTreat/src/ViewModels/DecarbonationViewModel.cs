@@ -4369,11 +4369,15 @@ namespace AMDTreat.ViewModels
             foreach (var item in RecapMaterials)
             {
                 // Refreshes each row's default cost from the current capital and annual figures.
-                // Maelstrom rows and user rows have no case, so they keep their stored default.
+                // User rows have no case, so they keep their stored default.
                 switch (item.NameFixed)
                 {
+                    case "MaelstromTankInternal":
                     case "DecarbTank":
                         item.MaterialCostDefault = (decimal)CalcDecarbonationTankCost;
+                        break;
+                    case "MaelstromBlowers":
+                        item.MaterialCostDefault = CalcTotalMaelstormBlowerlCost;
                         break;
                     case "Aerator":
                         item.MaterialCostDefault = (decimal)CalcAeratorAndSupportEquipmentCost;
@@ -4420,6 +4424,12 @@ namespace AMDTreat.ViewModels
                         {
                             item.TotalCost = CalcRecapitalizationCostSteelTank;
                         }
+                        break;
+                    case "MaelstromTankInternal":
+                        item.TotalCost = CalcRecapitalizationCostTankAndInternals;
+                        break;
+                    case "MaelstromBlowers":
+                        item.TotalCost = CalcRepitalizationCostBlower;
                         break;
                     case "Aerator":
                         item.TotalCost = CalcRecapitalizationCostAerator;
@@ -5982,19 +5992,26 @@ namespace AMDTreat.ViewModels
 
             if (dlg.ShowDialog() == true)
             {
-                // XDocument.Load throws on a missing or malformed file. InOpenFileMode then stays
-                // true, and later material or reactor changes no longer rebuild the recap rows.
-                XDocument xmlDoc = XDocument.Load(dlg.FileName);
+                // A missing or malformed file is reported, and the steps below still run, so
+                // InOpenFileMode is cleared and later material or reactor changes rebuild the rows.
+                try
+                {
+                    XDocument xmlDoc = XDocument.Load(dlg.FileName);
 
-                // RECAPITALIZATION INITIALIZE
+                    // RECAPITALIZATION INITIALIZE
 
-                // Default adding new materials - sets up rows to be added
-                RecapMaterials = new ObservableCollection<RecapMaterial>();
-                RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
+                    // Default adding new materials - sets up rows to be added
+                    RecapMaterials = new ObservableCollection<RecapMaterial>();
+                    RecapMaterials.CollectionChanged += RecapMaterialsItemCollectionChanged;
 
-                OpenXmlAndAssignXDocumentValues(ShortName, xmlDoc, RecapMaterials);
-                // The coating choices follow the loaded tank material.
-                InitiatializeDropDowns();
+                    OpenXmlAndAssignXDocumentValues(ShortName, xmlDoc, RecapMaterials);
+                    // The coating choices follow the loaded tank material.
+                    InitiatializeDropDowns();
+                }
+                catch (Exception ex)
+                {
+                    _dialogCoordinator.ShowMessageAsync(this, "Error Opening File", ex.Message);
+                }
             }
 
             // Update Recap Material Costs

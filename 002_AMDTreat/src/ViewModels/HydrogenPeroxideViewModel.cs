@@ -2556,7 +2556,7 @@ namespace AMDTreat.ViewModels
         {
             var customDialog = new CustomDialog
             {
-                Title = "About Lime Slurry"
+                Title = "About Hydrogen Peroxide"
             };
 
             var customDialogViewModel = new CustomDialogViewModel(instance =>
@@ -2565,7 +2565,7 @@ namespace AMDTreat.ViewModels
                 _dialogCoordinator.HideMetroDialogAsync(this, customDialog);
             })
             {
-                Message = Properties.Resources.infoLS,
+                Message = Properties.Resources.infoHydrogenPeroxide,
                 Image = new Uri("/Images/vertical-flow-pond.png", UriKind.Relative)
             };
 

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Windows.Input;
@@ -1134,8 +1135,8 @@ namespace AMDTreat.ViewModels
                 // InitAnnualRecapMaterials makes a new collection and would leave the old rows in
                 // place without it.
                 if (RecapMaterials != null) { RecapMaterials.Clear(); }
-                // A saved manual list, kept when the pull was turned on, takes priority over the
-                // default rows.
+                // A saved manual list, kept when the pull was turned on or at a sync, takes
+                // priority over the default rows.
                 if (RecapCustom2 != null && RecapCustom2.Count > 0)
                 {
                     LoadCurrentRecap(RecapCustom2);
@@ -2055,14 +2056,15 @@ namespace AMDTreat.ViewModels
             // Dummy is an input with the Calc names attached. Giving it a new value makes every
             // computed property re-notify even when no input changed.
             Dummy = random.Next(1000);
-            // Rebuilds from the current source, either shared module data or the saved manual
-            // rows, so totals reflect new main-UI rates and terms.
+            // Rebuilds from the current source, either shared module data or the manual rows as
+            // they stand, so totals reflect new main-UI rates and terms.
             if (PullAmdTreatData)
             {
                 FillAllRecapData();
             }
             else
             {
+                if (RecapMaterials != null) { SaveToCustom2(); }
                 LoadInitialRecap();
             }
             UpdateRecapitalizationValues();
@@ -2267,18 +2269,18 @@ namespace AMDTreat.ViewModels
                     var nameFixed = project.Attribute("NameFixed").Value;
                     // Numeric attributes are optional and default to 0. The boolean attributes
                     // below must be present.
-                    double percentReplacement = project.Attribute("PercentReplacement") != null ? Convert.ToDouble(project.Attribute("PercentReplacement").Value) : 0;
-                    double lifeCycle = project.Attribute("LifeCycle") != null ? Convert.ToDouble(project.Attribute("LifeCycle").Value) : 0;
-                    decimal materialCostDefault = project.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(project.Attribute("MaterialCostDefault").Value) : 0;
-                    decimal materialCostCustom = project.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(project.Attribute("MaterialCostCustom").Value) : 0;
+                    double percentReplacement = project.Attribute("PercentReplacement") != null ? Convert.ToDouble(project.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture) : 0;
+                    double lifeCycle = project.Attribute("LifeCycle") != null ? Convert.ToDouble(project.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture) : 0;
+                    decimal materialCostDefault = project.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(project.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture) : 0;
+                    decimal materialCostCustom = project.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(project.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture) : 0;
                     var isNameEnabled = Convert.ToBoolean(project.Attribute("IsNameEnabled").Value);
                     var isSelected = Convert.ToBoolean(project.Attribute("IsSelected").Value);
-                    decimal installation = project.Attribute("Installation") != null ? Convert.ToDecimal(project.Attribute("Installation").Value) : 0;
+                    decimal installation = project.Attribute("Installation") != null ? Convert.ToDecimal(project.Attribute("Installation").Value, CultureInfo.InvariantCulture) : 0;
                     var isDeleteEnabled = Convert.ToBoolean(project.Attribute("IsDeleteEnabled").Value);
                     var isInModulePreview = Convert.ToBoolean(project.Attribute("IsInModulePreview").Value);
                     var useCustomCost = Convert.ToBoolean(project.Attribute("UseCustomCost").Value);
-                    decimal totalBondCost = project.Attribute("TotalBondCost") != null ? Convert.ToDecimal(project.Attribute("TotalBondCost").Value) : 0;
-                    decimal totalCost = project.Attribute("TotalCost") != null ? Convert.ToDecimal(project.Attribute("TotalCost").Value) : 0;
+                    decimal totalBondCost = project.Attribute("TotalBondCost") != null ? Convert.ToDecimal(project.Attribute("TotalBondCost").Value, CultureInfo.InvariantCulture) : 0;
+                    decimal totalCost = project.Attribute("TotalCost") != null ? Convert.ToDecimal(project.Attribute("TotalCost").Value, CultureInfo.InvariantCulture) : 0;
                     RecapMats.Add(
                         new RecapMaterial
                         {

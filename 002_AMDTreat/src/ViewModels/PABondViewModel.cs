@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -2957,7 +2958,7 @@ namespace AMDTreat.ViewModels
         }
         /// <summary>
         /// Writes this module into a project document under /module/items/modules: every public
-        /// property as a name/value item, plus site 1's rows and both custom lists. Custom
+        /// property as a name/value item, plus the three sites' rows and both custom lists. Custom
         /// lists are created empty if null so that the queries have a source.
         /// </summary>
         public void AddPATrustElementWithRecap(XDocument xmlDoc, PropertyChangedBase obj)
@@ -3037,7 +3038,10 @@ namespace AMDTreat.ViewModels
                                                      new XAttribute("IsInModulePreview", x.IsInModulePreview),
                                                      new XAttribute("UseCustomCost", x.UseCustomCost),
                                                      new XAttribute("TotalCost", x.TotalCost)
-                                                 ))));
+                                                 )),
+
+                    new XElement("RecapMaterialsGrid2", RecapMaterialsGrid2?.Select(RecapMaterialElement)),
+                    new XElement("RecapMaterialsGrid3", RecapMaterialsGrid3?.Select(RecapMaterialElement))));
         }
 
 
@@ -3049,9 +3053,8 @@ namespace AMDTreat.ViewModels
         /// <summary>
         /// Appends rows from every element named recapName, each a child element with attributes.
         /// Rows with no Name are skipped. Attributes that are missing fall back to defaults:
-        /// YearInstalled 2000, IsNameEnabled true, numbers 0, other flags false. Convert uses the
-        /// current culture, so a file written under a culture with a comma decimal separator may
-        /// fail to parse elsewhere.
+        /// YearInstalled 2000, IsNameEnabled true, numbers 0, other flags false. Numbers are read
+        /// with the invariant culture, as XAttribute writes them.
         /// </summary>
         public void OpenPATrustXmlAndAssignXDocumentValues(XDocument data, ObservableCollection<RecapMaterial> RecapMats, string recapName)
         {
@@ -3063,17 +3066,17 @@ namespace AMDTreat.ViewModels
                     var Name = recap.Attribute("Name").Value;
                     var NameFixed = recap.Attribute("NameFixed")?.Value ?? "";
                     var YearInstalled = recap.Attribute("YearInstalled") != null ? Convert.ToInt32(recap.Attribute("YearInstalled").Value) : 2000;
-                    var PercentReplacement = recap.Attribute("PercentReplacement") != null ? Convert.ToDouble(recap.Attribute("PercentReplacement").Value) : 0;
-                    var LifeCycle = recap.Attribute("LifeCycle") != null ? Convert.ToDouble(recap.Attribute("LifeCycle").Value) : 0;
-                    var MaterialCostDefault = recap.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(recap.Attribute("MaterialCostDefault").Value) : 0;
-                    var MaterialCostCustom = recap.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(recap.Attribute("MaterialCostCustom").Value) : 0;
+                    var PercentReplacement = recap.Attribute("PercentReplacement") != null ? Convert.ToDouble(recap.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture) : 0;
+                    var LifeCycle = recap.Attribute("LifeCycle") != null ? Convert.ToDouble(recap.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture) : 0;
+                    var MaterialCostDefault = recap.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(recap.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture) : 0;
+                    var MaterialCostCustom = recap.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(recap.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture) : 0;
                     var IsNameEnabled = recap.Attribute("IsNameEnabled") != null ? Convert.ToBoolean(recap.Attribute("IsNameEnabled").Value) : true;
                     var IsSelected = recap.Attribute("IsSelected") != null ? Convert.ToBoolean(recap.Attribute("IsSelected").Value) : false;
-                    var Installation = recap.Attribute("Installation") != null ? Convert.ToDecimal(recap.Attribute("Installation").Value) : 0;
+                    var Installation = recap.Attribute("Installation") != null ? Convert.ToDecimal(recap.Attribute("Installation").Value, CultureInfo.InvariantCulture) : 0;
                     var IsDeleteEnabled = recap.Attribute("IsDeleteEnabled") != null ? Convert.ToBoolean(recap.Attribute("IsDeleteEnabled").Value) : false;
                     var IsInModulePreview = recap.Attribute("IsInModulePreview") != null ? Convert.ToBoolean(recap.Attribute("IsInModulePreview").Value) : false;
                     var UseCustomCost = recap.Attribute("UseCustomCost") != null ? Convert.ToBoolean(recap.Attribute("UseCustomCost").Value) : false;
-                    var TotalCost = recap.Attribute("TotalCost") != null ? Convert.ToDecimal(recap.Attribute("TotalCost").Value) : 0;
+                    var TotalCost = recap.Attribute("TotalCost") != null ? Convert.ToDecimal(recap.Attribute("TotalCost").Value, CultureInfo.InvariantCulture) : 0;
 
                     // Each Add raises the target collection's CollectionChanged. When a handler is
                     // attached, TotalCost is recalculated from the loaded fields instead of kept
@@ -3248,9 +3251,9 @@ namespace AMDTreat.ViewModels
 
         /// <summary>
         /// With no document, defaults are loaded from the bundled data file and three blank grids
-        /// are created. Given a project document, properties and site 1's rows plus the custom
-        /// lists are restored instead, and sites 2 and 3 are not read from it. In both cases,
-        /// totals and schedule are computed at the end.
+        /// are created. Given a project document, properties, the three sites' rows and the
+        /// custom lists are restored instead. In both cases, totals and schedule are computed at
+        /// the end.
         /// </summary>
         public PABondViewModel(IDialogCoordinator dialogCoordinator, XDocument xmlDocument = null)
         {
@@ -3304,7 +3307,11 @@ namespace AMDTreat.ViewModels
 
                 RecapMaterialsGrid2 = new ObservableCollection<RecapMaterial>();
                 RecapMaterialsGrid2.CollectionChanged += RecapMaterialsGrid2ItemCollectionChanged;
+                RecapMaterialsGrid3 = new ObservableCollection<RecapMaterial>();
+                RecapMaterialsGrid3.CollectionChanged += RecapMaterialsGrid3ItemCollectionChanged;
                 OpenPATrustXmlAndAssignXDocumentValues(xmlDocument, RecapMaterials, "RecapMaterials");
+                OpenPATrustXmlAndAssignXDocumentValues(xmlDocument, RecapMaterialsGrid2, "RecapMaterialsGrid2");
+                OpenPATrustXmlAndAssignXDocumentValues(xmlDocument, RecapMaterialsGrid3, "RecapMaterialsGrid3");
                 OpenPATrustXmlAndAssignXDocumentValues(xmlDocument, RecapCustom1, "RecapCustom1");
                 OpenPATrustXmlAndAssignXDocumentValues(xmlDocument, RecapCustom2, "RecapCustom2");
 

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -1765,19 +1766,18 @@ namespace AMDTreat.ViewModels
                 {
                     var name = el.Attribute("Name").Value;
                     var nameFixed = el.Attribute("NameFixed").Value;
-                    // Convert uses the current culture, so a file saved with a comma decimal
-                    // separator may not read back under another culture.
-                    var percentReplacement = el.Attribute("PercentReplacement") != null ? Convert.ToDouble(el.Attribute("PercentReplacement").Value) : 0;
-                    var lifeCycle = el.Attribute("LifeCycle") != null ? Convert.ToDouble(el.Attribute("LifeCycle").Value) : 0;
-                    var materialCostDefault = el.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(el.Attribute("MaterialCostDefault").Value) : 0;
-                    var materialCostCustom = el.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(el.Attribute("MaterialCostCustom").Value) : 0;
+                    // Numbers are read with the invariant culture, as XAttribute writes them.
+                    var percentReplacement = el.Attribute("PercentReplacement") != null ? Convert.ToDouble(el.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture) : 0;
+                    var lifeCycle = el.Attribute("LifeCycle") != null ? Convert.ToDouble(el.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture) : 0;
+                    var materialCostDefault = el.Attribute("MaterialCostDefault") != null ? Convert.ToDecimal(el.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture) : 0;
+                    var materialCostCustom = el.Attribute("MaterialCostCustom") != null ? Convert.ToDecimal(el.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture) : 0;
                     var isNameEnabled = Convert.ToBoolean(el.Attribute("IsNameEnabled").Value);
                     var isSelected = Convert.ToBoolean(el.Attribute("IsSelected").Value);
-                    var installation = el.Attribute("Installation") != null ? Convert.ToDecimal(el.Attribute("Installation").Value) : 0;
+                    var installation = el.Attribute("Installation") != null ? Convert.ToDecimal(el.Attribute("Installation").Value, CultureInfo.InvariantCulture) : 0;
                     var isDeleteEnabled = Convert.ToBoolean(el.Attribute("IsDeleteEnabled").Value);
                     var isInModulePreview = Convert.ToBoolean(el.Attribute("IsInModulePreview").Value);
                     var useCustomCost = Convert.ToBoolean(el.Attribute("UseCustomCost").Value);
-                    var totalCost = el.Attribute("TotalCost") != null ? Convert.ToDecimal(el.Attribute("TotalCost").Value) : 0;
+                    var totalCost = el.Attribute("TotalCost") != null ? Convert.ToDecimal(el.Attribute("TotalCost").Value, CultureInfo.InvariantCulture) : 0;
 
                     RecapMats.Add(new RecapMaterial()
                     {

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Input;
 using System.Diagnostics;
 using System.Linq;
@@ -415,7 +416,7 @@ namespace AMDTreat.ViewModels
         {
             get => _analysisYear;
             // A year earlier than the latest YearInstalled in the grid is silently rejected and
-            // the old value stays. Only an accepted year re-costs the grid's items.
+            // the old value stays. Only an accepted year re-costs the grid's and Site 1's items.
             set
             {
                 if (!ValidateAnalysisYear(value, RecapMaterials, "Analysis Year"))
@@ -425,6 +426,7 @@ namespace AMDTreat.ViewModels
 
                 ChangeAndNotify(ref _analysisYear, value);
                 UpdateRecapMaterialsForAnalysisYear();
+                UpdateSite1TotalCost();
             }
         }
 
@@ -440,6 +442,7 @@ namespace AMDTreat.ViewModels
 
                 ChangeAndNotify(ref _analysisYear2, value);
                 UpdateRecapMaterialsGrid2ForAnalysisYear();
+                UpdateSite2TotalCost();
             }
         }
 
@@ -2807,16 +2810,16 @@ namespace AMDTreat.ViewModels
                                 ? Convert.ToInt32(matItem.Attribute("YearInstalled").Value)
                                 : 2000,
                               PercentReplacement = (matItem.Attribute("PercentReplacement") != null)
-                                ? Convert.ToDouble(matItem.Attribute("PercentReplacement").Value)
+                                ? Convert.ToDouble(matItem.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture)
                                 : 0.0,
                               LifeCycle = (matItem.Attribute("LifeCycle") != null)
-                                ? Convert.ToDouble(matItem.Attribute("LifeCycle").Value)
+                                ? Convert.ToDouble(matItem.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture)
                                 : 0.0,
                               MaterialCostDefault = (matItem.Attribute("MaterialCostDefault") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostDefault").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               MaterialCostCustom = (matItem.Attribute("MaterialCostCustom") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostCustom").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               IsNameEnabled = (matItem.Attribute("IsNameEnabled") != null)
                                 ? Convert.ToBoolean(matItem.Attribute("IsNameEnabled").Value)
@@ -2825,7 +2828,7 @@ namespace AMDTreat.ViewModels
                                 ? Convert.ToBoolean(matItem.Attribute("IsSelected").Value)
                                 : false,
                               Installation = (matItem.Attribute("Installation") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("Installation").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("Installation").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               IsDeleteEnabled = (matItem.Attribute("IsDeleteEnabled") != null)
                                 ? Convert.ToBoolean(matItem.Attribute("IsDeleteEnabled").Value)
@@ -2837,7 +2840,7 @@ namespace AMDTreat.ViewModels
                                 ? Convert.ToBoolean(matItem.Attribute("UseCustomCost").Value)
                                 : false,
                               TotalCost = (matItem.Attribute("TotalCost") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("TotalCost").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("TotalCost").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero
                           };
 
@@ -2929,26 +2932,26 @@ namespace AMDTreat.ViewModels
                                 ? Convert.ToInt32(matItem.Attribute("YearInstalled").Value)
                                 : 2019,
                               PercentReplacement = (matItem.Attribute("PercentReplacement") != null)
-                                ? Convert.ToDouble(matItem.Attribute("PercentReplacement").Value)
+                                ? Convert.ToDouble(matItem.Attribute("PercentReplacement").Value, CultureInfo.InvariantCulture)
                                 : 0.0,
                               LifeCycle = (matItem.Attribute("LifeCycle") != null)
-                                ? Convert.ToDouble(matItem.Attribute("LifeCycle").Value)
+                                ? Convert.ToDouble(matItem.Attribute("LifeCycle").Value, CultureInfo.InvariantCulture)
                                 : 0.0,
                               MaterialCostDefault = (matItem.Attribute("MaterialCostDefault") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostDefault").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostDefault").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               MaterialCostCustom = (matItem.Attribute("MaterialCostCustom") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostCustom").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("MaterialCostCustom").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               IsNameEnabled = Convert.ToBoolean(matItem.Attribute("IsNameEnabled").Value),
                               IsSelected = Convert.ToBoolean(matItem.Attribute("IsSelected").Value),
                               Installation = (matItem.Attribute("Installation") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("Installation").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("Installation").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero,
                               IsDeleteEnabled = Convert.ToBoolean(matItem.Attribute("IsDeleteEnabled").Value),
                               UseCustomCost = Convert.ToBoolean(matItem.Attribute("UseCustomCost").Value),
                               TotalCost = (matItem.Attribute("TotalCost") != null)
-                                ? Convert.ToDecimal(matItem.Attribute("TotalCost").Value)
+                                ? Convert.ToDecimal(matItem.Attribute("TotalCost").Value, CultureInfo.InvariantCulture)
                                 : decimal.Zero
                           };
 

@@ -258,7 +258,7 @@ namespace AMDTreat.ViewModels
         }
         private async void RunCustomDialog()
         {
-            var customDialog = new CustomDialog() { Title = "About Lime Slurry" };
+            var customDialog = new CustomDialog() { Title = "About Polymer" };
 
             var customDialogViewModel = new CustomDialogViewModel(instance =>
             {
@@ -266,7 +266,7 @@ namespace AMDTreat.ViewModels
                 // registered with this view model.
                 _dialogCoordinator.HideMetroDialogAsync(this, customDialog);
             })
-            { Message = Resources.infoLS };
+            { Message = Resources.infoAnionicPolymerFlocculant };
 
             // The relative URI is resolved against the application's resources, so the image must
             // be present at that path.

@@ -3621,7 +3621,7 @@ namespace AMDTreat.ViewModels
         private async void RunCustomDialog()
         {
 
-            var customDialog = new CustomDialog() { Title = $"About Lime Slurry" };
+            var customDialog = new CustomDialog() { Title = $"About Permanganate" };
 
             var dataContext = new CustomDialogViewModel(instance =>
             {
@@ -3629,7 +3629,7 @@ namespace AMDTreat.ViewModels
 
             })
             {
-                Message = AMDTreat.Properties.Resources.infoLS,
+                Message = AMDTreat.Properties.Resources.infoPermanganate,
                 Image = new Uri("/Images/vertical-flow-pond.png", UriKind.Relative)
             };
             var view = new Views.CustomDialogInfo();

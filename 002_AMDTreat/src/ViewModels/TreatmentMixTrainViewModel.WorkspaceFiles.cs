@@ -145,10 +145,10 @@ namespace AMDTreat.ViewModels
 
                             // Set at the end of the previous stage. On the first row of the next
                             // stage, rate is taken from the row after the current one, not from
-                            // the current row.
+                            // the current row, unless the current row is the table's last.
                             if (useLastStageGPM)
                             {
-                                rate = Convert.ToDouble(result.Tables[0].Rows[i + 1]["Column2"]);
+                                rate = Convert.ToDouble(result.Tables[0].Rows[Math.Min(i + 1, result.Tables[0].Rows.Count - 1)]["Column2"]);
                                 useLastStageGPM = false;
                             }
 
