@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -76,8 +78,8 @@ public class ProjectTests
     // Each named row's name, life cycle and costs, from every row list the module keeps.
     private static string[] Rows(object module)
     {
-        return module.GetType().GetProperties().Where(p => p.PropertyType == typeof(System.Collections.ObjectModel.ObservableCollection<RecapMaterial>))
-            .SelectMany(p => (System.Collections.Generic.IEnumerable<RecapMaterial>)p.GetValue(module) ?? Enumerable.Empty<RecapMaterial>())
+        return module.GetType().GetProperties().Where(p => p.PropertyType == typeof(ObservableCollection<RecapMaterial>))
+            .SelectMany(p => (IEnumerable<RecapMaterial>)p.GetValue(module) ?? Enumerable.Empty<RecapMaterial>())
             .Where(r => !string.IsNullOrEmpty(r.Name))
             .Select(r => string.Join(" ", r.Name, r.LifeCycle, r.MaterialCostDefault, r.MaterialCostCustom)).ToArray();
     }
